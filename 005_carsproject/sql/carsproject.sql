@@ -5,11 +5,13 @@
 -- Dates that the programs send as text (ToShortDateString, dd/MM/yyyy) are kept as text, as the callers expect.
 -- The table sospensioni_bollo is not created here: 004 creates it when its form opens and drops it on close.
 
+-- agents and users of the programs. Agenti1 (005) reads ruolo, telefono and interno with GetString and 002
+-- sends nome, cognome, email, telefono to the portal, so they are never NULL.
 CREATE TABLE utenti (
     id int IDENTITY(1,1) PRIMARY KEY,
     nome nvarchar(100) NOT NULL,
     cognome nvarchar(100) NOT NULL,
-    ruolo nvarchar(100) NULL,
+    ruolo nvarchar(100) NOT NULL DEFAULT '',
     email nvarchar(255) NOT NULL,
     telefono nvarchar(50) NOT NULL DEFAULT '',
     id_sede int NOT NULL,
@@ -17,7 +19,7 @@ CREATE TABLE utenti (
     password nvarchar(100) NOT NULL,
     privilegi nvarchar(20) NOT NULL,          -- 'Admin' or 'User'
     foto varbinary(max) NULL,
-    interno nvarchar(20) NULL
+    interno nvarchar(20) NOT NULL DEFAULT ''
 )
 
 -- Ordinal 27 is read by no caller; the name utente_web mirrors cliente_potenziale.
@@ -738,7 +740,7 @@ INSERT INTO tipologia_veicoli (descrizione) VALUES ('Berlina')
 INSERT INTO tipologia_veicoli (descrizione) VALUES ('Station Wagon')
 INSERT INTO tipologia_veicoli (descrizione) VALUES ('Monovolume')
 INSERT INTO tipologia_veicoli (descrizione) VALUES ('SUV/Fuoristrada')
-INSERT INTO tipologia_veicoli (descrizione) VALUES ('Coupé')
+INSERT INTO tipologia_veicoli (descrizione) VALUES ('Coupe')
 INSERT INTO tipologia_veicoli (descrizione) VALUES ('Cabrio')
 INSERT INTO tipologia_veicoli (descrizione) VALUES ('Seleziona...')
 INSERT INTO tipologia_moto (descrizione) VALUES ('Scooter')
@@ -949,8 +951,8 @@ CREATE PROCEDURE modifica_agenti
 AS
 BEGIN
     SET NOCOUNT ON
-    UPDATE utenti SET nome = @nome, cognome = @cognome, ruolo = @ruolo, email = @email, telefono = ISNULL(@telefono, ''),
-        login = @login, password = @password, privilegi = @privilegio, interno = @interno, foto = @foto
+    UPDATE utenti SET nome = @nome, cognome = @cognome, ruolo = ISNULL(@ruolo, ''), email = @email, telefono = ISNULL(@telefono, ''),
+        login = @login, password = @password, privilegi = @privilegio, interno = ISNULL(@interno, ''), foto = @foto
     WHERE id = @id_ut
 END
 GO
@@ -962,8 +964,8 @@ CREATE PROCEDURE modifica_agenti_senza_foto
 AS
 BEGIN
     SET NOCOUNT ON
-    UPDATE utenti SET nome = @nome, cognome = @cognome, ruolo = @ruolo, email = @email, telefono = ISNULL(@telefono, ''),
-        login = @login, password = @password, privilegi = @privilegio, interno = @interno
+    UPDATE utenti SET nome = @nome, cognome = @cognome, ruolo = ISNULL(@ruolo, ''), email = @email, telefono = ISNULL(@telefono, ''),
+        login = @login, password = @password, privilegi = @privilegio, interno = ISNULL(@interno, '')
     WHERE id = @id_ut
 END
 GO
