@@ -35,16 +35,22 @@ namespace sincronizzazione
         public Main()
         {
             InitializeComponent();
-            // GetTypeFromProgID returns null when this ProgID is not registered. CreateInstance
-            // then throws, and the form is never constructed.
-            Type tNetFwAuthApp = Type.GetTypeFromProgID(PROGID_AUTHORIZED_APPLICATION);
-            INetFwAuthorizedApplication application =Activator.CreateInstance(tNetFwAuthApp) as INetFwAuthorizedApplication;
-            
-            application.Name = @"sincronizzazione";
-            // Uses the same executable path that Form1_Load writes to the Run key.
-            application.ProcessImageFileName = Application.StartupPath + "\\sincronizzazione.exe";
+            // Where this ProgID is not registered or COM cannot activate it (Mono), the firewall
+            // entry is skipped and the form still opens.
+            try
+            {
+                Type tNetFwAuthApp = Type.GetTypeFromProgID(PROGID_AUTHORIZED_APPLICATION);
+                INetFwAuthorizedApplication application =Activator.CreateInstance(tNetFwAuthApp) as INetFwAuthorizedApplication;
 
-            application.Enabled = true;
+                application.Name = @"sincronizzazione";
+                // Uses the same executable path that Form1_Load writes to the Run key.
+                application.ProcessImageFileName = Application.StartupPath + "\\sincronizzazione.exe";
+
+                application.Enabled = true;
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)

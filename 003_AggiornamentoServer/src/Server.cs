@@ -192,7 +192,9 @@ namespace AggiornamentoServer
                 IPHostEntry iphe =Dns.Resolve(server);
                 string [] aliases = iphe.Aliases;
                 IPAddress []addr = iphe.AddressList;
-                IPEndPoint iep = new IPEndPoint(addr[0],8090);
+                // All interfaces: where the host name resolves to a loopback address (Linux), the
+                // clients of the LAN still reach the server.
+                IPEndPoint iep = new IPEndPoint(IPAddress.Any,8090);
                 serversocket.Bind(iep);
                 serversocket.Listen(-1);
             
