@@ -1,13 +1,23 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
 namespace Tests
 {
-    /// <summary>Runs form code on one UI thread with its own message loop, as a program's Main does.</summary>
+    /// <summary>
+    /// Runs form code on one UI thread with its own message loop, as a program's Main does.
+    /// Message boxes never block a test: each one is recorded in Messages and answered with
+    /// MessageBoxAnswer. A test may hand other dialogs that open (ShowDialog) to OnOpen.
+    /// </summary>
     static class Ui
     {
         static readonly Control invoker;
+        static readonly HashSet<Form> seen = new HashSet<Form>();
+        public static readonly List<string> Messages = new List<string>();
+        public static DialogResult MessageBoxAnswer = DialogResult.OK;
+        public static Func<Form, bool> OnOpen;
 
         static Ui()
         {
@@ -17,6 +27,9 @@ namespace Tests
             {
                 c = new Control();
                 c.CreateControl();
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => Watch();
+                timer.Start();
                 ready.Set();
                 Application.Run();
             });
@@ -25,6 +38,32 @@ namespace Tests
             t.Start();
             ready.WaitOne();
             invoker = c;
+        }
+
+        static void Watch()
+        {
+            foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+            {
+                if (!f.Visible || seen.Contains(f))
+                    continue;
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    seen.Add(f);
+                    var testo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    lock (Messages)
+                        Messages.Add(testo != null ? (string)testo.GetValue(f) : f.Text);
+                    f.DialogResult = MessageBoxAnswer;
+                    f.Close();
+                }
+                else if (f.Modal && OnOpen != null && OnOpen(f))
+                    seen.Add(f);
+            }
+        }
+
+        static IEnumerable<Form> Cast(this FormCollection forms)
+        {
+            foreach (Form f in forms)
+                yield return f;
         }
 
         public static T Run<T>(Func<T> f)
