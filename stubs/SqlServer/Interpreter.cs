@@ -30,6 +30,7 @@ namespace SqlServerStandIn
 
     static partial class Engine
     {
+        static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSTUB_TRACE") == "1";
         static readonly Dictionary<string, ProcDef> procCache = new Dictionary<string, ProcDef>();
 
         public static List<object> ExecuteBatch(Session s, string sql, List<Param> ps)
@@ -159,6 +160,7 @@ namespace SqlServerStandIn
                 CurrentDb = ctx.S.Database,
                 User = ctx.S.User,
                 VarType = v => ctx.Vars.TryGetValue(v, out var slot) ? slot.Type.Name : null,
+                VarSqlType = v => ctx.Vars.TryGetValue(v, out var slot) ? slot.Type : null,
                 DbSchema = other => Attach(db, other),
                 FindFunction = n => { var f = FindProc(db, n); return f != null && f.Kind == "IF" ? f : null; }
             };
@@ -168,6 +170,7 @@ namespace SqlServerStandIn
         {
             var cmd = Get(ctx.S.Database).Conn.CreateCommand();
             cmd.CommandText = sql;
+            if (Trace) Console.Error.WriteLine("[" + ctx.S.Database + "] " + sql);
             foreach (string v in tr.UsedVars)
             {
                 object val;
@@ -478,6 +481,7 @@ namespace SqlServerStandIn
             if (def == null || def.Kind != "P") throw new SqlFail(2812, "Could not find stored procedure '" + name + "'.");
             var sub = new Ctx { S = ctx.S, Out = ctx.Out, Depth = ctx.Depth + 1 };
             string saved = ctx.S.Database;
+            bool savedNoCount = ctx.S.NoCount;
             ctx.S.Database = db.Name;
             try
             {
@@ -497,7 +501,7 @@ namespace SqlServerStandIn
                     throw new SqlFail(8144, "Procedure or function " + name + " has too many arguments specified.");
                 RunList(sub, def.Stmts);
             }
-            finally { ctx.S.Database = saved; }
+            finally { ctx.S.Database = saved; ctx.S.NoCount = savedNoCount; }
             foreach (var a in args.Where(a => a.outVar != null))
             {
                 string pn = a.name ?? def.Params[args.IndexOf(a)].Name.Substring(1);

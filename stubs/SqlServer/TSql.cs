@@ -227,7 +227,7 @@ namespace SqlServerStandIn
                 if (x.IsOp("(")) depth++;
                 else if (x.IsOp(")")) depth--;
                 else if (depth == 0 && x.IsOp(";")) { p++; return; }
-                else if (x.Is("CASE")) cases++;
+                else if (depth == 0 && x.Is("CASE")) cases++;
                 else if (depth == 0 && x.K == TK.Ident && StmtStart.Contains(x.T) && !(prev != null && prev.IsOp(".")))
                 {
                     string u = x.T.ToUpperInvariant();
@@ -274,7 +274,8 @@ namespace SqlServerStandIn
     // Translates one T-SQL statement or expression to SQLite.
     class Translator
     {
-        public Func<string, string> VarType = v => null;          // declared type of @v (lower case name) or null
+        public Func<string, string> VarType = v => null;
+        public Func<string, SqlType> VarSqlType;          // declared type of @v (lower case name) or null
         public Func<string, string> DbSchema;                      // database name -> SQLite schema prefix ("" for the current one)
         public Func<string, ProcDef> FindFunction;                 // table-valued function by name
         public HashSet<string> UsedVars = new HashSet<string>();
@@ -376,6 +377,7 @@ namespace SqlServerStandIn
         SqlType HintFor(List<Tok> t, int s, int e)
         {
             Tok x = t[s];
+            if (e == s + 1 && x.K == TK.Var && VarSqlType != null && !x.T.StartsWith("@@")) return VarSqlType(x.T.Substring(1));
             if (e - s < 3 || x.K != TK.Ident || !t[s + 1].IsOp("(")) return null;
             string n = x.T.ToUpperInvariant();
             if (n == "CAST" || n == "TRY_CAST" || n == "CONVERT" || n == "TRY_CONVERT") return CheckType(t, s);
