@@ -169,7 +169,7 @@ namespace SospensioneBollo
                 {
                     server = fr.getDBDatasource();
                 }
-                string stringaconnessione = "Data Source=" + "localhost\\GARNODEX" + ";Initial Catalog=carsproject;User Id=sa;Password=<password>;";
+                string stringaconnessione = "Data Source=" + server + ";Initial Catalog=carsproject;User Id=sa;Password=<password>;";
                 conn_DB = new SqlConnection(stringaconnessione);
                 return conn_DB;
             }
@@ -193,7 +193,7 @@ namespace SospensioneBollo
                 {
                     server = fr.getDBDatasource();
                 }
-                string stringaconnessione = "Data Source=" + "localhost\\GARNODEX" + ";Initial Catalog=CARSALE001"+anno+";User Id=sa;Password=<password>;";
+                string stringaconnessione = "Data Source=" + server + ";Initial Catalog=CARSALE001"+anno+";User Id=sa;Password=<password>;";
                 conn_DB = new SqlConnection(stringaconnessione);
                 return conn_DB;
             }
@@ -244,8 +244,12 @@ namespace SospensioneBollo
             {
                 string sql_drop_query = "DROP TABLE sospensioni_bollo";
                 // eseguiQuery puts a new open connection in conn_DB, so the retry below runs on
-                // that connection.
-                eseguiQuery(sql_drop_query);
+                // that connection, once the DROP's reader is closed.
+                SqlDataReader dr = eseguiQuery(sql_drop_query);
+                if (dr != null)
+                {
+                    dr.Close();
+                }
                 cmd = new SqlCommand(sql_create_query, conn_DB);
                 cmd.ExecuteNonQuery();
             }

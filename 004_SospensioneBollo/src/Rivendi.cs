@@ -2211,6 +2211,11 @@ namespace SospensioneBollo
 
             // The select reads no categoria, so cat stays empty for every R row it stores.
             SqlDataReader datReader = conn_db.eseguiQuerySuCarSale(rimossi,annoCorrente);
+            // Without a CarSale database for the year the error has been shown; no R rows.
+            if (datReader == null)
+            {
+                return;
+            }
             while (datReader.Read())
             {
 
@@ -2259,6 +2264,10 @@ namespace SospensioneBollo
             // This works like the private-owner loader, but for company owners, whose name comes
             // from rag_soc. cat stays empty here too.
             SqlDataReader dataReader = conn_db.eseguiQuerySuCarSale(rimossi,annoCorrente);
+            if (dataReader == null)
+            {
+                return;
+            }
             while (dataReader.Read())
             {
                 targa = (String)dataReader["targa"];
@@ -2628,6 +2637,14 @@ namespace SospensioneBollo
         private void anno_txt_TextChanged(object sender, EventArgs e)
         {
             annoCorrente = testoSql(anno_txt.Text);
+            // The removed (R) vehicles come from the CarSale database of the year, so once a whole
+            // year is typed they are staged again from that database.
+            if (anno_txt.Text.Length == 4)
+            {
+                connect.insert("DELETE FROM sospensioni_bollo WHERE tipo_comunicazione = 'R'");
+                caricaVeicoliRottamatiPP();
+                caricaVeicoliRottamatiPA();
+            }
         }
 
     }
