@@ -211,7 +211,7 @@ namespace DevExpress.XtraEditors
     {
         public DateEdit()
         {
-            var button = new Button { Text = "...", Dock = DockStyle.Right, Width = 22, Cursor = Cursors.Default, TabStop = false };
+            var button = new Button { Text = "v", Dock = DockStyle.Right, Width = 18, Cursor = Cursors.Default, TabStop = false };
             button.Click += (s, e) => DropDown();
             Controls.Add(button);
         }
