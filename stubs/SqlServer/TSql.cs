@@ -346,7 +346,8 @@ namespace SqlServerStandIn
                     Append(sb, x.K == TK.Op ? x.T : x.K == TK.Ident ? x.T : x.ToString());
                     continue;
                 }
-                if (inSelectList && itemStart) { Hints.Add(HintFor(t, s, e)); itemStart = false; }
+                bool hinted = inSelectList && itemStart;
+                if (hinted) { Hints.Add(HintFor(t, s, e)); itemStart = false; }
                 // operand: try a + chain starting here
                 int last = u;
                 while (last + 2 < units.Count && t[units[last + 1].s].IsOp("+") && units[last + 1].e == units[last + 1].s + 1 && units[last + 2].unit) last += 2;
@@ -362,6 +363,7 @@ namespace SqlServerStandIn
                     }
                     Tok before = prev, after = last + 1 < units.Count ? t[units[last + 1].s] : null;
                     bool tight = (before != null && (before.IsOp("*") || before.IsOp("/") || before.IsOp("%") || before.IsOp("-"))) || (after != null && (after.IsOp("*") || after.IsOp("/") || after.IsOp("%")));
+                    if (hinted && kind == "s" && Hints[Hints.Count - 1] == null) Hints[Hints.Count - 1] = SqlType.Of("nvarchar");
                     if (kind == "s") Append(sb, "(" + string.Join(" || ", parts) + ")");
                     else if (kind == "n" || tight) Append(sb, string.Join(" + ", parts));
                     else { string acc = parts[0]; for (int v = 1; v < parts.Count; v++) acc = "tplus(" + acc + ", " + parts[v] + ")"; Append(sb, acc); }
@@ -377,6 +379,7 @@ namespace SqlServerStandIn
         SqlType HintFor(List<Tok> t, int s, int e)
         {
             Tok x = t[s];
+            if (e == s + 1 && x.K == TK.Str) return SqlType.Of("nvarchar");
             if (e == s + 1 && x.K == TK.Var && VarSqlType != null && !x.T.StartsWith("@@")) return VarSqlType(x.T.Substring(1));
             if (e - s < 3 || x.K != TK.Ident || !t[s + 1].IsOp("(")) return null;
             string n = x.T.ToUpperInvariant();
