@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraReports.UserDesigner (the End-User Report Designer): a plain panel listing a report's bands and controls, with a property grid to edit them.
 using System;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
@@ -11,11 +12,13 @@ namespace DevExpress.XtraReports.UserDesigner
     {
         readonly TreeView tree = new TreeView { Dock = DockStyle.Left, Width = 260, HideSelection = false };
         readonly PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill };
+        readonly ToolStripDropDownButton fields = new ToolStripDropDownButton("Aggiungi campo");
 
         public XRDesignPanel()
         {
             var bar = new ToolStrip();
-            bar.Items.Add(new ToolStripButton("Aggiungi etichetta", null, (s, e) => AddLabel()));
+            bar.Items.Add(new ToolStripButton("Aggiungi etichetta", null, (s, e) => AddLabel("Etichetta", null)));
+            bar.Items.Add(fields);
             bar.Items.Add(new ToolStripButton("Elimina", null, (s, e) => RemoveSelected()));
             bar.Items.Add(new ToolStripButton("Anteprima", null, (s, e) => { if (Report != null) { Report.CreateDocument(); Report.ShowPreviewDialog(); } }));
             tree.AfterSelect += (s, e) => grid.SelectedObject = e.Node.Tag;
@@ -46,7 +49,18 @@ namespace DevExpress.XtraReports.UserDesigner
         {
             object selected = tree.SelectedNode?.Tag;
             tree.Nodes.Clear();
+            fields.DropDownItems.Clear();
             if (Report == null) return;
+            // the fields of the report's data source: each adds a label bound to its column
+            DataTable table = Report.DataSource as DataTable;
+            if (Report.DataSource is DataSet set && set.Tables.Count > 0)
+                table = !string.IsNullOrEmpty(Report.DataMember) && set.Tables.Contains(Report.DataMember) ? set.Tables[Report.DataMember] : set.Tables[0];
+            if (table != null)
+                foreach (DataColumn column in table.Columns)
+                {
+                    string name = column.ColumnName;
+                    fields.DropDownItems.Add(name, null, (s, e) => AddLabel("", name));
+                }
             foreach (Band band in Report.Bands) tree.Nodes.Add(Node(band, selected));
             tree.ExpandAll();
         }
@@ -61,7 +75,7 @@ namespace DevExpress.XtraReports.UserDesigner
             return node;
         }
 
-        void AddLabel()
+        void AddLabel(string text, string field)
         {
             var parent = tree.SelectedNode?.Tag as XRControl;
             if (parent == null && Report != null)
@@ -70,7 +84,11 @@ namespace DevExpress.XtraReports.UserDesigner
                 if (parent == null) { parent = new DetailBand { Name = "Detail", Height = 100 }; Report.Bands.Add((Band)parent); }
             }
             if (parent == null) return;
-            parent.Controls.Add(new XRLabel { Name = "xrLabel" + (parent.Controls.Count + 1), Text = "Etichetta", Size = new System.Drawing.Size(200, 25) });
+            var label = new XRLabel { Name = "xrLabel" + (parent.Controls.Count + 1), Text = text, Size = new System.Drawing.Size(200, 25) };
+            // side by side in the band
+            foreach (XRControl c in parent.Controls) label.Left = Math.Max(label.Left, c.Left + c.Width);
+            if (field != null) label.DataBindings.Add("Text", null, field);
+            parent.Controls.Add(label);
             Changed?.Invoke(this, EventArgs.Empty);
             Fill();
         }

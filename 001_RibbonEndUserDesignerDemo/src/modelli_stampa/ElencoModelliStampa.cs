@@ -667,7 +667,7 @@ namespace modelli_stampa
                     // and the exit menu item.
                     this.Dispose();
                     break;
-                case Keys.Cancel:
+                case Keys.Delete:
                     elimina();
                     break;
             }
@@ -685,7 +685,7 @@ namespace modelli_stampa
                 case Keys.Escape:
                     this.Dispose();
                     break;
-                case Keys.Cancel:
+                case Keys.Delete:
                     elimina();
                     break;
             }
@@ -1671,6 +1671,7 @@ namespace modelli_stampa
 			this.StatusBar = this.ribbonStatusBar;
 			this.Text = "Elenco Modelli di Stampa";
 			this.Load += new System.EventHandler(this.ElencoModelliStampa_Load);
+			this.KeyPreview = true;
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ElencoModelliStampa_KeyDown);
 			((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.clientPanel)).EndInit();
