@@ -21,6 +21,48 @@ namespace Tests
             s.Send(Encoding.ASCII.GetBytes(msg));
         }
 
+        static object Call(Server server, string metodo, params object[] argomenti)
+        {
+            return Ui.Run(() => typeof(Server).GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(server, argomenti));
+        }
+
+        static System.Collections.ArrayList Record(Server server)
+        {
+            return (System.Collections.ArrayList)typeof(Server).GetField("arrText", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(server);
+        }
+
+        [Fact]
+        public void UpdateScriptRunsOnItsDatabaseAndIsRecorded()
+        {
+            Db.Ensure();
+            Db.Execute("master", "CREATE DATABASE aggiornabile");
+            string cartella = Path.Combine(Application.StartupPath, "script");
+            Directory.CreateDirectory(cartella);
+            File.WriteAllText(Path.Combine(cartella, "agg1.txt"), "--nuova tabella\r\nCREATE TABLE listino (id int IDENTITY(1,1) PRIMARY KEY, prezzo int)\r\nINSERT INTO listino (prezzo) VALUES (1500)");
+            File.WriteAllText(Path.Combine(cartella, "agg2.txt"), "--errato\r\nINSERT INTO tabella_che_non_esiste (x) VALUES (1)");
+            Server server = Ui.Run(() => { var f = new Server(); f.Show(); return f; });
+            try
+            {
+                Call(server, "impostaServerInAggiornamento");
+                Assert.Equal("1", Db.Scalar("servizio", "select stato from aggiornamento"));
+
+                Call(server, "eseguiScript", "aggiornabile", "agg1.txt", "01/02/2026 10:00:00", "90");
+                Assert.Equal(1500, Db.Scalar("aggiornabile", "select prezzo from listino"));
+                Assert.Equal("OK 01/02/2026 10:00:00 90 agg1.txt //", Record(server)[0]);
+                Assert.False(File.Exists(Path.Combine(cartella, "agg1.txt")));
+
+                Call(server, "eseguiScript", "aggiornabile", "agg2.txt", "02/02/2026 10:00:00", "50");
+                Assert.StartsWith("KO 02/02/2026 10:00:00 50 agg2.txt //", (string)Record(server)[1]);
+
+                Call(server, "aggiornamentoTerminato");
+                Assert.Equal(0, Db.Scalar("servizio", "select count(*) from aggiornamento"));
+            }
+            finally
+            {
+                Ui.Run(() => server.Dispose());
+            }
+        }
+
         [Fact]
         public void LanClientListsAndFetchesTheSharedFiles()
         {
