@@ -99,6 +99,15 @@ namespace Tests
                     Send(s, "BEGINSEND ./listino.txt x");
                     Assert.Equal("12345", Receive(s));
 
+                    using (var via = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                    {
+                        via.Connect("127.0.0.1", 8090);
+                        via.ReceiveTimeout = 10000;
+                        Receive(via);
+                        Assert.Equal(2, server.total_clients_connected);
+                    }
+                    for (int i = 0; i < 50 && server.total_clients_connected != 1; i++)
+                        System.Threading.Thread.Sleep(20);
                     Assert.Equal(1, server.total_clients_connected);
                     Send(s, "CLIENT_DISCONNECTING");
                     Assert.Equal("CLIENT_CLOSE", Receive(s));

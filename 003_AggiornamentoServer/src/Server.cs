@@ -305,8 +305,7 @@ namespace AggiornamentoServer
                         server_msg = "CLIENT_CLOSE";
                         send_reply = Encoding.ASCII.GetBytes(server_msg);
                         msgsock.Send (send_reply,send_reply.Length,SocketFlags.None);
-						
-                        total_clients_connected--;                        
+                        break;
                     }
                     else if (cmd.Equals("FILEOK"))
                     {
@@ -336,6 +335,11 @@ namespace AggiornamentoServer
             {
                 string msg = (behit.Message);
                 Console.WriteLine(msg);
+            }
+            finally
+            {
+                // however the client leaves, it is no longer connected
+                total_clients_connected--;
             }
         }
 
@@ -1187,7 +1191,7 @@ namespace AggiornamentoServer
 
 
                                             FileInfo fScript2 = new FileInfo(pathScript + nomeScriptServer);
-                                            if (!fScript2.Length.Equals(numCode))
+                                            if (!fScript2.Length.Equals(numCodeb))
                                             {
                                                 MessageBox.Show("Aggiornamento del Database non effettuato correttamente a causa di problemi di connessione con il server!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                 return;
@@ -1211,7 +1215,7 @@ namespace AggiornamentoServer
                                                     srLeggi.Dispose();
                                             }
 
-                                            eseguiScript(mioComm, nomeScriptServer, mioData + " " + mioOrario, numCode.ToString());
+                                            eseguiScript(mioComm, nomeScriptServer, mioData2 + " " + mioOrario2, numCodeb.ToString());
 
                                         }
                                         else
@@ -1234,9 +1238,14 @@ namespace AggiornamentoServer
                                                     srLeggi.Dispose();
                                             }
 
-                                            eseguiScript(mioComm, nomeScriptServer, mioData + " " + mioOrario, numCode.ToString());
+                                            eseguiScript(mioComm, nomeScriptServer, mioData2 + " " + mioOrario2, numCodeb.ToString());
 
                                         }
+                                    }
+                                    else
+                                    {
+                                        // already applied: its line stays in the record
+                                        arrText.Add(mioTipo1 + " " + mioData + " " + mioOrario + " " + numCode + " " + miocode + " " + commentoScript);
                                     }
 
                                 }
@@ -1727,7 +1736,7 @@ namespace AggiornamentoServer
             string totale = "";
             foreach (Process theprocess in processlist)
             {
-                if (theprocess.ProcessName.ToLower().Equals("sincronizzazione"))
+                if (eSincronizzazione(theprocess))
                 {
                     totale = "esegui";
                 }
@@ -1742,6 +1751,24 @@ namespace AggiornamentoServer
             }
         }
 
+        /// <summary>
+        /// The sync program's process: under Mono a process is named after the runtime, and its
+        /// command line names the program.
+        /// </summary>
+        private static bool eSincronizzazione(Process p)
+        {
+            if (p.ProcessName.ToLower().Equals("sincronizzazione"))
+                return true;
+            try
+            {
+                return File.ReadAllText("/proc/" + p.Id + "/cmdline").ToLower().Contains("sincronizzazione.exe");
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         //////////////////////////////////
         private static void controllaSeSincronizzazioneAvviata()
         {
@@ -1751,7 +1778,7 @@ namespace AggiornamentoServer
             foreach (Process theProcess in processList)
             {
                 //se è sincronizzazione allora lo chiudo prime di aggiornare
-                if (theProcess.ProcessName.ToLower() == "sincronizzazione")
+                if (eSincronizzazione(theProcess))
                 {
                     theProcess.Kill();
                 }
