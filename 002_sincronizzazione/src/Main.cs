@@ -109,10 +109,10 @@ namespace sincronizzazione
                 if (auto == "1")
                 {
                     // Only 10, 30, 60, 90 and 120 are recognised; any other value leaves timer1's
-                    // current interval. 30 gives 1,800,000 ms, 60 gives 3,600,000, 90 gives
-                    // 5,400,000 and 120 gives 7,200,000.
+                    // current interval. 10 gives 600,000 ms, 30 gives 1,800,000, 60 gives 3,600,000,
+                    // 90 gives 5,400,000 and 120 gives 7,200,000.
                     if (minuti_sinc == 10)
-                        timer1.Interval = 10000;
+                        timer1.Interval = 600000;
                     else if (minuti_sinc == 30)
                         timer1.Interval = 1800000;
                     else if (minuti_sinc == 60)
