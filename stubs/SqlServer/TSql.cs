@@ -607,6 +607,7 @@ namespace SqlServerStandIn
                     return Convert(TypeOf(rawArgs[0], 0, rawArgs[0].Count), arg(1), rawArgs.Count > 2 ? arg(2) : null);
                 case "GETDATE": case "SYSDATETIME": case "GETUTCDATE": return Now;
                 case "ISNULL": return "ifnull(" + all() + ")";
+                case "IIF": return "CASE WHEN " + arg(0) + " THEN " + arg(1) + " ELSE " + arg(2) + " END";
                 case "LEN": return "length(rtrim(" + arg(0) + "))";
                 case "SUBSTRING": return "substr(" + all() + ")";
                 case "LEFT": return "sqlleft(" + all() + ")";
