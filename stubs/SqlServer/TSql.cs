@@ -532,7 +532,7 @@ namespace SqlServerStandIn
             }
             string n = v.Substring(1).ToLowerInvariant();
             UsedVars.Add(n);
-            return "@" + n;
+            return VarType(n) == "nvarchar" ? "@" + n + " COLLATE NOCASE" : "@" + n;
         }
 
         public static string Quote(string n) => "\"" + n.Replace("\"", "\"\"") + "\"";
