@@ -101,9 +101,9 @@ namespace SqlServerStandIn
 
         static string FileOf(string name) => Path.Combine(Settings.DataFolder, name.ToLowerInvariant() + ".db");
 
-        public static void Start()
+        public static void Start(bool clearTempdb)
         {
-            foreach (var f in new[] { "tempdb.db", "tempdb.db-wal", "tempdb.db-shm" }) System.IO.File.Delete(Path.Combine(Settings.DataFolder, f));
+            if (clearTempdb) foreach (var f in new[] { "tempdb.db", "tempdb.db-wal", "tempdb.db-shm" }) System.IO.File.Delete(Path.Combine(Settings.DataFolder, f));
             Get("master");
         }
 

@@ -57,7 +57,7 @@ namespace SqlServerStandIn
                 }
             }
             Directory.CreateDirectory(Settings.DataFolder);
-            Engine.Start();
+            Engine.Start(scripts.Count == 0);
             if (scripts.Count > 0) return scripts.Sum(s => RunScript(s[0], s[1])) == 0 ? 0 : 1;
             if (Settings.BrowserPort > 0) new Thread(Browser) { IsBackground = true }.Start();
             var listener = new TcpListener(Settings.Address, Settings.Port);
