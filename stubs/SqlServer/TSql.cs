@@ -625,8 +625,8 @@ namespace SqlServerStandIn
                         var np = TSql.Tokenize(full.Replace("..", ".dbo.")).Where(x => !x.IsOp(".")).Select(x => x.T).ToList();
                         string obj = np[np.Count - 1];
                         string view = np.Count >= 3 && np[0].Equals("tempdb", StringComparison.OrdinalIgnoreCase) || obj.StartsWith("#") ? "__tempdb_sysobjects" : np.Count >= 3 ? DbSchema(np[0]) + "sysobjects" : "sysobjects";
-                        if (view.EndsWith(".sysobjects")) view = view.Substring(0, view.Length - 10) + "sqlite_master";
-                        return "(SELECT rowid FROM " + view + " WHERE name = '" + obj.Replace("'", "''") + "' COLLATE NOCASE)";
+                        if (view.EndsWith(".sysobjects")) return "(SELECT rowid FROM " + view.Substring(0, view.Length - 10) + "sqlite_master WHERE name = '" + obj.Replace("'", "''") + "' COLLATE NOCASE)";
+                        return "(SELECT id FROM " + view + " WHERE name = '" + obj.Replace("'", "''") + "' COLLATE NOCASE)";
                     }
                 case "OPENROWSET":
                     return "(SELECT readfile(" + Level(rawArgs[0], 1, rawArgs[0].Count, false) + ") AS BulkColumn)";
