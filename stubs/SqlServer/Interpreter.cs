@@ -152,6 +152,28 @@ namespace SqlServerStandIn
             }
         }
 
+        static readonly Dictionary<Db, (long version, HashSet<string> cols)> dateColumns = new Dictionary<Db, (long, HashSet<string>)>();
+
+        // Names of the columns declared datetime in the database and in tempdb (string operands compared with them are converted).
+        static HashSet<string> DateColumns(Db db)
+        {
+            using (var c = db.Conn.CreateCommand())
+            {
+                c.CommandText = "PRAGMA schema_version";
+                long v = (long)c.ExecuteScalar();
+                if (db.Name != "tempdb") { c.CommandText = "PRAGMA tempdb.schema_version"; v = v * 100003 + (long)c.ExecuteScalar(); }
+                if (dateColumns.TryGetValue(db, out var hit) && hit.version == v) return hit.cols;
+                var set = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                foreach (string schema in db.Name == "tempdb" ? new[] { "main" } : new[] { "main", "tempdb" })
+                {
+                    c.CommandText = "SELECT p.name FROM " + schema + ".sqlite_master m, pragma_table_info(m.name, '" + schema + "') p WHERE m.type = 'table' AND p.type = 'datetime'";
+                    using (var r = c.ExecuteReader()) while (r.Read()) set.Add(r.GetString(0));
+                }
+                dateColumns[db] = (v, set);
+                return set;
+            }
+        }
+
         static Translator MakeTranslator(Ctx ctx)
         {
             var db = Get(ctx.S.Database);
@@ -162,6 +184,7 @@ namespace SqlServerStandIn
                 VarType = v => ctx.Vars.TryGetValue(v, out var slot) ? slot.Type.Name : null,
                 VarSqlType = v => ctx.Vars.TryGetValue(v, out var slot) ? slot.Type : null,
                 DbSchema = other => Attach(db, other),
+                IsDateColumn = c => DateColumns(db).Contains(c),
                 FindFunction = n => { var f = FindProc(db, n); return f != null && f.Kind == "IF" ? f : null; }
             };
         }

@@ -275,7 +275,8 @@ namespace SqlServerStandIn
     class Translator
     {
         public Func<string, string> VarType = v => null;
-        public Func<string, SqlType> VarSqlType;          // declared type of @v (lower case name) or null
+        public Func<string, SqlType> VarSqlType;
+        public Func<string, bool> IsDateColumn;          // declared type of @v (lower case name) or null
         public Func<string, string> DbSchema;                      // database name -> SQLite schema prefix ("" for the current one)
         public Func<string, ProcDef> FindFunction;                 // table-valued function by name
         public HashSet<string> UsedVars = new HashSet<string>();
@@ -370,10 +371,23 @@ namespace SqlServerStandIn
                     u = last;
                     continue;
                 }
-                Append(sb, Unit(t, s, e, prev, top));
+                string text = Unit(t, s, e, prev, top);
+                if (IsDateColumn != null && e == s + 1 && (x.K == TK.Str || Classify(t, s, e) == "s") && (DateName(t, units, u - 2, u - 1) || DateName(t, units, u + 2, u + 1)))
+                    text = "todt(" + text + ")";
+                Append(sb, text);
             }
             if (limit != null) sb.Append(" LIMIT " + limit);
             return sb.ToString();
+        }
+
+        // Is unit k a column declared datetime, compared (operator unit op) with the current string operand?
+        bool DateName(List<Tok> t, List<(int s, int e, bool unit)> units, int k, int op)
+        {
+            if (k < 0 || k >= units.Count || !units[k].unit) return false;
+            Tok o = t[units[op].s];
+            if (o.K != TK.Op || !(o.T == "=" || o.T == "<>" || o.T == "!=" || o.T == "<" || o.T == ">" || o.T == "<=" || o.T == ">=")) return false;
+            Tok last = t[units[k].e - 1];
+            return (last.K == TK.Ident || last.K == TK.QIdent) && !(units[k].e < t.Count && t[units[k].e].IsOp("(")) && IsDateColumn(last.T);
         }
 
         SqlType HintFor(List<Tok> t, int s, int e)
