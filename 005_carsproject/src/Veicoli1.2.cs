@@ -35,6 +35,10 @@ namespace carsproject
        /// "1" marks a consignment sale, as popola reads it.
        /// </summary>
        private string contovendita = "0";
+       /// <summary>
+       /// Owner address kept for da_prop_cb, which copies these four values into the address
+       /// fields.
+       /// </summary>
        private string via_clente = "";
        private string citta_cliente = "";
        private string prov_cliente = "";
@@ -418,7 +422,7 @@ namespace carsproject
 		/// Full reset. It also restores the grey "Seleziona..." placeholders and empties the
 		/// document list.
 		/// </summary>
-		private void azzera()
+		internal void azzera()
 		{
             selezionaTuttoCk.Checked = false;
             for (int i = 0; i <= ListOptionals.Items.Count - 1; i++)

@@ -62,15 +62,6 @@ namespace carsproject
         private bool carica = false;
         private bool updateweb = false;
         private string server;
-        private Queue<byte[]> doc = new Queue<byte[]>();
-        /// <summary>
-        /// Owner address kept for da_prop_cb, which copies these four values into the address
-        /// fields.
-        /// </summary>
-        private string via_clente;
-        private string citta_cliente;
-        private string prov_cliente;
-        private string cap_cliente;
 
         /// <summary>
         /// Shared shortcut map, repeated in each field's KeyDown: Enter moves to the next field,

@@ -315,7 +315,7 @@ namespace carsproject
         /// "Seleziona..." prompt, photos reset to the placeholder, carica false, so the next save
         /// inserts.
         /// </summary>
-        private void azzera()
+        internal void azzera()
         {
             foreach (ListViewItem item in listView1.Items)
             {
