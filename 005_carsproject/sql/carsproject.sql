@@ -898,8 +898,8 @@ CREATE PROCEDURE getSmsCampagne @progressivo int
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(destinatari, '') AS stringa, progressivo_sms, data AS data_spedizione, num_sms,
-           ISNULL(testo_sms, '') AS messaggio
+    SELECT CAST(ISNULL(destinatari, '') AS nvarchar(max)) AS stringa, progressivo_sms, data AS data_spedizione, num_sms,
+           CAST(ISNULL(testo_sms, '') AS nvarchar(max)) AS messaggio
     FROM campagne
     WHERE tipo_contatto = 'SMS' AND progressivo_sms IS NOT NULL AND progressivo_sms > @progressivo
     ORDER BY progressivo_sms
@@ -1094,15 +1094,15 @@ CREATE PROCEDURE getDatiClientiPotenzialiWord @id int
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(nome, '') AS nome, ISNULL(cognome, '') AS cognome, ISNULL(rag_soc, '') AS rag_soc,
-           ISNULL(rappresentate, '') AS referente, ISNULL(cf, '') AS CF, ISNULL(pi, '') AS PI,
-           ISNULL(via, '') AS indirizzo, ISNULL(cap, '') AS CAP, ISNULL(citta, '') AS comune,
-           ISNULL(provincia, '') AS provincia, ISNULL(data_n, '') AS data_n, ISNULL(luogo_n, '') AS luogo_n,
-           ISNULL(sesso, '') AS sesso, ISNULL(titolo_studi, '') AS studi, ISNULL(professione, '') AS professione,
-           ISNULL(stato_c, '') AS stato_c, ISNULL(email, '') AS email, ISNULL(tel, '') AS tel1,
-           ISNULL(tel2, '') AS tel2, ISNULL(cell, '') AS cell, ISNULL(fax, '') AS fax,
-           ISNULL(km_annui, '') AS km_annui, ISNULL(mod_percorrenza, '') AS mod_percorrenza,
-           ISNULL(note, '') AS note, ISNULL(login, '') AS login, ISNULL(password, '') AS password
+    SELECT CAST(ISNULL(nome, '') AS nvarchar(255)) AS nome, CAST(ISNULL(cognome, '') AS nvarchar(255)) AS cognome, CAST(ISNULL(rag_soc, '') AS nvarchar(255)) AS rag_soc,
+           CAST(ISNULL(rappresentate, '') AS nvarchar(255)) AS referente, CAST(ISNULL(cf, '') AS nvarchar(255)) AS CF, CAST(ISNULL(pi, '') AS nvarchar(255)) AS PI,
+           CAST(ISNULL(via, '') AS nvarchar(255)) AS indirizzo, CAST(ISNULL(cap, '') AS nvarchar(255)) AS CAP, CAST(ISNULL(citta, '') AS nvarchar(255)) AS comune,
+           CAST(ISNULL(provincia, '') AS nvarchar(255)) AS provincia, CAST(ISNULL(data_n, '') AS nvarchar(255)) AS data_n, CAST(ISNULL(luogo_n, '') AS nvarchar(255)) AS luogo_n,
+           CAST(ISNULL(sesso, '') AS nvarchar(255)) AS sesso, CAST(ISNULL(titolo_studi, '') AS nvarchar(255)) AS studi, CAST(ISNULL(professione, '') AS nvarchar(255)) AS professione,
+           CAST(ISNULL(stato_c, '') AS nvarchar(255)) AS stato_c, CAST(ISNULL(email, '') AS nvarchar(255)) AS email, CAST(ISNULL(tel, '') AS nvarchar(255)) AS tel1,
+           CAST(ISNULL(tel2, '') AS nvarchar(255)) AS tel2, CAST(ISNULL(cell, '') AS nvarchar(255)) AS cell, CAST(ISNULL(fax, '') AS nvarchar(255)) AS fax,
+           CAST(ISNULL(km_annui, '') AS nvarchar(255)) AS km_annui, CAST(ISNULL(mod_percorrenza, '') AS nvarchar(255)) AS mod_percorrenza,
+           CAST(ISNULL(note, '') AS nvarchar(max)) AS note, CAST(ISNULL(login, '') AS nvarchar(255)) AS login, CAST(ISNULL(password, '') AS nvarchar(255)) AS password
     FROM cliente_potenziale
     WHERE id = @id
 END
@@ -1683,7 +1683,7 @@ CREATE FUNCTION cerca_veicolo (@id int)
 RETURNS TABLE
 AS
 RETURN (
-    SELECT v.id, m.DESCRIZIONE AS modello, ma.descrizione AS marca, ISNULL(t.descrizione, '') AS tipologia,
+    SELECT v.id, m.DESCRIZIONE AS modello, ma.descrizione AS marca, CAST(ISNULL(t.descrizione, '') AS nvarchar(255)) AS tipologia,
            v.cilindrata, v.cavalli, v.alimentazione, v.colore, v.n_porte, v.km_percorsi, v.prezzo_max, v.prezzo_min,
            v.stato, v.immatricolazione, v.prezzo_pattuito, v.data_acquisizione, v.data_sosp_bollo, v.id_ubicazione,
            v.portescorrevoli, v.targa, v.categoria, v.pubblico, v.app, v.c_vendita, v.descrizione, v.sincronizzato,
@@ -1704,7 +1704,7 @@ CREATE FUNCTION cerca_moto (@id int)
 RETURNS TABLE
 AS
 RETURN (
-    SELECT v.id, m.DESCRIZIONE AS modello, ma.descrizione AS marca, ISNULL(t.descrizione, '') AS tipologia,
+    SELECT v.id, m.DESCRIZIONE AS modello, ma.descrizione AS marca, CAST(ISNULL(t.descrizione, '') AS nvarchar(255)) AS tipologia,
            v.cilindrata, v.cavalli, v.alimentazione, v.colore, v.cambio, v.km_percorsi, v.prezzo_max, v.prezzo_min,
            v.stato, v.immatricolazione, v.prezzo_pattuito, v.data_acquisizione, v.data_sosp_bollo, v.id_ubicazione,
            v.tempi, v.targa, v.categoria, v.pubblico, v.app, v.c_vendita, v.marce, v.descrizione, v.sincronizzato,
@@ -1722,8 +1722,8 @@ CREATE FUNCTION fun_cliente_veic_poss (@id int)
 RETURNS TABLE
 AS
 RETURN (
-    SELECT p.id, p.id_modello, ISNULL(m.DESCRIZIONE, '') AS modello, ISNULL(ma.descrizione, '') AS marca,
-           ISNULL(p.data, '') AS data, p.anni_poss
+    SELECT p.id, p.id_modello, CAST(ISNULL(m.DESCRIZIONE, '') AS nvarchar(255)) AS modello, CAST(ISNULL(ma.descrizione, '') AS nvarchar(255)) AS marca,
+           CAST(ISNULL(p.data, '') AS nvarchar(255)) AS data, p.anni_poss
     FROM veicoli_posseduti p
     LEFT JOIN modelli m ON p.id_modello = m.id
     LEFT JOIN marche ma ON m.id_marca = ma.id
@@ -1735,8 +1735,8 @@ CREATE FUNCTION fun_cliente_pot_veic_poss (@id int)
 RETURNS TABLE
 AS
 RETURN (
-    SELECT p.id, p.id_modello, ISNULL(m.DESCRIZIONE, '') AS modello, ISNULL(ma.descrizione, '') AS marca,
-           ISNULL(p.data, '') AS data, p.anni_poss
+    SELECT p.id, p.id_modello, CAST(ISNULL(m.DESCRIZIONE, '') AS nvarchar(255)) AS modello, CAST(ISNULL(ma.descrizione, '') AS nvarchar(255)) AS marca,
+           CAST(ISNULL(p.data, '') AS nvarchar(255)) AS data, p.anni_poss
     FROM veicoli_posseduti p
     LEFT JOIN modelli m ON p.id_modello = m.id
     LEFT JOIN marche ma ON m.id_marca = ma.id
@@ -1748,8 +1748,8 @@ CREATE FUNCTION fun_cliente_moto_poss (@id int)
 RETURNS TABLE
 AS
 RETURN (
-    SELECT p.id, p.id_modello, ISNULL(m.DESCRIZIONE, '') AS modello, ISNULL(ma.descrizione, '') AS marca,
-           ISNULL(p.data, '') AS data, p.anni_poss
+    SELECT p.id, p.id_modello, CAST(ISNULL(m.DESCRIZIONE, '') AS nvarchar(255)) AS modello, CAST(ISNULL(ma.descrizione, '') AS nvarchar(255)) AS marca,
+           CAST(ISNULL(p.data, '') AS nvarchar(255)) AS data, p.anni_poss
     FROM motocicli_posseduti p
     LEFT JOIN modelli_moto m ON p.id_modello = m.id
     LEFT JOIN marche_moto ma ON m.id_marca = ma.id
@@ -1761,8 +1761,8 @@ CREATE FUNCTION fun_cliente_pot_moto_poss (@id int)
 RETURNS TABLE
 AS
 RETURN (
-    SELECT p.id, p.id_modello, ISNULL(m.DESCRIZIONE, '') AS modello, ISNULL(ma.descrizione, '') AS marca,
-           ISNULL(p.data, '') AS data, p.anni_poss
+    SELECT p.id, p.id_modello, CAST(ISNULL(m.DESCRIZIONE, '') AS nvarchar(255)) AS modello, CAST(ISNULL(ma.descrizione, '') AS nvarchar(255)) AS marca,
+           CAST(ISNULL(p.data, '') AS nvarchar(255)) AS data, p.anni_poss
     FROM motocicli_posseduti p
     LEFT JOIN modelli_moto m ON p.id_modello = m.id
     LEFT JOIN marche_moto ma ON m.id_marca = ma.id
@@ -1776,11 +1776,11 @@ CREATE FUNCTION fun_cliente_veic_int (@id int)
 RETURNS TABLE
 AS
 RETURN (
-    SELECT vi.id, ISNULL(ma.descrizione, '') AS marca, ISNULL(m.DESCRIZIONE, '') AS modello,
-           ISNULL(vi.cilindrata, 0) AS cilindrata, ISNULL(vi.colore, '') AS colore,
-           ISNULL(vi.alimentazione, '') AS alimentazione, ISNULL(vi.km_percorsi, 0) AS km_percorsi,
-           ISNULL(vi.prezzo, '') AS prezzo, ISNULL(vi.targa, '') AS targa, vi.id_modello, vi.id_tipol,
-           ISNULL(vi.cavalli, 0) AS cavalli, ISNULL(vi.n_porte, '') AS n_porte, ISNULL(vi.anno_imm, '') AS anno_imm
+    SELECT vi.id, CAST(ISNULL(ma.descrizione, '') AS nvarchar(255)) AS marca, CAST(ISNULL(m.DESCRIZIONE, '') AS nvarchar(255)) AS modello,
+           CAST(ISNULL(vi.cilindrata, 0) AS int) AS cilindrata, CAST(ISNULL(vi.colore, '') AS nvarchar(255)) AS colore,
+           CAST(ISNULL(vi.alimentazione, '') AS nvarchar(255)) AS alimentazione, CAST(ISNULL(vi.km_percorsi, 0) AS int) AS km_percorsi,
+           CAST(ISNULL(vi.prezzo, '') AS nvarchar(255)) AS prezzo, CAST(ISNULL(vi.targa, '') AS nvarchar(255)) AS targa, vi.id_modello, vi.id_tipol,
+           CAST(ISNULL(vi.cavalli, 0) AS int) AS cavalli, CAST(ISNULL(vi.n_porte, '') AS nvarchar(255)) AS n_porte, CAST(ISNULL(vi.anno_imm, '') AS nvarchar(255)) AS anno_imm
     FROM veicoli_interesse vi
     LEFT JOIN modelli m ON vi.id_modello = m.id
     LEFT JOIN marche ma ON m.id_marca = ma.id
@@ -1792,11 +1792,11 @@ CREATE FUNCTION fun_cliente_pot_veic_int (@id int)
 RETURNS TABLE
 AS
 RETURN (
-    SELECT vi.id, ISNULL(ma.descrizione, '') AS marca, ISNULL(m.DESCRIZIONE, '') AS modello,
-           ISNULL(vi.cilindrata, 0) AS cilindrata, ISNULL(vi.colore, '') AS colore,
-           ISNULL(vi.alimentazione, '') AS alimentazione, ISNULL(vi.km_percorsi, 0) AS km_percorsi,
-           ISNULL(vi.prezzo, '') AS prezzo, ISNULL(vi.targa, '') AS targa, vi.id_modello, vi.id_tipol,
-           ISNULL(vi.cavalli, 0) AS cavalli, ISNULL(vi.n_porte, '') AS n_porte, ISNULL(vi.anno_imm, '') AS anno_imm
+    SELECT vi.id, CAST(ISNULL(ma.descrizione, '') AS nvarchar(255)) AS marca, CAST(ISNULL(m.DESCRIZIONE, '') AS nvarchar(255)) AS modello,
+           CAST(ISNULL(vi.cilindrata, 0) AS int) AS cilindrata, CAST(ISNULL(vi.colore, '') AS nvarchar(255)) AS colore,
+           CAST(ISNULL(vi.alimentazione, '') AS nvarchar(255)) AS alimentazione, CAST(ISNULL(vi.km_percorsi, 0) AS int) AS km_percorsi,
+           CAST(ISNULL(vi.prezzo, '') AS nvarchar(255)) AS prezzo, CAST(ISNULL(vi.targa, '') AS nvarchar(255)) AS targa, vi.id_modello, vi.id_tipol,
+           CAST(ISNULL(vi.cavalli, 0) AS int) AS cavalli, CAST(ISNULL(vi.n_porte, '') AS nvarchar(255)) AS n_porte, CAST(ISNULL(vi.anno_imm, '') AS nvarchar(255)) AS anno_imm
     FROM veicoli_interesse vi
     LEFT JOIN modelli m ON vi.id_modello = m.id
     LEFT JOIN marche ma ON m.id_marca = ma.id
@@ -1809,12 +1809,12 @@ CREATE FUNCTION fun_cliente_moto_int (@id int)
 RETURNS TABLE
 AS
 RETURN (
-    SELECT vi.id, ISNULL(ma.descrizione, '') AS marca, ISNULL(m.DESCRIZIONE, '') AS modello,
-           ISNULL(vi.cilindrata, 0) AS cilindrata, ISNULL(vi.colore, '') AS colore,
-           ISNULL(vi.alimentazione, '') AS alimentazione, ISNULL(vi.km_percorsi, 0) AS km_percorsi,
-           ISNULL(vi.prezzo, '') AS prezzo, ISNULL(vi.targa, '') AS targa, vi.id_modello, vi.id_tipol,
-           ISNULL(vi.cavalli, 0) AS cavalli, ISNULL(vi.tempi, '') AS tempi, ISNULL(vi.cambio, '') AS cambio,
-           ISNULL(vi.anno_imm, '') AS anno_imm
+    SELECT vi.id, CAST(ISNULL(ma.descrizione, '') AS nvarchar(255)) AS marca, CAST(ISNULL(m.DESCRIZIONE, '') AS nvarchar(255)) AS modello,
+           CAST(ISNULL(vi.cilindrata, 0) AS int) AS cilindrata, CAST(ISNULL(vi.colore, '') AS nvarchar(255)) AS colore,
+           CAST(ISNULL(vi.alimentazione, '') AS nvarchar(255)) AS alimentazione, CAST(ISNULL(vi.km_percorsi, 0) AS int) AS km_percorsi,
+           CAST(ISNULL(vi.prezzo, '') AS nvarchar(255)) AS prezzo, CAST(ISNULL(vi.targa, '') AS nvarchar(255)) AS targa, vi.id_modello, vi.id_tipol,
+           CAST(ISNULL(vi.cavalli, 0) AS int) AS cavalli, CAST(ISNULL(vi.tempi, '') AS nvarchar(255)) AS tempi, CAST(ISNULL(vi.cambio, '') AS nvarchar(255)) AS cambio,
+           CAST(ISNULL(vi.anno_imm, '') AS nvarchar(255)) AS anno_imm
     FROM motocicli_interesse vi
     LEFT JOIN modelli_moto m ON vi.id_modello = m.id
     LEFT JOIN marche_moto ma ON m.id_marca = ma.id
@@ -1826,12 +1826,12 @@ CREATE FUNCTION fun_cliente_pot_moto_int (@id int)
 RETURNS TABLE
 AS
 RETURN (
-    SELECT vi.id, ISNULL(ma.descrizione, '') AS marca, ISNULL(m.DESCRIZIONE, '') AS modello,
-           ISNULL(vi.cilindrata, 0) AS cilindrata, ISNULL(vi.colore, '') AS colore,
-           ISNULL(vi.alimentazione, '') AS alimentazione, ISNULL(vi.km_percorsi, 0) AS km_percorsi,
-           ISNULL(vi.prezzo, '') AS prezzo, ISNULL(vi.targa, '') AS targa, vi.id_modello, vi.id_tipol,
-           ISNULL(vi.cavalli, 0) AS cavalli, ISNULL(vi.tempi, '') AS tempi, ISNULL(vi.cambio, '') AS cambio,
-           ISNULL(vi.anno_imm, '') AS anno_imm
+    SELECT vi.id, CAST(ISNULL(ma.descrizione, '') AS nvarchar(255)) AS marca, CAST(ISNULL(m.DESCRIZIONE, '') AS nvarchar(255)) AS modello,
+           CAST(ISNULL(vi.cilindrata, 0) AS int) AS cilindrata, CAST(ISNULL(vi.colore, '') AS nvarchar(255)) AS colore,
+           CAST(ISNULL(vi.alimentazione, '') AS nvarchar(255)) AS alimentazione, CAST(ISNULL(vi.km_percorsi, 0) AS int) AS km_percorsi,
+           CAST(ISNULL(vi.prezzo, '') AS nvarchar(255)) AS prezzo, CAST(ISNULL(vi.targa, '') AS nvarchar(255)) AS targa, vi.id_modello, vi.id_tipol,
+           CAST(ISNULL(vi.cavalli, 0) AS int) AS cavalli, CAST(ISNULL(vi.tempi, '') AS nvarchar(255)) AS tempi, CAST(ISNULL(vi.cambio, '') AS nvarchar(255)) AS cambio,
+           CAST(ISNULL(vi.anno_imm, '') AS nvarchar(255)) AS anno_imm
     FROM motocicli_interesse vi
     LEFT JOIN modelli_moto m ON vi.id_modello = m.id
     LEFT JOIN marche_moto ma ON m.id_marca = ma.id
@@ -1949,10 +1949,10 @@ RETURN (
     SELECT v.id, v.cilindrata, v.cavalli, v.alimentazione, v.colore, v.n_porte, v.id_modello, v.id_tipologia,
            v.km_percorsi, v.prezzo_max, v.stato, v.immatricolazione, v.portescorrevoli, v.app, v.descrizione,
            f.foto1, f.foto2, f.foto3, f.foto4, f.foto5, f.foto6,
-           (SELECT TOP 1 u.email FROM veicoli_utenti vu INNER JOIN utenti u ON vu.id_agente = u.id
-            WHERE vu.id_veicolo = v.id ORDER BY vu.id) AS email,
-           (SELECT TOP 1 CAST(vu.id_agente AS nvarchar(20)) FROM veicoli_utenti vu
-            WHERE vu.id_veicolo = v.id ORDER BY vu.id) AS idutente,
+           CAST((SELECT TOP 1 u.email FROM veicoli_utenti vu INNER JOIN utenti u ON vu.id_agente = u.id
+                 WHERE vu.id_veicolo = v.id ORDER BY vu.id) AS nvarchar(255)) AS email,
+           CAST((SELECT TOP 1 vu.id_agente FROM veicoli_utenti vu
+                 WHERE vu.id_veicolo = v.id ORDER BY vu.id) AS nvarchar(20)) AS idutente,
            v.veicolo_nuovo
     FROM veicoli v
     LEFT JOIN foto f ON f.id_veicolo = v.id
@@ -1967,12 +1967,12 @@ RETURN (
     SELECT v.id, v.cilindrata, v.cavalli, v.alimentazione, v.colore, v.n_porte, v.id_modello, v.id_tipologia,
            v.km_percorsi, v.prezzo_max, v.stato, v.immatricolazione, v.portescorrevoli, v.app, v.descrizione,
            f.foto1, f.foto2, f.foto3, f.foto4, f.foto5, f.foto6,
-           (SELECT TOP 1 u.email FROM veicoli_utenti vu INNER JOIN utenti u ON vu.id_agente = u.id
-            WHERE vu.id_veicolo = v.id ORDER BY vu.id) AS email,
-           (SELECT TOP 1 CAST(vu.id_agente AS nvarchar(20)) FROM veicoli_utenti vu
-            WHERE vu.id_veicolo = v.id ORDER BY vu.id) AS idutente,
+           CAST((SELECT TOP 1 u.email FROM veicoli_utenti vu INNER JOIN utenti u ON vu.id_agente = u.id
+                 WHERE vu.id_veicolo = v.id ORDER BY vu.id) AS nvarchar(255)) AS email,
+           CAST((SELECT TOP 1 vu.id_agente FROM veicoli_utenti vu
+                 WHERE vu.id_veicolo = v.id ORDER BY vu.id) AS nvarchar(20)) AS idutente,
            v.veicolo_nuovo,
-           CASE WHEN v.pubblico = 1 THEN '0' ELSE '1' END AS eliminato
+           CAST(CASE WHEN v.pubblico = 1 THEN '0' ELSE '1' END AS nvarchar(1)) AS eliminato
     FROM veicoli v
     LEFT JOIN foto f ON f.id_veicolo = v.id
     WHERE v.modificato = '1' AND v.sincronizzato = '0'
@@ -1995,10 +1995,10 @@ RETURN (
     SELECT v.id, v.cilindrata, v.cavalli, v.alimentazione, v.colore, v.cambio, v.id_modello, v.id_tipologia,
            v.km_percorsi, v.prezzo_max, v.stato, v.immatricolazione, v.tempi, v.app, v.descrizione, v.marce,
            f.foto1, f.foto2, f.foto3,
-           (SELECT TOP 1 u.email FROM veicoli_utenti vu INNER JOIN utenti u ON vu.id_agente = u.id
-            WHERE vu.id_moto = v.id ORDER BY vu.id) AS email,
-           (SELECT TOP 1 CAST(vu.id_agente AS nvarchar(20)) FROM veicoli_utenti vu
-            WHERE vu.id_moto = v.id ORDER BY vu.id) AS idutente,
+           CAST((SELECT TOP 1 u.email FROM veicoli_utenti vu INNER JOIN utenti u ON vu.id_agente = u.id
+                 WHERE vu.id_moto = v.id ORDER BY vu.id) AS nvarchar(255)) AS email,
+           CAST((SELECT TOP 1 vu.id_agente FROM veicoli_utenti vu
+                 WHERE vu.id_moto = v.id ORDER BY vu.id) AS nvarchar(20)) AS idutente,
            v.veicolo_nuovo
     FROM motocicli v
     LEFT JOIN foto_moto f ON f.id_moto = v.id
@@ -2013,12 +2013,12 @@ RETURN (
     SELECT v.id, v.cilindrata, v.cavalli, v.alimentazione, v.colore, v.cambio, v.id_modello, v.id_tipologia,
            v.km_percorsi, v.prezzo_max, v.stato, v.immatricolazione, v.tempi, v.app, v.descrizione, v.marce,
            f.foto1, f.foto2, f.foto3,
-           (SELECT TOP 1 u.email FROM veicoli_utenti vu INNER JOIN utenti u ON vu.id_agente = u.id
-            WHERE vu.id_moto = v.id ORDER BY vu.id) AS email,
-           (SELECT TOP 1 CAST(vu.id_agente AS nvarchar(20)) FROM veicoli_utenti vu
-            WHERE vu.id_moto = v.id ORDER BY vu.id) AS idutente,
+           CAST((SELECT TOP 1 u.email FROM veicoli_utenti vu INNER JOIN utenti u ON vu.id_agente = u.id
+                 WHERE vu.id_moto = v.id ORDER BY vu.id) AS nvarchar(255)) AS email,
+           CAST((SELECT TOP 1 vu.id_agente FROM veicoli_utenti vu
+                 WHERE vu.id_moto = v.id ORDER BY vu.id) AS nvarchar(20)) AS idutente,
            v.veicolo_nuovo,
-           CASE WHEN v.pubblico = 1 THEN '0' ELSE '1' END AS eliminato
+           CAST(CASE WHEN v.pubblico = 1 THEN '0' ELSE '1' END AS nvarchar(1)) AS eliminato
     FROM motocicli v
     LEFT JOIN foto_moto f ON f.id_moto = v.id
     WHERE v.modificato = '1' AND v.sincronizzato = '0'

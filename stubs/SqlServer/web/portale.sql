@@ -333,7 +333,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     SELECT a.id, a.data, a.ora, a.luogo, a.oggetto, a.email_agente,
-           LTRIM(RTRIM(ISNULL(c.cognome, '') + ' ' + ISNULL(c.nome, ''))) AS nominativo
+           CAST(LTRIM(RTRIM(ISNULL(c.cognome, '') + ' ' + ISNULL(c.nome, ''))) AS nvarchar(255)) AS nominativo
     FROM appuntamenti a
     LEFT JOIN clienti c ON a.id_cliente = c.id
     WHERE a.id_cliente = @id_cliente AND a.id_sede = @id_sede AND a.sincronizzato = '0'
