@@ -82,7 +82,7 @@ namespace SqlServerStandIn
             int i = m.IndexOf("'");
             if (i >= 0 && m.EndsWith("'.")) m = m.Substring(i + 1, m.Length - i - 3);
             Func<string, string> after = p => m.Substring(m.IndexOf(p) + p.Length).Trim();
-            if (m.Contains("no such table:")) return Err(208, "Invalid object name '" + after("no such table:").Replace("main.", "") + "'.");
+            if (m.Contains("no such table:")) return Err(208, "Invalid object name '" + after("no such table:").Replace("main.", "").Replace("tempdb.", "") + "'.");
             if (m.Contains("no such column:")) return Err(207, "Invalid column name '" + after("no such column:") + "'.");
             if (m.Contains("UNIQUE constraint failed")) return Err(2627, "Violation of PRIMARY KEY or UNIQUE KEY constraint. Cannot insert duplicate key (" + after("failed:") + ").");
             if (m.Contains("NOT NULL constraint failed:"))
