@@ -18,7 +18,6 @@ namespace SospensioneBollo
         private string numQuietanza;
         private string dataVersamento;
 
-        private ReportHeaderBand reportHeader;
         private PageHeaderBand pageHeader;
         private DetailBand detail;
         private ReportFooterBand reportFooter;
@@ -42,7 +41,7 @@ namespace SospensioneBollo
             XRLabel testata = new XRLabel();
             testata.Text = intestazione;
             testata.Font = new Font("Tahoma", 8F, FontStyle.Bold);
-            testata.Location = new Point(x, 0);
+            testata.Location = new Point(x, 68);
             testata.Size = new Size(larghezza, 17);
             testata.Borders = BorderSide.Bottom;
             pageHeader.Controls.Add(testata);
@@ -57,7 +56,6 @@ namespace SospensioneBollo
 
         private void InitializeComponent()
         {
-            this.reportHeader = new ReportHeaderBand();
             this.pageHeader = new PageHeaderBand();
             this.detail = new DetailBand();
             this.reportFooter = new ReportFooterBand();
@@ -82,27 +80,22 @@ namespace SospensioneBollo
             this.quietanza_lbl.Size = new Size(1000, 17);
             this.quietanza_lbl.Text = "Quietanza di versamento n° " + numQuietanza + " del " + dataVersamento;
             // 
-            // reportHeader
+            // pageHeader (title and payment on every page, above the column headings), detail
             // 
-            this.reportHeader.Controls.AddRange(new XRControl[] { this.titolo_lbl, this.quietanza_lbl });
-            this.reportHeader.Height = 68;
-            this.reportHeader.Name = "reportHeader";
-            // 
-            // pageHeader, detail
-            // 
-            this.pageHeader.Height = 34;
+            this.pageHeader.Controls.AddRange(new XRControl[] { this.titolo_lbl, this.quietanza_lbl });
+            this.pageHeader.Height = 102;
             this.pageHeader.Name = "pageHeader";
             this.detail.Height = 17;
             this.detail.Name = "detail";
-            colonna("Tipo", "tipo_comunicazione", 0, 40);
-            colonna("Targa", "targa", 40, 90);
-            colonna("Cat.", "categoria", 130, 40);
-            colonna("Data carico", "dataCarico", 170, 110);
-            colonna("Data scarico", "dataScarico", 280, 110);
-            colonna("Marca", "marca", 390, 110);
-            colonna("Modello", "modello", 500, 140);
-            colonna("Proprietario", "proprietario", 640, 180);
-            colonna("Acquirente", "acquirente", 820, 180);
+            colonna("Tipo", "tipo_comunicazione", 0, 50);
+            colonna("Targa", "targa", 50, 90);
+            colonna("Cat.", "categoria", 140, 50);
+            colonna("Data carico", "dataCarico", 190, 120);
+            colonna("Data scarico", "dataScarico", 310, 130);
+            colonna("Marca", "marca", 440, 100);
+            colonna("Modello", "modello", 540, 120);
+            colonna("Proprietario", "proprietario", 660, 170);
+            colonna("Acquirente", "acquirente", 830, 170);
             // 
             // totale_lbl
             // 
@@ -132,7 +125,7 @@ namespace SospensioneBollo
             // 
             // XtraReportElencoVeicoli
             // 
-            this.Bands.AddRange(new Band[] { this.reportHeader, this.pageHeader, this.detail, this.reportFooter, this.pageFooter });
+            this.Bands.AddRange(new Band[] { this.pageHeader, this.detail, this.reportFooter, this.pageFooter });
             this.Landscape = true;
             this.Margins = new Margins(50, 50, 50, 50);
             this.Name = "XtraReportElencoVeicoli";
