@@ -430,7 +430,7 @@ namespace SqlServerStandIn
             {
                 int close = TSql.Match(t, i);
                 string sql = Engine.ToText(Eval(ctx, t.Skip(i + 1).Take(close - i - 1).ToList()));
-                Guarded(ctx, () => RunList(new Ctx { S = ctx.S, Out = ctx.Out, Depth = ctx.Depth + 1 }, TSql.Parse(TSql.Tokenize(sql))));
+                RunList(new Ctx { S = ctx.S, Out = ctx.Out, Depth = ctx.Depth + 1 }, TSql.Parse(TSql.Tokenize(sql)));
                 return;
             }
             string retVar = null;
@@ -480,8 +480,6 @@ namespace SqlServerStandIn
         }
 
         static readonly object DefaultMarker = new object();
-
-        static void Guarded(Ctx ctx, Action a) => a();
 
         static ProcDef FindProc(Db db, string name)
         {

@@ -342,7 +342,6 @@ namespace SqlServerStandIn
                     if (k == "INSERT" && u + 1 < units.Count && !t[units[u + 1].s].Is("INTO")) { Append(sb, "INSERT INTO"); continue; }
                     if (k == "WITH" && u + 1 < units.Count && t[units[u + 1].s].IsOp("(") && (t[units[u + 1].s + 1].Is("NOLOCK") || t[units[u + 1].s + 1].Is("ROWLOCK") || t[units[u + 1].s + 1].Is("UPDLOCK") || t[units[u + 1].s + 1].Is("READPAST") || t[units[u + 1].s + 1].Is("HOLDLOCK") || t[units[u + 1].s + 1].Is("TABLOCK") || t[units[u + 1].s + 1].Is("NOEXPAND"))) { u++; continue; }
                     if (k == "COLLATE") { Append(sb, "COLLATE NOCASE"); u++; continue; }
-                    if (x.IsOp("+") && u > 0 && u + 1 < units.Count && units[u - 1].unit && units[u + 1].unit) { /* handled by chains */ }
                     if (k == "NOLOCK") continue;
                     Append(sb, x.K == TK.Op ? x.T : x.K == TK.Ident ? x.T : x.ToString());
                     continue;

@@ -248,7 +248,7 @@ namespace SqlServerStandIn
         {
             if (type == 8) txDescriptor++;
             w.U8(0xE3);
-            w.U16(type == 8 ? 11 : 11);
+            w.U16(11);
             w.U8((byte)type);
             if (type == 8) { w.U8(8); w.I64(txDescriptor); w.U8(0); }
             else { w.U8(0); w.U8(8); w.I64(txDescriptor); }
