@@ -114,6 +114,10 @@ namespace Tests
         [Fact]
         public void ProcessingTheFirstPeriodListsAllAcquiredRemovedAndSoldVehiclesWithTotalsAndAmount()
         {
+            // a staging table left by a run that did not close: the window drops it and stages afresh
+            Assert.NotNull(seeded);
+            Db.Execute("carsproject", "CREATE TABLE sospensioni_bollo (id int, targa varchar(20))");
+            Db.Execute("carsproject", "INSERT INTO sospensioni_bollo (id, targa) VALUES (1, 'SB999XX')");
             Rivendi f = Apri(true);
             try
             {
