@@ -6,7 +6,9 @@
 -- The table sospensioni_bollo is not created here: 004 creates it when its form opens and drops it on close.
 
 -- agents and users of the programs. Agenti1 (005) reads ruolo, telefono and interno with GetString and 002
--- sends nome, cognome, email, telefono to the portal, so they are never NULL.
+-- sends nome, cognome, email, telefono to the portal, so they are never NULL. privilegi 'Admin' lets a user
+-- manage the agents (005). 004 Connect.cs also has queries with CarSale's utenti columns (privilegio, tel,
+-- cell, id_azienda): no live code calls them, so they are not followed here.
 CREATE TABLE utenti (
     id int IDENTITY(1,1) PRIMARY KEY,
     nome nvarchar(100) NOT NULL,
