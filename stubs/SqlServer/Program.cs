@@ -29,7 +29,7 @@ namespace SqlServerStandIn
     {
         const string Usage = "options: --port N (1433)  --browser-port N (1434, 0 = off)  --data DIR (./data)  --address IP (127.0.0.1)\n" +
             "         --sa-password P (any when empty)  --windows-users DOMAIN\\user,... (any when empty)\n" +
-            "         --run DB FILE.sql (repeatable: run the scripts, batches split on GO lines, then exit)\n" +
+            "         --run DB FILE.sql (repeatable: run the scripts, batches split on GO lines, then exit)  --serve (serve after --run)\n" +
             "environment: SQLSTUB_PORT, SQLSTUB_BROWSER_PORT, SQLSTUB_DATA, SQLSTUB_ADDRESS, SQLSTUB_SA_PASSWORD, SQLSTUB_WINDOWS_USERS";
 
         static int Main(string[] args)
@@ -42,6 +42,7 @@ namespace SqlServerStandIn
             Settings.SaPassword = env("SQLSTUB_SA_PASSWORD", "");
             Settings.WindowsUsers = env("SQLSTUB_WINDOWS_USERS", "");
             var scripts = new List<string[]>();
+            bool serve = false;
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
@@ -53,12 +54,17 @@ namespace SqlServerStandIn
                     case "--sa-password": Settings.SaPassword = args[++i]; break;
                     case "--windows-users": Settings.WindowsUsers = args[++i]; break;
                     case "--run": scripts.Add(new[] { args[i + 1], args[i + 2] }); i += 2; break;
+                    case "--serve": serve = true; break;
                     default: Console.Error.WriteLine(Usage); return 2;
                 }
             }
             Directory.CreateDirectory(Settings.DataFolder);
-            Engine.Start(scripts.Count == 0);
-            if (scripts.Count > 0) return scripts.Sum(s => RunScript(s[0], s[1])) == 0 ? 0 : 1;
+            Engine.Start(scripts.Count == 0 || serve);
+            if (scripts.Count > 0)
+            {
+                int failed = scripts.Sum(s => RunScript(s[0], s[1]));
+                if (!serve) return failed == 0 ? 0 : 1;
+            }
             if (Settings.BrowserPort > 0) new Thread(Browser) { IsBackground = true }.Start();
             var listener = new TcpListener(Settings.Address, Settings.Port);
             listener.Start();
