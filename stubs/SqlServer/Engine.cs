@@ -222,7 +222,7 @@ namespace SqlServerStandIn
             "yyyy-MM-dd HH:mm:ss.fff", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-ddTHH:mm:ss.fff",
             "yyyy-MM-dd HH:mm:ss.ff", "yyyy-MM-dd HH:mm:ss.f", "yyyyMMdd", "yyyyMMdd HH:mm:ss",
             "d/M/yyyy", "d/M/yyyy H:mm:ss", "d/M/yyyy H:mm", "d/M/yyyy H.mm.ss", "d/M/yy", "d-M-yyyy", "d.M.yyyy", "d-M-yyyy H:mm:ss", "d.M.yyyy H:mm:ss",
-            "M/yyyy" };
+            "M/yyyy", "H:mm", "H:mm:ss", "H:mm:ss.fff" };
 
         public static DateTime? ParseDate(object v)
         {

@@ -431,7 +431,7 @@ namespace SqlServerStandIn
             if (t == 0x6A || t == 0x6C)
             {
                 r.U8(); int prec = r.U8(), scale = r.U8();
-                p.Type = "decimal(" + prec + "," + scale + ")";
+                p.Type = "decimal";
                 int len = r.U8();
                 if (len == 0) return;
                 bool pos = r.U8() == 1;
