@@ -139,6 +139,16 @@ namespace Tests
                 Assert.Equal(Conta(" WHERE tipo_comunicazione = 'V'").ToString(), testo("totaleVenduti1_txt"));
                 Assert.Equal((1.55 * a).ToString("0.00", new CultureInfo("it-IT")), testo("importoTutti_txt"));
                 Assert.Contains(",", testo("importoTutti_txt"));
+
+                // the second period: the dealer's car acquired in June
+                Ui.Run(() =>
+                {
+                    Campo<CheckBox>(f, "secondoQuad_btn").Checked = true;
+                    Campo<Button>(f, "elabora_btn").PerformClick();
+                });
+                Assert.False(Ui.Run(() => Campo<CheckBox>(f, "primoQuad_btn").Checked));
+                Assert.Equal(new[] { "SB005AA" }, Targhe(f, "dataGridView1"));
+                Assert.Equal(new[] { "SB005AA" }, Targhe(f, "dataGridView2"));
             }
             finally { Chiudi(f); }
         }
