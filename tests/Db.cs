@@ -37,11 +37,14 @@ namespace Tests
                 if (setup.ExitCode != 0)
                     throw new InvalidOperationException("database setup failed");
                 server = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(Root, "stubs", "SqlServer", "bin", "Debug", "SqlServerStandIn.dll") + "\" --data \"" + Data + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                Thread.Sleep(500);
+                if (server.HasExited)
+                    throw new InvalidOperationException("the SQL Server stand-in did not start (ports 1433/1434 in use?)");
                 AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { server.Kill(); } catch (Exception) { } };
                 for (int i = 0; ; i++)
                 {
                     try { using (var c = new TcpClient("127.0.0.1", 1433)) break; }
-                    catch (SocketException) { if (i > 100) throw; Thread.Sleep(100); }
+                    catch (SocketException) { if (i > 100 || server.HasExited) throw; Thread.Sleep(100); }
                 }
             }
         }
