@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System;
 using Microsoft.Win32;
+using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using NetFwTypeLib;
@@ -1032,6 +1033,7 @@ namespace sincronizzazione
 
                         // A NULL photo column gives DBNull, whose ToString is empty. The cast to
                         // byte[] therefore runs only when the column has data.
+                        fm1 = fm2 = fm3 = null;
                         if (rdm["foto1"].ToString() != "") { fm1 = (byte[])rdm["foto1"]; }
                         if (rdm["foto2"].ToString() != "") { fm2 = (byte[])rdm["foto2"]; }
                         if (rdm["foto3"].ToString() != "") { fm3 = (byte[])rdm["foto3"]; }
@@ -1093,9 +1095,9 @@ namespace sincronizzazione
 
                         SqlCommand cmdmf = new SqlCommand("insert into foto_moto (id_moto, foto1, foto2, foto3) values (@id_moto, @foto1, @foto2, @foto3)", connDbweb, transactionweb);
                         cmdmf.Parameters.AddWithValue("@id_moto", idmweb);
-                        cmdmf.Parameters.AddWithValue("@foto1", fm1);
-                        cmdmf.Parameters.AddWithValue("@foto2", fm2);
-                        cmdmf.Parameters.AddWithValue("@foto3", fm3);
+                        cmdmf.Parameters.Add("@foto1", SqlDbType.VarBinary).Value = (object)fm1 ?? DBNull.Value;
+                        cmdmf.Parameters.Add("@foto2", SqlDbType.VarBinary).Value = (object)fm2 ?? DBNull.Value;
+                        cmdmf.Parameters.Add("@foto3", SqlDbType.VarBinary).Value = (object)fm3 ?? DBNull.Value;
                         cmdmf.ExecuteNonQuery();
 
                         int idutenteweb_moto = 0;
@@ -1161,6 +1163,7 @@ namespace sincronizzazione
                         descrizione_moto = rdmm.GetString(14);
                         marce_moto = rdmm.GetInt32(15);
 
+                        fm1 = fm2 = fm3 = null;
                         if (rdmm["foto1"].ToString() != "") { fm1 = (byte[])rdmm["foto1"]; }
                         if (rdmm["foto2"].ToString() != "") { fm2 = (byte[])rdmm["foto2"]; }
                         if (rdmm["foto3"].ToString() != "") { fm3 = (byte[])rdmm["foto3"]; }
@@ -1188,6 +1191,7 @@ namespace sincronizzazione
                         cmdmupd.Parameters.AddWithValue("@eliminato", eliminato_moto);
                         cmdmupd.ExecuteNonQuery();
 
+                        idmweb = 0;
                         SqlCommand cmdmm0 = new SqlCommand("SELECT id FROM motocicli where id_client = " + idmoto + " and id_sede = " + id_sede_conc_web, connDbweb, transactionweb);
                         SqlDataReader rdmm0 = cmdmm0.ExecuteReader();
                         if (rdmm0.Read())
@@ -1224,9 +1228,9 @@ namespace sincronizzazione
 
                         SqlCommand cmdmmf = new SqlCommand("insert into foto_moto (id_moto, foto1, foto2, foto3) values (@id_moto, @foto1, @foto2, @foto3)", connDbweb, transactionweb);
                         cmdmmf.Parameters.AddWithValue("@id_moto", idmweb);
-                        cmdmmf.Parameters.AddWithValue("@foto1", fm1);
-                        cmdmmf.Parameters.AddWithValue("@foto2", fm2);
-                        cmdmmf.Parameters.AddWithValue("@foto3", fm3);
+                        cmdmmf.Parameters.Add("@foto1", SqlDbType.VarBinary).Value = (object)fm1 ?? DBNull.Value;
+                        cmdmmf.Parameters.Add("@foto2", SqlDbType.VarBinary).Value = (object)fm2 ?? DBNull.Value;
+                        cmdmmf.Parameters.Add("@foto3", SqlDbType.VarBinary).Value = (object)fm3 ?? DBNull.Value;
                         cmdmmf.ExecuteNonQuery();
 
                         SqlConnection connDbmoto4 = dt.ConnettiDB();
@@ -1323,6 +1327,7 @@ namespace sincronizzazione
                         app1 = rd3q.GetString(13);
                         descrizione1 = rd3q.GetString(14);
 
+                        f1 = f2 = f3 = f4 = f5 = f6 = null;
                         if (rd3q["foto1"].ToString() != "") { f1 = (byte[])rd3q["foto1"]; }
                         if (rd3q["foto2"].ToString() != "") { f2 = (byte[])rd3q["foto2"]; }
                         if (rd3q["foto3"].ToString() != "") { f3 = (byte[])rd3q["foto3"]; }
@@ -1390,12 +1395,12 @@ namespace sincronizzazione
 
                         SqlCommand cmd7 = new SqlCommand("insert into foto (id_veicolo, foto1, foto2, foto3, foto4, foto5, foto6) values (@id_veicolo, @foto1, @foto2, @foto3, @foto4, @foto5, @foto6)", connDbweb, transactionweb);
                         cmd7.Parameters.AddWithValue("@id_veicolo", idvweb);
-                        cmd7.Parameters.AddWithValue("@foto1", f1);
-                        cmd7.Parameters.AddWithValue("@foto2", f2);
-                        cmd7.Parameters.AddWithValue("@foto3", f3);
-                        cmd7.Parameters.AddWithValue("@foto4", f4);
-                        cmd7.Parameters.AddWithValue("@foto5", f5);
-                        cmd7.Parameters.AddWithValue("@foto6", f6);
+                        cmd7.Parameters.Add("@foto1", SqlDbType.VarBinary).Value = (object)f1 ?? DBNull.Value;
+                        cmd7.Parameters.Add("@foto2", SqlDbType.VarBinary).Value = (object)f2 ?? DBNull.Value;
+                        cmd7.Parameters.Add("@foto3", SqlDbType.VarBinary).Value = (object)f3 ?? DBNull.Value;
+                        cmd7.Parameters.Add("@foto4", SqlDbType.VarBinary).Value = (object)f4 ?? DBNull.Value;
+                        cmd7.Parameters.Add("@foto5", SqlDbType.VarBinary).Value = (object)f5 ?? DBNull.Value;
+                        cmd7.Parameters.Add("@foto6", SqlDbType.VarBinary).Value = (object)f6 ?? DBNull.Value;
                         cmd7.ExecuteNonQuery();
 
                         int idutenteweb2 = 0;
@@ -1468,6 +1473,7 @@ namespace sincronizzazione
                         app1 = rd3qmod.GetString(13);
                         descrizione1 = rd3qmod.GetString(14);
 
+                        f1 = f2 = f3 = f4 = f5 = f6 = null;
                         if (rd3qmod["foto1"].ToString() != "") { f1 = (byte[])rd3qmod["foto1"]; }
                         if (rd3qmod["foto2"].ToString() != "") { f2 = (byte[])rd3qmod["foto2"]; }
                         if (rd3qmod["foto3"].ToString() != "") { f3 = (byte[])rd3qmod["foto3"]; }
@@ -1501,6 +1507,7 @@ namespace sincronizzazione
                         #endregion
 
 
+                        idvweb = 0;
                         SqlCommand cmd0f4 = new SqlCommand("SELECT id FROM veicoli where id_client = " + idclient1 + " and id_sede = " + id_sede_conc_web, connDbweb, transactionweb);
                         SqlDataReader rd0f4 = cmd0f4.ExecuteReader();
                         if (rd0f4.Read())
@@ -1537,12 +1544,12 @@ namespace sincronizzazione
 
                         SqlCommand cmd773 = new SqlCommand("insert into foto (id_veicolo, foto1, foto2, foto3, foto4, foto5, foto6) values (@id_veicolo, @foto1, @foto2, @foto3, @foto4, @foto5, @foto6)", connDbweb, transactionweb);
                         cmd773.Parameters.AddWithValue("@id_veicolo", idvweb);
-                        cmd773.Parameters.AddWithValue("@foto1", f1);
-                        cmd773.Parameters.AddWithValue("@foto2", f2);
-                        cmd773.Parameters.AddWithValue("@foto3", f3);
-                        cmd773.Parameters.AddWithValue("@foto4", f4);
-                        cmd773.Parameters.AddWithValue("@foto5", f5);
-                        cmd773.Parameters.AddWithValue("@foto6", f6);
+                        cmd773.Parameters.Add("@foto1", SqlDbType.VarBinary).Value = (object)f1 ?? DBNull.Value;
+                        cmd773.Parameters.Add("@foto2", SqlDbType.VarBinary).Value = (object)f2 ?? DBNull.Value;
+                        cmd773.Parameters.Add("@foto3", SqlDbType.VarBinary).Value = (object)f3 ?? DBNull.Value;
+                        cmd773.Parameters.Add("@foto4", SqlDbType.VarBinary).Value = (object)f4 ?? DBNull.Value;
+                        cmd773.Parameters.Add("@foto5", SqlDbType.VarBinary).Value = (object)f5 ?? DBNull.Value;
+                        cmd773.Parameters.Add("@foto6", SqlDbType.VarBinary).Value = (object)f6 ?? DBNull.Value;
                         cmd773.ExecuteNonQuery();
 
                         SqlConnection connDbvec2 = dt.ConnettiDB();
