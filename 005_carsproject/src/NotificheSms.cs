@@ -148,7 +148,7 @@ namespace carsproject
             this.ribbon.BeginInit();
             this.clientPanel.BeginInit();
             this.clientPanel.SuspendLayout();
-            this.dataGridView1.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dataGridView1).BeginInit();
             base.SuspendLayout();
             this.ribbon.ApplicationIcon = (Bitmap) manager.GetObject("ribbon.ApplicationIcon");
             RibbonBarItems items = this.ribbon.Items;
@@ -370,7 +370,7 @@ namespace carsproject
             this.clientPanel.EndInit();
             this.clientPanel.ResumeLayout(false);
             this.clientPanel.PerformLayout();
-            this.dataGridView1.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dataGridView1).EndInit();
             base.ResumeLayout(false);
         }
     }

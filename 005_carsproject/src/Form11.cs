@@ -1,0 +1,136 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+
+namespace carsproject
+{
+    /// <summary>
+    /// The main window: a ribbon opening each area with the logged-in user's id and privilege and the server;
+    /// the forms receive it as their main form.
+    /// </summary>
+    public class Form11 : RibbonForm
+    {
+        private RibbonControl ribbon;
+        private RibbonPage ribbonPage1;
+        private RibbonPageGroup veicoliGroup;
+        private RibbonPageGroup clientiGroup;
+        private RibbonPageGroup agentiGroup;
+        private RibbonPageGroup comunicazioniGroup;
+        private BarButtonItem automobiliBtn;
+        private BarButtonItem motocicliBtn;
+        private BarButtonItem clientiBtn;
+        private BarButtonItem clientiPotenzialiBtn;
+        private BarButtonItem agentiBtn;
+        private BarButtonItem notificheSmsBtn;
+        private BarButtonItem rivistaBtn;
+        private BarButtonItem esciBtn;
+
+        public int id_agente;
+        public string privilegi;
+        public string server;
+
+        public Form11(int id_ag, string priv, string server1)
+        {
+            id_agente = id_ag;
+            privilegi = priv;
+            server = server1;
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            ribbon = new RibbonControl();
+            ribbonPage1 = new RibbonPage();
+            veicoliGroup = new RibbonPageGroup();
+            clientiGroup = new RibbonPageGroup();
+            agentiGroup = new RibbonPageGroup();
+            comunicazioniGroup = new RibbonPageGroup();
+            automobiliBtn = new BarButtonItem { Caption = "Automobili", Name = "automobiliBtn" };
+            motocicliBtn = new BarButtonItem { Caption = "Motocicli", Name = "motocicliBtn" };
+            clientiBtn = new BarButtonItem { Caption = "Clienti", Name = "clientiBtn" };
+            clientiPotenzialiBtn = new BarButtonItem { Caption = "Clienti Potenziali", Name = "clientiPotenzialiBtn" };
+            agentiBtn = new BarButtonItem { Caption = "Agenti", Name = "agentiBtn" };
+            notificheSmsBtn = new BarButtonItem { Caption = "Notifiche SMS", Name = "notificheSmsBtn" };
+            rivistaBtn = new BarButtonItem { Caption = "Rivista", Name = "rivistaBtn" };
+            esciBtn = new BarButtonItem { Caption = "Esci", Name = "esciBtn" };
+            ribbon.BeginInit();
+            SuspendLayout();
+            ribbon.Items.AddRange(new BarItem[] { automobiliBtn, motocicliBtn, clientiBtn, clientiPotenzialiBtn, agentiBtn, notificheSmsBtn, rivistaBtn, esciBtn });
+            ribbon.Name = "ribbon";
+            veicoliGroup.Text = "Veicoli";
+            veicoliGroup.ItemLinks.Add(automobiliBtn);
+            veicoliGroup.ItemLinks.Add(motocicliBtn);
+            clientiGroup.Text = "Clienti";
+            clientiGroup.ItemLinks.Add(clientiBtn);
+            clientiGroup.ItemLinks.Add(clientiPotenzialiBtn);
+            agentiGroup.Text = "Agenti";
+            agentiGroup.ItemLinks.Add(agentiBtn);
+            comunicazioniGroup.Text = "Comunicazioni";
+            comunicazioniGroup.ItemLinks.Add(notificheSmsBtn);
+            comunicazioniGroup.ItemLinks.Add(rivistaBtn);
+            comunicazioniGroup.ItemLinks.Add(esciBtn);
+            ribbonPage1.Name = "ribbonPage1";
+            ribbonPage1.Text = "Gestione";
+            ribbonPage1.Groups.AddRange(new RibbonPageGroup[] { veicoliGroup, clientiGroup, agentiGroup, comunicazioniGroup });
+            ribbon.Pages.AddRange(new RibbonPage[] { ribbonPage1 });
+            automobiliBtn.ItemClick += automobiliBtn_ItemClick;
+            motocicliBtn.ItemClick += motocicliBtn_ItemClick;
+            clientiBtn.ItemClick += clientiBtn_ItemClick;
+            clientiPotenzialiBtn.ItemClick += clientiPotenzialiBtn_ItemClick;
+            agentiBtn.ItemClick += agentiBtn_ItemClick;
+            notificheSmsBtn.ItemClick += notificheSmsBtn_ItemClick;
+            rivistaBtn.ItemClick += rivistaBtn_ItemClick;
+            esciBtn.ItemClick += esciBtn_ItemClick;
+            Controls.Add(ribbon);
+            Ribbon = ribbon;
+            Name = "Form11";
+            Text = "Carsproject";
+            WindowState = FormWindowState.Maximized;
+            StartPosition = FormStartPosition.CenterScreen;
+            ribbon.EndInit();
+            ResumeLayout(false);
+        }
+
+        // Veicoli1, motocicli, Clienti1 and Cliente_potenziale1 (issues 11 and 10) are joined here when they come into the build:
+        //   new Veicoli1(id_agente, this, server).Show();
+        //   new motocicli(id_agente, this, server).Show();
+        //   new Clienti1(id_agente, 0, "", server, this).Show();
+        //   new Cliente_potenziale1(id_agente, server, this).Show();
+        private void automobiliBtn_ItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        private void motocicliBtn_ItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        private void clientiBtn_ItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        private void clientiPotenzialiBtn_ItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        private void agentiBtn_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            new Agenti1(privilegi, id_agente, server).Show();
+        }
+
+        private void notificheSmsBtn_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            new NotificheSms(server).Show();
+        }
+
+        private void rivistaBtn_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            new StampaRivista(server).Show();
+        }
+
+        private void esciBtn_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Close();
+        }
+    }
+}
