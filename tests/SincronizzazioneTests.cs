@@ -268,5 +268,40 @@ namespace Tests
             Assert.Equal("Saldi " + pi, web("SELECT messaggio FROM sms_server WHERE codice_concessionario = @p0 AND progressivo_sms = @p1", new object[] { pi.ToString(), campagna }));
             Assert.Equal("consegnato", locale("SELECT notifica FROM notifiche_sms WHERE progressivo = @p0 AND telefono = '3331112222'", new object[] { notifica }));
         }
+
+        [Fact]
+        public void FailedPassIsShownRolledBackOnBothSidesAndClosesTheProgram()
+        {
+            pi++;
+            string nome = "Autoerrore" + pi, leadMail = "errore" + pi + "@esempio.it";
+            Dealer(nome);
+            foreach (string t in new[] { "marche", "marche_moto" })
+                Pari(t, "(descrizione) VALUES ('Marca')");
+            foreach (string t in new[] { "modelli", "modelli_moto" })
+                Pari(t, "(id_marca, descrizione) VALUES (1, 'Modello')");
+            int concWeb = Id("portale", "INSERT INTO concessionario (pi, rag_soc, abilitato) VALUES (@p0, @p1, '1')", pi.ToString(), nome);
+            int sede = Id("portale", "INSERT INTO sedi_concessionario (id_conc, abilitatoweb) VALUES (@p0, '1')", concWeb);
+            int lead = Id("portale", "INSERT INTO clienti (id_sede, nome, cognome, email) VALUES (@p0, 'Paolo', 'Neri', @p1)", sede, leadMail);
+            // notefatt must carry a 3-character prefix: a shorter one makes the pass fail
+            Db.Execute("portale", "INSERT INTO veicoli_interesse (id_cliente, id_sede, tipo, notefatt) VALUES (@p0, @p1, 'auto', 'x')", lead, sede);
+
+            Main form = Avvia("0", 30);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Campo<ToolStripMenuItem>(form, "stopToolStripMenuItem").PerformClick();
+                    Campo<ToolStripMenuItem>(form, "avvioToolStripMenuItem").PerformClick();
+                });
+                Attendi(() => form.IsDisposed && Campo<System.Windows.Forms.Timer>(form, "timer1").Interval != 3000);
+            }
+            finally
+            {
+                Ui.Run(() => Campo<NotifyIcon>(form, "notifyIcon1").Visible = false);
+            }
+            Assert.Contains("ArgumentOutOfRangeException", Assert.Single(Ui.Messages));
+            Assert.Equal(0, Db.Scalar("carsproject", "SELECT count(*) FROM cliente_potenziale WHERE email = @p0", leadMail));
+            Assert.Equal("0", Db.Scalar("portale", "SELECT sincronizzato FROM clienti WHERE id = @p0", lead));
+        }
     }
 }

@@ -1795,8 +1795,9 @@ namespace sincronizzazione
             // The message box pumps messages while it is open. Both transactions are rolled back
             // only after it is dismissed, so their locks are held until then.
             MessageBox.Show(e.ToString());
-            transaction.Rollback();
-            transactionweb.Rollback();
+            // Closing rolls both transactions back; Rollback refuses while a reader is still open.
+            connDb.Close();
+            connDbweb.Close();
             this.Close();
         }
         
@@ -2068,8 +2069,9 @@ namespace sincronizzazione
             {
 
                 MessageBox.Show(e.ToString());
-                transaction.Rollback();
-                transactionweb.Rollback();
+                // Closing rolls both transactions back; Rollback refuses while a reader is still open.
+                connDb.Close();
+                connDbweb.Close();
             }
             connDb.Close();
             connDbweb.Close();
