@@ -199,6 +199,11 @@ namespace Tests
             Db.Execute("carsproject", "INSERT INTO optionals_moto (opt, id_moto) VALUES ('Bauletto', @p0), ('Borse', @p1), ('Cupolino', @p2)", m1, m3, m4);
             Db.Execute("carsproject", "UPDATE motocicli SET sincronizzato = '1' WHERE id = @p0", m5);
             Db.Execute("carsproject", "INSERT INTO veicoli_eliminati (id_moto) VALUES (@p0)", m5);
+            // sold on the portal: a car and a motorbike published before and sold since
+            int f = Auto("Viola", "0"), m6 = Moto("Viola", "0");
+            Db.Execute("carsproject", "UPDATE veicoli SET pubblico = 0 WHERE id = @p0; UPDATE motocicli SET pubblico = 0 WHERE id = @p1", f, m6);
+            Db.Execute("carsproject", "INSERT INTO veicoli_venduti (id_modello, id_tipologia, data, id_veicolo_old, pubblico) VALUES (1, 1, @p0, @p1, 1)", DateTime.Today, f);
+            Db.Execute("carsproject", "INSERT INTO motocicli_venduti (id_modello, id_tipologia, data, id_moto_old, pubblico) VALUES (1, 2, @p0, @p1, 1)", DateTime.Today, m6);
             int campagna = 1 + Convert.ToInt32(Db.Scalar("carsproject", "SELECT isnull(max(progressivo_sms), 0) FROM campagne"));
             Db.Execute("carsproject", "INSERT INTO campagne (tipo_contatto, titolo, data, destinatari, testo_sms, num_sms, progressivo_sms) VALUES ('SMS', 'Saldi', '05/01/2027', '3331112222', @p0, 1, @p1)", "Saldi " + pi, campagna);
             int notifica = 1 + Convert.ToInt32(Db.Scalar("carsproject", "SELECT isnull(max(progressivo), 0) FROM notifiche_sms"));
@@ -213,6 +218,8 @@ namespace Tests
             int webM3 = Id("portale", "INSERT INTO motocicli (id_modello, id_sede, id_client, colore) VALUES (1, @p0, @p1, 'Grigia')", sede, m3);
             int webM5 = Id("portale", "INSERT INTO motocicli (id_modello, id_sede, id_client) VALUES (1, @p0, @p1)", sede, m5);
             Db.Execute("portale", "INSERT INTO optionals_moto (opt, id_moto) VALUES ('Vecchio', @p0)", webM3);
+            int webF = Id("portale", "INSERT INTO veicoli (id_modello, id_sede, id_client) VALUES (1, @p0, @p1)", sede, f);
+            int webM6 = Id("portale", "INSERT INTO motocicli (id_modello, id_sede, id_client) VALUES (1, @p0, @p1)", sede, m6);
             int lead = Id("portale", "INSERT INTO clienti (id_sede, nome, cognome, email, tipologia, dataintr, marca, modello) VALUES (@p0, 'Anna', 'Bianchi', @p1, 'Privato', '10/01/2027', 'Fiat', 'Panda')", sede, leadMail);
             string interesse = "INSERT INTO veicoli_interesse (id_cliente, id_sede, tipo, esito, id_marca, id_modello, cod_giac, email_agente, priorita, tipo_cliente, notefatt, stock, mmr, provenienza, marcatrade) VALUES (@p0, @p1, @p2, 'Da richiamare', 1, 1, 55, @p3, 2, 'Privato', 'NF:fattura', 1, 'mmr', 3, 'Honda')";
             int viAuto = Id("portale", interesse, lead, sede, "auto", agenteMail);
@@ -245,6 +252,7 @@ namespace Tests
             Assert.Equal("Navigatore", web("SELECT opt FROM optionals WHERE id_veicolo = @p0", new object[] { webC }));
             Assert.Equal(fotoC, web("SELECT foto1 FROM foto WHERE id_veicolo = @p0", new object[] { webC }));
             Assert.Equal("1", web("SELECT eliminato FROM veicoli WHERE id = @p0", new object[] { webE }));
+            Assert.Equal("1", web("SELECT venduto FROM veicoli WHERE id = @p0", new object[] { webF }));
             Assert.Equal(4, locale("SELECT count(*) FROM veicoli WHERE id IN (@p0, @p1, @p2, @p3) AND sincronizzato = '1' AND modificato = '0'", new object[] { a, b, c, d }));
             Assert.Equal(0, locale("SELECT count(*) FROM veicoli_eliminati WHERE id_veicolo = @p0", new object[] { e }));
             // motorbikes
@@ -256,6 +264,7 @@ namespace Tests
             Assert.Equal("Verde", web("SELECT colore FROM motocicli WHERE id = @p0", new object[] { webM3 }));
             Assert.Equal("Borse", web("SELECT opt FROM optionals_moto WHERE id_moto = @p0", new object[] { webM3 }));
             Assert.Equal("1", web("SELECT eliminato FROM motocicli WHERE id = @p0", new object[] { webM5 }));
+            Assert.Equal("1", web("SELECT venduto FROM motocicli WHERE id = @p0", new object[] { webM6 }));
             Assert.Equal(4, locale("SELECT count(*) FROM motocicli WHERE id IN (@p0, @p1, @p2, @p3) AND sincronizzato = '1'", new object[] { m1, m2, m3, m4 }));
             // the lead, its interests and its appointment
             int pot = (int)locale("SELECT id FROM cliente_potenziale WHERE email = @p0 AND nome = 'Anna' AND utente_web = '1'", new object[] { leadMail });
