@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
 using DevExpress.XtraRichEdit;
-using WordHtml;
 using DevExpress.XtraBars.Ribbon;
 using System.Xml;
 using System.Net;

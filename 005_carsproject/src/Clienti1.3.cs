@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using DevExpress.XtraBars.Ribbon;
-using carsproject.help;
 using CarSale;
-using SospensioneBollo;
 
 namespace carsproject
 {

@@ -23,9 +23,6 @@ using DevExpress.XtraRichEdit;
 using modelli_stampa;
 using System.Drawing;
 using CarSale;
-using CarSale.Properties;
-using SospensioneBollo;
-using carsproject.Utilities;
 
 
 

@@ -9,7 +9,6 @@ namespace carsproject
     using System.Security.AccessControl;
     using System.Text;
     using System.Windows.Forms;
-    using carsale;
     using DevExpress.Data;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraBars.Ribbon.ViewInfo;
@@ -18,9 +17,7 @@ namespace carsproject
     using DevExpress.XtraEditors.ViewInfo;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
-    using modelli;
     using modelli_stampa;
-    using pannelli;
     
     
     public partial class Clienti1 : DevExpress.XtraBars.Ribbon.RibbonForm
