@@ -72,6 +72,7 @@ namespace carsproject
             if (privilegioing != "Admin")
             {
                 admin_cb.Enabled = false;
+                user_cb.Enabled = false;
                 elimina.Visible = false;
                 cerca.Visible = false;
                 carica_utente();
@@ -108,6 +109,7 @@ namespace carsproject
         private void carica_utente()
         {
             pictureBox1.Image = null;
+            arrImage = null;
             mod = 1;
             try
             {
@@ -116,9 +118,9 @@ namespace carsproject
                 {
                     txt_nome.Text = cmd_sez.GetString(1);
                     txt_cognome.Text = cmd_sez.GetString(2);
-                    txt_ruolo.Text = cmd_sez.GetString(3);
+                    txt_ruolo.Text = cmd_sez[3].ToString();
                     txt_mail.Text = cmd_sez.GetString(4);
-                    txt_tel.Text = cmd_sez.GetString(5);
+                    txt_tel.Text = cmd_sez[5].ToString();
                     txt_login.Text = cmd_sez.GetString(7);
                     pw_txt.Text = cmd_sez.GetString(8);
                     privilegio = cmd_sez.GetString(9);
@@ -139,7 +141,7 @@ namespace carsproject
                         MemoryStream ms = new MemoryStream(img);
                         pictureBox1.Image = System.Drawing.Image.FromStream(ms);
                     }
-                    txt_interno.Text = cmd_sez.GetString(11);
+                    txt_interno.Text = cmd_sez[11].ToString();
                 }
             }
             catch (SqlException) { }
@@ -429,6 +431,7 @@ namespace carsproject
             pw_txt.Text = "";
             txt_interno.Text = "";
             pictureBox1.Image = null;
+            arrImage = null;
             button1.Enabled = true;
             admin_cb.Checked = false;
             user_cb.Checked = true;
@@ -505,6 +508,7 @@ namespace carsproject
             pictureBox1.Image = null;
             arrImage = null;
             // UPDATE
+            if (mod == 0) return;
             if (conn.State == ConnectionState.Open) { conn.Close(); };
             conn.Open();
             try

@@ -1,46 +1,70 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace carsproject
 {
-    using System.Data;
-
     /// <summary>
-    /// List picker over one table: towns (comuni, gives the town's name), car and motorbike makes (marche,
-    /// marche_moto) and the models of one make (modelli, modelli_moto; filtro = the make's id), which give the
-    /// chosen row's id. codiceritorno stays "0" ("" for towns) when nothing is chosen.
+    /// Search list over a table (dati.cerca, for "comuni" dati.cerca_comune) as the text is typed; the chosen row's first
+    /// column (the id, or the comune's name) is given back in codiceritorno.
     /// </summary>
-    public class Liste1 : CercaGriglia
+    public class Liste1 : Form
     {
-        public string codiceritorno = "0";
+        private TextBox cerca_txt;
+        private DataGridView dataGridView1;
+        private Button seleziona;
+        private dati dt;
         private string tabella;
+        private int id;
+        public string codiceritorno;
 
-        public Liste1(string tabella1, int filtro, string server1)
+        public Liste1(string tabella1, int id1, string server)
         {
-            server = server1;
             tabella = tabella1;
-            Text = "Lista " + tabella;
-            switch (tabella)
-            {
-                case "comuni":
-                    codiceritorno = "";
-                    colonnaFiltro = "des";
-                    popola("SELECT des, PROV, CAP FROM comuni ORDER BY des");
-                    break;
-                case "marche":
-                case "marche_moto":
-                    colonnaFiltro = "descrizione";
-                    popola("SELECT id, descrizione FROM " + tabella + " ORDER BY descrizione");
-                    break;
-                case "modelli":
-                case "modelli_moto":
-                    colonnaFiltro = "DESCRIZIONE";
-                    popola("SELECT id, DESCRIZIONE FROM " + tabella + " WHERE id_marca = @p0 ORDER BY DESCRIZIONE", filtro);
-                    break;
-            }
-            nascondi("id");
+            id = id1;
+            dt = new dati(server);
+            Text = "Cerca " + tabella;
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new Size(500, 400);
+            cerca_txt = new TextBox { Name = "cerca_txt", Dock = DockStyle.Top };
+            dataGridView1 = new DataGridView { Name = "dataGridView1", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            seleziona = new Button { Name = "seleziona", Text = "Seleziona", Dock = DockStyle.Bottom };
+            cerca_txt.TextChanged += (s, e) => popola();
+            dataGridView1.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) seleziona.PerformClick(); };
+            seleziona.Click += seleziona_Click;
+            Controls.Add(dataGridView1);
+            Controls.Add(cerca_txt);
+            Controls.Add(seleziona);
+            AcceptButton = seleziona;
+            popola();
         }
 
-        protected override void Scegli(DataRow riga)
+        private void popola()
         {
-            codiceritorno = tabella == "comuni" ? riga["des"].ToString() : riga["id"].ToString();
+            DataTable risultato = new DataTable();
+            try
+            {
+                SqlDataAdapter adapter = tabella.Equals("comuni") ? dt.cerca_comune(cerca_txt.Text) : dt.cerca(cerca_txt.Text, tabella, id);
+                adapter.Fill(risultato);
+                adapter.SelectCommand.Connection.Close();
+            }
+            catch (SqlException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            dataGridView1.DataSource = risultato;
+        }
+
+        private void seleziona_Click(object sender, EventArgs e)
+        {
+            if (dataGridView1.CurrentRow != null)
+            {
+                codiceritorno = dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                Close();
+            }
         }
     }
 }

@@ -176,7 +176,7 @@ namespace carsproject
                   if (automobiliCK.Checked.Equals(true))
                   {
                       //appendo i sub item del report aut nel pricipale
-                      for (int i = (inx - 1); i < (xrt2.Pages.Count); i++)
+                      for (int i = 0; i < (xrt2.Pages.Count); i++)
                       {
                           xrt1.Pages.Add(xrt2.Pages[i]);
                       }
@@ -395,7 +395,7 @@ namespace carsproject
                     if (automobiliCK.Checked.Equals(true))
                     {
                         //appendo i sub item del report aut nel pricipale
-                        for (int i = (inx - 1); i < (xrt2.Pages.Count); i++)
+                        for (int i = 0; i < (xrt2.Pages.Count); i++)
                         {
                             xrt1.Pages.Add(xrt2.Pages[i]);
                         }
