@@ -222,6 +222,15 @@ namespace CarSale
         }
 
         /// <summary>
+        /// Id found by the query (first column of the first row), 0 when there is none: the
+        /// duplicate plate/chassis checks and the branch of a saved movement read it.
+        /// </summary>
+        private int checkIfPresenti(string str)
+        {
+            return get(str);
+        }
+
+        /// <summary>
         /// Returns the first column of the first row as an int. It returns 0 when there are no
         /// rows, when the value is NULL (for example max(id) on an empty table) or on a
         /// SqlException, so callers treat 0 as "not found". A non-NULL value must be an int column,

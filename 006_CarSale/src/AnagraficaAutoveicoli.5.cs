@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using CarSale.Forms;
 
 
 
@@ -11,76 +10,6 @@ namespace CarSale
 {
     public partial class AnagraficaAutoveicoli : Form
     {
-        public System.Windows.Forms.TextBox docCons_txt;
-        public System.Windows.Forms.TextBox marcaVeicolo_txt;
-        public System.Windows.Forms.TextBox modelloVeicolo_txt;
-        public System.Windows.Forms.TextBox numMovimento_txt;
-        public System.Windows.Forms.TextBox importo_txt;
-        public System.Windows.Forms.TextBox formulario_txt;        
-        public System.Windows.Forms.DateTimePicker txt_oraCarico;
-        public System.Windows.Forms.RadioButton VenditaRadioBtn;
-        public System.Windows.Forms.RadioButton DemolizRadioBtn;
-        public System.Windows.Forms.DateTimePicker txt_dataConsPra1;
-        public System.Windows.Forms.TextBox ricevPra_txt;
-        public System.Windows.Forms.TextBox nrRicPra_txt;
-        public System.Windows.Forms.TextBox pra_txt;
-        public System.Windows.Forms.TextBox notaPra_txt;
-        public System.Windows.Forms.DateTimePicker txt_dataRadiaz1;
-        public System.Windows.Forms.TextBox fabbricVeicolo_txt;
-        public System.Windows.Forms.TextBox numTelaio_txt;
-        public System.Windows.Forms.TextBox targa_txt;
-        public System.Windows.Forms.TextBox txt_filialeDi;
-        public System.Windows.Forms.TextBox txt_PA;
-        public System.Windows.Forms.TextBox descrVeicolo_txt;
-        public System.Windows.Forms.TextBox annoImmatr_txt;
-        public System.Windows.Forms.TextBox txt_IP;
-        public System.Windows.Forms.TextBox txt_IA;
-        public System.Windows.Forms.TextBox txt_RapLegalePA;
-        public System.Windows.Forms.TextBox raccoglitore_txt;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel4;
-        public System.Windows.Forms.MaskedTextBox dataConsPra_txt;
-        public System.Windows.Forms.MaskedTextBox dataRadiaz_txt;
-        public System.Windows.Forms.TextBox peso_txt;
-        public System.Windows.Forms.ToolStripButton btnCert;
-        public System.Windows.Forms.ToolStripButton btnReg;
-        public System.Windows.Forms.ToolStripButton nuovoBtn;
-        public System.Windows.Forms.MaskedTextBox dataCarico_txt;
-        public System.Windows.Forms.DateTimePicker txt_dataCarico2;
-        public System.Windows.Forms.MaskedTextBox dataInterv_txt;
-        public System.Windows.Forms.DateTimePicker txt_dataInterv1;
-        
-
-                
-        public int idAzienda;
-        public int id_marca;
-        public bool Salvato;
-        private AnagraficaClienti anagraficaClienti;
-        private MainWindow main;
-        private Connect connect;
-
-        public string rag_socTimbro;
-        public string indirizzoTimbro;
-        public string cittaTimbro;
-        public string pivaTimbro;
-        public string intestaz2riga;
-        public string intestaz3riga;
-        public string intestaz4riga;
-        //anagrafica concessionaria
-        public string rag_socConc;
-        public string indirizzoConc;
-        public string cittaConc;
-
-        public string incentivo;
-        public string claus1;
-        public string claus2;
-        public string claus3;
-        public string claus4;
-        public string claus5;
-        public string flagIncentivo;
-
-        private static string nomeAzienda;
-        private static string nomeUtenteConnesso;
 
         
 

@@ -23,7 +23,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Control;
 using DevExpress.XtraEditors.ViewInfo;
-using ICSharpCode.SharpZipLib.Zip;
 
 #endregion
 namespace CarSale

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using Utilities;
-using CarSaleDAL;
-using CarSale.CarSaleDataSetTableAdapters;
 using System.Data.SqlClient;
 
 
