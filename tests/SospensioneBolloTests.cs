@@ -191,10 +191,9 @@ namespace Tests
                 Assert.Contains(riga("3ASB001AA A11503203100000000RSSMRA70A01H501URM"), righe);
                 Assert.Contains(riga("3ASB002AA A12002203100000000" + "01234567890     " + "RM"), righe);
                 Assert.Contains(riga("3ASB005AA A11006203100000000" + "01234567890     " + "RM"), righe);
-                // R rows have an empty categoria, which char(2) turns into two spaces on SQL Server; the stand-in keeps it
-                // empty, so the category field of these lines is not checked
-                Assert.Contains(righe, r => r.StartsWith("3RSB003RR ") && r.TrimEnd().EndsWith("1002203125032031VRDNNA75C41L219KTO"));
-                Assert.Contains(righe, r => r.StartsWith("3RSB006RR ") && r.TrimEnd().EndsWith("1204203128042031" + "09876543210     " + "NA"));
+                // R rows have an empty categoria, which char(2) turns into two spaces
+                Assert.Contains(riga("3RSB003RR   1002203125032031VRDNNA75C41L219KTO"), righe);
+                Assert.Contains(riga("3RSB006RR   1204203128042031" + "09876543210     " + "NA"), righe);
                 Assert.Contains(riga("3VSB004VV A10501203110042031BNCLCU80B02F205XMI"), righe);
             }
             finally { Chiudi(f); }

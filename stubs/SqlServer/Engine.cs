@@ -13,7 +13,7 @@ namespace SqlServerStandIn
     {
         public string Name;                 // int bigint smallint tinyint bit datetime float real money decimal nvarchar varbinary
         public int Precision = 18, Scale, Length;
-        public bool Max;
+        public bool Max, Fixed;          // Fixed: char(n)/nchar(n), whose values are padded with spaces to n
 
         public static SqlType Of(string n) => new SqlType { Name = n, Scale = n == "money" ? 4 : 0 };
 
@@ -33,6 +33,8 @@ namespace SqlServerStandIn
                     return new SqlType { Name = "decimal", Precision = args.Count > 0 ? args[0] : 18, Scale = args.Count > 1 ? args[1] : 0 };
                 case "binary": case "varbinary": case "image": case "timestamp": case "rowversion": return Of("varbinary");
                 default:
+                    if (n.StartsWith("char_") || n.StartsWith("nchar_"))
+                        return new SqlType { Name = "nvarchar", Length = int.Parse(n.Substring(n.IndexOf('_') + 1)), Fixed = true };
                     if (n.StartsWith("decimal_"))
                     {
                         var p = n.Split('_');
@@ -54,7 +56,9 @@ namespace SqlServerStandIn
             switch (Name)
             {
                 case "decimal": return "decimal_" + Precision + "_" + Scale;
-                case "nvarchar": return original == "char" || original == "nchar" || original == "varchar" || original == "text" ? original : "nvarchar";
+                case "nvarchar":
+                    if ((original == "char" || original == "nchar") && Length > 0) return original + "_" + Length;
+                    return original == "char" || original == "nchar" || original == "varchar" || original == "text" ? original : "nvarchar";
                 default: return Name;
             }
         }

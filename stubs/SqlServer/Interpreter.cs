@@ -368,7 +368,8 @@ namespace SqlServerStandIn
                 var t = SqlType.FromDecl(decl[i]);
                 if (t == null && tr.HintsValid && tr.Hints.Count == n) t = tr.Hints[i];
                 if (t == null) t = Infer(rs.Raw, i);
-                if (t.Name == "nvarchar") t = new SqlType { Name = "nvarchar", Max = rs.Raw.Any(r => r[i] != null && Engine.ToText(r[i]).Length > 4000) };
+                if (t.Fixed) foreach (var r in rs.Raw) { if (r[i] is string v && v.Length < t.Length) r[i] = v.PadRight(t.Length); }
+                else if (t.Name == "nvarchar") t = new SqlType { Name = "nvarchar", Max = rs.Raw.Any(r => r[i] != null && Engine.ToText(r[i]).Length > 4000) };
                 rs.Columns.Add(new Column { Name = rd.GetName(i), Type = t });
             }
             foreach (var r in rs.Raw) rs.Rows.Add(r.Select((v, i) => ToClient(rs.Columns[i].Type, v)).ToArray());
