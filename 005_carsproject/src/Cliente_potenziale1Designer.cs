@@ -1,3 +1,4 @@
+using CarSale;
 namespace carsproject {
     public partial class Cliente_potenziale1 : DevExpress.XtraBars.Ribbon.RibbonForm {
         /// <summary>

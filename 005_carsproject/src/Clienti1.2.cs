@@ -1,4 +1,5 @@
 using System;
+using CarSale;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;

@@ -1,3 +1,4 @@
+using CarSale;
 using System.Windows.Forms;
 
 

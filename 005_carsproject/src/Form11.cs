@@ -92,25 +92,24 @@ namespace carsproject
             ResumeLayout(false);
         }
 
-        // Veicoli1, motocicli, Clienti1 and Cliente_potenziale1 (issues 11 and 10) are joined here when they come into the build:
-        //   new Veicoli1(id_agente, this, server).Show();
-        //   new motocicli(id_agente, this, server).Show();
-        //   new Clienti1(id_agente, 0, "", server, this).Show();
-        //   new Cliente_potenziale1(id_agente, server, this).Show();
         private void automobiliBtn_ItemClick(object sender, ItemClickEventArgs e)
         {
+            new Veicoli1(id_agente, this, server).Show();
         }
 
         private void motocicliBtn_ItemClick(object sender, ItemClickEventArgs e)
         {
+            new motocicli(id_agente, this, server).Show();
         }
 
         private void clientiBtn_ItemClick(object sender, ItemClickEventArgs e)
         {
+            new Clienti1(id_agente, 0, "", server, this).Show();
         }
 
         private void clientiPotenzialiBtn_ItemClick(object sender, ItemClickEventArgs e)
         {
+            new Cliente_potenziale1(id_agente, server, this).Show();
         }
 
         private void agentiBtn_ItemClick(object sender, ItemClickEventArgs e)

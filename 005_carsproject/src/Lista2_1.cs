@@ -14,7 +14,7 @@ namespace carsproject
         private DataGridView dataGridView1;
         private Button seleziona;
         private dati dt;
-        public string CodiceRitorno;
+        public string CodiceRitorno = "0";
 
         public Lista2_1(string sql, string tab, string server)
         {
