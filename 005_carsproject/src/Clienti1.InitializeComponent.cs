@@ -605,7 +605,7 @@ namespace carsproject
             cartinaBtn.ToolTipText = "Visualizza una cartina contenente l'indirizzo del contatto - E\' necessario salvare " +
                 "prima di utilizzare questa funzione.";
             cartinaBtn.Click += new EventHandler(cartinaBtn_Click);
-            imgList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgList1.ImageStream")));
+            for (int k = 0; k < 32; k++) imgList1.Images.Add(new System.Drawing.Bitmap(16, 16)); // the form's image strip is not in the repository: 32 blank images stand in for it
             imgList1.TransparentColor = System.Drawing.Color.Transparent;
             imgList1.Images.SetKeyName(0, "");
             imgList1.Images.SetKeyName(1, "");
