@@ -631,10 +631,6 @@ namespace CarSale
                         tuttoOk = false;
                     }
                 }
-                else
-                {
-                    tuttoOk = true;
-                }
 
                
                 idInc = 0;
@@ -929,7 +925,7 @@ namespace CarSale
                     idInc = getUltimoId(sql5);
                     an.idIncaricato = idInc;
                 }
-                else 
+                else if (tuttoOk == true)
                 {
                     insert1 = "insert into cliente(nome, cognome, rag_soc, cf_rap, cf, pi, via, cap, citta, provincia, tel, cell, fax, email, tipo_doc, nr_doc, doc_del, doc_EnteRil, doc_ComuneRil, data_n, luogo_n, prov_luogo_nascita, straniero, sesso) values ('" + nomeIP + "', '" + cognomeIP + "', '" + rag_socIP + "', '" + cf_rapIP + "', '" + cfIP + "', '" + piIP + "', '" + viaIP + "', '" + capIP + "', '" + cittaIP + "', '" + provinciaIP + "', '" + telIP + "', '" + cellIP + "', '" + faxIP + "', '" + emailIP + "', '" + tipo_docIP + "', '" + nr_docIP + "', '" + doc_delIP + "', '" + doc_EnteRilIP + "', '" + doc_ComuneRilIP + "', '" + data_nIP + "', '" + luogo_nIP + "', '" + prov_luogo_nIP + "', '" + stranieroIP + "', '" + sessoIP + "')";
                     insert(insert1);

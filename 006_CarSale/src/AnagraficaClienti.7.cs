@@ -430,7 +430,7 @@ namespace CarSale
 						an.claus1,an.claus2,an.claus3,an.claus4,an.claus5,an.rag_socConc,an.indirizzoConc,an.cittaConc);
 				
 					// num is an int, so its part of the query text is always a plain number.
-					cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + num + "," + idAzienda + ")") ;
+					cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + num + "," + an.idAzienda + ")") ;
 
 					cert.ShowPreview();
 				}

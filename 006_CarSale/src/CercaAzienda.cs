@@ -207,7 +207,7 @@ namespace CarSale
                 tipoDocPC = dataGridView1[dataGridView1.Columns["Tipo Documento"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
                 dataRilPC = dataGridView1[dataGridView1.Columns["Rilasciato il"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
                 numDocPC = dataGridView1[dataGridView1.Columns["Nr. Documento"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
-                enteRilPC = dataGridView1[dataGridView1.Columns["Rilasciato Da"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
+                enteRilPC = dataGridView1[dataGridView1.Columns["Rilasciato da"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
                 comuneRilPC = dataGridView1[dataGridView1.Columns["Comune Rilascio"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
 
 
@@ -323,7 +323,7 @@ namespace CarSale
                         tipoDocPC = dataGridView1[dataGridView1.Columns["Tipo Documento"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
                         dataRilPC = dataGridView1[dataGridView1.Columns["Rilasciato il"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
                         numDocPC = dataGridView1[dataGridView1.Columns["Nr. Documento"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
-                        enteRilPC = dataGridView1[dataGridView1.Columns["Rilasciato Da"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
+                        enteRilPC = dataGridView1[dataGridView1.Columns["Rilasciato da"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
                         comuneRilPC = dataGridView1[dataGridView1.Columns["Comune Rilascio"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
 
 
@@ -404,7 +404,7 @@ namespace CarSale
                         tipoDocPC = dataGridView1[dataGridView1.Columns["Tipo Documento"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
                         dataRilPC = dataGridView1[dataGridView1.Columns["Rilasciato il"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
                         numDocPC = dataGridView1[dataGridView1.Columns["Nr. Documento"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
-                        enteRilPC = dataGridView1[dataGridView1.Columns["Rilasciato Da"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
+                        enteRilPC = dataGridView1[dataGridView1.Columns["Rilasciato da"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
                         comuneRilPC = dataGridView1[dataGridView1.Columns["Comune Rilascio"].Index, dataGridView1.CurrentCell.RowIndex].Value.ToString();
 
 

@@ -919,9 +919,9 @@ namespace CarSale
                         anno = dr_o.GetString(20);
                         note = dr_o.GetString(21);
                         str = "INSERT INTO azienda(rag_soc, PI, CF, ccia, Nr_ccia, data_aut_reg, nr_aut_reg, data_iscr_albo, Nr_iscr_albo, responsabile, " +
-                            "via, cap, citta, provincia, tel, cell, fax, email, sito, anno, note) " +
+                            "via, cap, citta, provincia, tel, cell, fax, email, sito, anno, note, capitale) " +
                             "VALUES(@rag_soc, @PI, @CF, @ccia, @Nr_ccia, @data_aut_reg, @nr_aut_reg, @data_iscr_albo, @Nr_iscr_albo, " +
-                            "@responsabile, @via, @cap, @citta, @provincia, @tel, @cell, @fax, @email, @sito, @anno, @note)";
+                            "@responsabile, @via, @cap, @citta, @provincia, @tel, @cell, @fax, @email, @sito, @anno, @note, @capitale)";
 
                         SqlCommand cmd1 = new SqlCommand(str, conn_db_d);
                         cmd1.Parameters.AddWithValue("@rag_soc", rag_soc);
@@ -945,6 +945,7 @@ namespace CarSale
                         cmd1.Parameters.AddWithValue("@sito", sito);
                         cmd1.Parameters.AddWithValue("@anno", anno);
                         cmd1.Parameters.AddWithValue("@note", note);
+                        cmd1.Parameters.AddWithValue("@capitale", dr_o.GetValue(22));
                         cmd1.ExecuteNonQuery();
 
                         progressBar1.Increment(1);
@@ -980,7 +981,7 @@ namespace CarSale
 
                 // min() always returns one row, so Read is true even for an empty table, and
                 // GetInt32 then throws on the NULL.
-                if (dr_o.Read())
+                if (dr_o.Read() && !dr_o.IsDBNull(0))
                 {
                     id_aziendaG = dr_o.GetInt32(0).ToString();
                     
@@ -1009,7 +1010,7 @@ namespace CarSale
                 string sqlStr = "select min(id) from utenti";
                 SqlCommand com = new SqlCommand(sqlStr, conn_db_o);
                 SqlDataReader dr_o = com.ExecuteReader();
-                if (dr_o.Read())
+                if (dr_o.Read() && !dr_o.IsDBNull(0))
                 {
                     int i = dr_o.GetInt32(0); id_utentiG = i.ToString();
 
@@ -1433,7 +1434,7 @@ namespace CarSale
                 // Both copy and reseed values therefore come from the origin.
                 SqlCommand cmd = new SqlCommand(str, conn_db_o);
                 dr = cmd.ExecuteReader();
-                if (dr.Read())
+                if (dr.Read() && !dr.IsDBNull(0))
                 {
                     // Only column 0 of the first row is read. On an empty table min() and max()
                     // return one NULL row, and GetInt32 then throws SqlNullValueException. That is
