@@ -7,7 +7,7 @@ namespace CarSale
 {
     /// <summary>
     /// Common part of the look-up forms of CarSale (CercaComune, CercaMarca, CercaMovimento …): a
-    /// grid of rows, a box that filters them by the first column as the user types, and the pick of
+    /// grid of rows, a box that filters them by Descrizione (else the first column) as the user types, and the pick of
     /// a row (double click or Return) handed to scegli; Esc closes.
     /// </summary>
     public abstract class CercaLista : Form
@@ -77,7 +77,8 @@ namespace CarSale
             {
                 return;
             }
-            tabella.DefaultView.RowFilter = "Convert([" + tabella.Columns[0].ColumnName + "], 'System.String') LIKE '" + cerca_txt.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]") + "*'";
+            string colonna = tabella.Columns.Contains("Descrizione") ? "Descrizione" : tabella.Columns[0].ColumnName;
+            tabella.DefaultView.RowFilter = "Convert([" + colonna + "], 'System.String') LIKE '" + cerca_txt.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]") + "*'";
         }
 
         private void tasto(object sender, KeyEventArgs e)

@@ -222,6 +222,10 @@ namespace CarSale
                 this.an.txt_sitoWebAz.Text = sito;
                 this.an.txt_annoAz.Text = anno;
                 this.an.txt_noteAzienda.Text = note;
+                this.an.txt_nrCciaAz.Text = numCcia;
+                this.an.txt_dataIscrAlboAz.Text = dataIsc;
+                this.an.txt_nrIscrAlboAz.Text = numIsc;
+                this.an.txt_capitaleAz.Text = capitale;
                 // Close only after every field is filled, so the editing form never receives half
                 // a row.
                 Close();

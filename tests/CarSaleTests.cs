@@ -1,0 +1,346 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CarSale;
+using DevExpress.XtraPrinting.Preview;
+using Xunit;
+
+namespace Tests
+{
+    public class CarSaleTests
+    {
+        const string Anno = "2026", Db2026 = "CARSALE0012026";
+
+        /// <summary>The first working year as the README's setup makes it (if the run's setup did not), with a company and its user.</summary>
+        static CarSaleTests()
+        {
+            Db.Ensure();
+            bool nuovo = true;
+            try { Db.Execute("master", "CREATE DATABASE " + Db2026); }
+            catch (System.Data.SqlClient.SqlException) { nuovo = false; }
+            if (nuovo)
+            {
+                foreach (string f in new[] { "generaTabelle", "generaDaDataCaricoA", "getIdComune", "getIntestazione", "inserisciClausole", "generaPesoParziale",
+                    "reportCertRottamazione", "reportRegistroQuestura", "generaStampaRegistro", "generaDatiMovimento", "generaDatiMovimento1", "generaPagine",
+                    "generaCercaMovimenti", "datiIniziali" })
+                    Db.Execute(Db2026, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f + ".sql")));
+            }
+            if ((int)Db.Scalar(Db2026, "select count(*) from utenti where login = 'admin'") == 0)
+            {
+                Db.Execute(Db2026, "insert into azienda (rag_soc, PI, CF, via, cap, citta, provincia, capitale) values (@p0, @p1, @p1, @p2, '00100', 'ROMA', 'RM', '10000')",
+                    "AUTODEMOLIZIONI ROSSI SRL", "01234567890", "VIA ROMA 1");
+                Db.Execute(Db2026, "insert into utenti (nome, cognome, ruolo, privilegio, interno, login, password, id_azienda) values ('MARIO', 'ROSSI', 'TITOLARE', 'admin', 0, 'admin', 'segreta', (select max(id) from azienda))");
+                Db.Execute(Db2026, "insert into comuni (des, prov, reg, cap, fis) values ('SAN GIULIANO TERME', 'PI', 'TOSCANA', '56017', 'A562')");
+            }
+        }
+
+        static T Campo<T>(object o, string nome)
+        {
+            return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        static void Invoca(object o, string metodo, params object[] args)
+        {
+            o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+        }
+
+        static void Clic(object o, string metodo) { Invoca(o, metodo, o, EventArgs.Empty); }
+
+        static void MouseClic(object o, string metodo) { Invoca(o, metodo, o, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)); }
+
+        static T Aperta<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        static void Riempi(Form f, params string[] nomiValori)
+        {
+            for (int i = 0; i < nomiValori.Length; i += 2)
+                f.Controls.Find(nomiValori[i], true).Single().Text = nomiValori[i + 1];
+        }
+
+        /// <summary>Picks, in the look-up form just opened, the row whose first column starts with the text.</summary>
+        static void Scegli<T>(string testo) where T : CercaLista
+        {
+            T cerca = Aperta<T>();
+            cerca.cerca_txt.Text = testo;
+            cerca.scegliCorrente();
+        }
+
+        static List<string> Messaggi()
+        {
+            lock (Ui.Messages) return new List<string>(Ui.Messages);
+        }
+
+        static MainWindow Accedi()
+        {
+            var login = new Login();
+            login.Show();
+            login.anno_cmb.Text = Anno;
+            login.login_txt.Text = "admin";
+            login.password_txt.Text = "segreta";
+            login.accediBtn.PerformClick();
+            return login.main;
+        }
+
+        static void ChiudiTutto()
+        {
+            Ui.Run(() =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Namespace == "CarSale" || f is PreviewForm)
+                        f.Dispose();
+            });
+            Ui.MessageBoxAnswer = DialogResult.OK;
+        }
+
+        /// <summary>From the main window: a vehicle with its look-ups, saved as far as the owner/agent form, which is returned.</summary>
+        static AnagraficaClienti Veicolo(MainWindow main, string targa, string telaio)
+        {
+            main.BtnGestioneAutodemolizioni.PerformClick();
+            AnagraficaAutoveicoli an = Aperta<AnagraficaAutoveicoli>();
+            an.targa_txt.Text = targa;
+            an.numTelaio_txt.Text = telaio;
+            an.annoImmatr_txt.Text = "2001";
+            an.peso_txt.Text = "950";
+            an.formulario_txt.Text = "F123";
+            Clic(an, "marcaVeicolo_txt_Enter");
+            Scegli<CercaMarca>("FIAT");
+            Clic(an, "modelloVeicolo_txt_Enter");
+            Scegli<CercaModello>("PUNTO");
+            Clic(an, "classeVeicolo_txt_Enter");
+            Scegli<CercaClasse>("AUTOVETTURA");
+            Clic(an, "statoV_txt_Enter");
+            Scegli<CercaStatoVeicolo>("FUORI USO");
+            Clic(an, "docCons_txt_Enter");
+            Scegli<CercaDocumenti>("CARTA DI CIRCOLAZIONE E");
+            Clic(an, "txt_importo_Enter");
+            Scegli<CercaImporto>("Radiazione per demolizione");
+            an.raccoglitore_txt.Text = "R-" + targa;
+            Clic(an, "toolStripButton1_Click");
+            return Campo<AnagraficaClienti>(an, "anagraficaClienti");
+        }
+
+        static void ProprietarioPrivato(AnagraficaClienti ac, string cognome, string nome)
+        {
+            ac.radioBtnPP.Checked = true;
+            Riempi(ac, "txt_CognomePP", cognome, "txt_NomePP", nome, "txt_IndResidenzaPP", "VIA NAZIONALE 10", "txt_ComuneResPP", "ROMA", "txt_CapResidenzaPP", "00100",
+                "txt_ProvResPP", "RM", "txt_LuogoNascitaPP", "SAN GIULIANO TERME", "txt_ProvLuogoNascitaPP", "PI", "comboBoxSessoPP", "M", "txt_tipoDocumentoPP", "CARTA D'IDENTITA'",
+                "txt_NumDocumentoPP", "AA111", "txt_rilasciatoDaPP", "COMUNE", "txt_ComuneRilascioPP", "ROMA", "txt_telefonoPP", "061234", "txt_CellPP", "3331234");
+            Campo<DateTimePicker>(ac, "dateTimePickerNascitaPP1").Value = new DateTime(1985, 12, 10);
+            Campo<DateTimePicker>(ac, "dateTimePickerDataRilascioDocPP1").Value = new DateTime(2020, 1, 2);
+            Clic(ac, "txt_CFCalcolato_Enter");
+        }
+
+        static void IncaricatoPrivato(AnagraficaClienti ac, string cognome, string cf)
+        {
+            ac.radioBtnIP.Checked = true;
+            Riempi(ac, "txt_cognomeIP", cognome, "txt_nomeIP", "ANNA", "txt_IndirResIP", "VIA PO 2", "txt_comuneResIP", "TORINO", "txt_capResIP", "10100", "txt_provResIP", "TO",
+                "txt_luogoNIP", "TORINO", "txt_provLuogoNIP", "TO", "txt_sessoIP", "F", "txt_cfIP", cf, "txt_tipoDocIP", "PATENTE DI GUIDA", "txt_numDocIP", "TO999",
+                "txt_RilasciatoDaIP", "MOTORIZZAZIONE CIVILE", "txt_ComuneRilascioIP", "TORINO", "txt_telIP", "011555", "txt_cellIP", "3470001");
+            Campo<DateTimePicker>(ac, "txt_dataNascitaIP1").Value = new DateTime(1990, 5, 20);
+            Campo<DateTimePicker>(ac, "txt_dataRilascioIP1").Value = new DateTime(2019, 6, 1);
+        }
+
+        [Fact]
+        public void LoginRefusesAWrongPasswordThenOpensTheMainWindowWithUserAndCompany()
+        {
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var login = new Login();
+                    login.Show();
+                    login.anno_cmb.Text = Anno;
+                    login.login_txt.Text = "admin";
+                    login.password_txt.Text = "sbagliata";
+                    login.accediBtn.PerformClick();
+                    Assert.Null(login.main);
+                    Assert.Equal("Utente o password errati", Messaggi().Last());
+
+                    login.password_txt.Text = "segreta";
+                    login.accediBtn.PerformClick();
+                    Assert.NotNull(login.main);
+                    Assert.False(login.Visible);
+                    Assert.Equal("MARIO ROSSI", login.main.barStaticItem6.Caption);
+                    Assert.Equal("AUTODEMOLIZIONI ROSSI SRL", login.main.barStaticItem8.Caption);
+                    Assert.Equal(Anno, login.main.annoMainForm.Text);
+
+                    login.main.BtnGestioneAutodemolizioni.PerformClick();
+                    AnagraficaAutoveicoli an = Aperta<AnagraficaAutoveicoli>();
+                    Assert.Equal(((int)Db.Scalar(Db2026, "select isnull(max(id), 0) + 1 from movimenti")).ToString(), an.numMovimento_txt.Text);
+                    Assert.Equal("MARIO ROSSI", Campo<ToolStripStatusLabel>(an, "toolStripStatusLabel2").Text);
+                });
+            }
+            finally { ChiudiTutto(); }
+        }
+
+        [Fact]
+        public void CompanyIsFoundWithItsSearchEditedAndSaved()
+        {
+            try
+            {
+                Ui.Run(() =>
+                {
+                    MainWindow main = Accedi();
+                    main.btnGestioneAzienda.PerformClick();
+                    GestioneAzienda g = Aperta<GestioneAzienda>();
+                    g.cercaBtn.PerformClick();
+                    InserisciAzienda cerca = Aperta<InserisciAzienda>();
+                    DataGridView grid = Campo<DataGridView>(cerca, "dataGridView1");
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    Invoca(cerca, "dataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
+                    Assert.Equal("AUTODEMOLIZIONI ROSSI SRL", g.txt_ragSocAz.Text);
+                    Assert.Equal("10000", g.txt_capitaleAz.Text);
+
+                    g.txt_telAz.Text = "06999888";
+                    g.txt_nrIscrAlboAz.Text = "RM/123";
+                    g.salvaBtn.PerformClick();
+                    Assert.Equal("Azienda salvata", Messaggi().Last());
+                });
+                Assert.Equal("06999888", Db.Scalar(Db2026, "select tel from azienda where PI = '01234567890'"));
+                Assert.Equal("RM/123", Db.Scalar(Db2026, "select Nr_iscr_albo from azienda where PI = '01234567890'"));
+                Assert.Equal(1, Db.Scalar(Db2026, "select count(*) from azienda"));
+            }
+            finally { ChiudiTutto(); }
+        }
+
+        [Fact]
+        public void NewWorkingYearCopiesReferenceTablesAndCustomersAndJoinsTheYearList()
+        {
+            string annoIni = Path.Combine(Directory.GetCurrentDirectory(), "anno.ini");
+            string prima = File.Exists(annoIni) ? File.ReadAllText(annoIni) : null;
+            try
+            {
+                Db.Execute(Db2026, "insert into cliente (nome, cognome, cf) values ('GINO', 'ANNUALE', 'NNLGNI80A01H501X')");
+                int clienti = (int)Db.Scalar(Db2026, "select count(*) from cliente");
+                int messaggi = Messaggi().Count;
+                Ui.Run(() =>
+                {
+                    MainWindow main = Accedi();
+                    main.btnNuovoAnno.PerformClick();
+                    CreaNuovoDatabase crea = Aperta<CreaNuovoDatabase>();
+                    Assert.Equal("Crea Anno di Lavoro 2027", Campo<Button>(crea, "button1").Text);
+                    Clic(crea, "button1_Click");
+                    Assert.Equal(new[] { "Il Database è stato creato con successo!" }, Messaggi().Skip(messaggi));
+                    Assert.Equal("2027", main.annoMainForm.Text);
+                    Assert.Contains("2027", main.annoMainForm.Items.Cast<string>());
+                });
+                Assert.Contains("2027", File.ReadAllLines(annoIni));
+                foreach (string t in new[] { "comuni", "marche", "modelli", "azienda", "utenti", "classe", "stato_veicolo", "modelli_stampa" })
+                    Assert.Equal(Db.Scalar(Db2026, "select count(*) from " + t), Db.Scalar("CARSALE0012027", "select count(*) from " + t));
+                Assert.Equal(clienti, Db.Scalar("CARSALE0012027", "select count(*) from cliente"));
+                Assert.Equal("FIAT", Db.Scalar("CARSALE0012027", "select descrizione from marche where id = 5"));
+                Assert.Equal("10000", Db.Scalar("CARSALE0012027", "select capitale from azienda"));
+                Assert.Equal(1, Db.Scalar("CARSALE0012027", "select count(*) from clausole"));
+                Assert.Equal(3, Db.Scalar("CARSALE0012027", "select count(*) from importi_pra"));
+            }
+            finally
+            {
+                ChiudiTutto();
+                if (prima != null) File.WriteAllText(annoIni, prima);
+            }
+        }
+
+        [Fact]
+        public void MovementWithPrivateOwnerAndAgentIsSavedWithItsTaxCode()
+        {
+            try
+            {
+                Ui.Run(() =>
+                {
+                    AnagraficaClienti ac = Veicolo(Accedi(), "AB123CD", "ZFA17600000000001");
+                    Assert.True(ac.Visible);
+                    ProprietarioPrivato(ac, "ROSSI", "MARIO");
+                    Assert.Equal("RSSMRA85T10A562S", ac.txt_CFCalcolato.Text);
+                    IncaricatoPrivato(ac, "VERDI", "VRDNNA90E60L219X");
+                    Clic(ac, "toolStripButton1_Click");
+                    Assert.False(ac.Visible);
+                });
+                int veicolo = (int)Db.Scalar(Db2026, "select id from veicoli where targa = 'AB123CD'");
+                Assert.Equal("ZFA17600000000001", Db.Scalar(Db2026, "select telaio from veicoli where id = @p0", veicolo));
+                Assert.Equal("PUNTO", Db.Scalar(Db2026, "select modelli.descrizione from veicoli inner join modelli on veicoli.id_modello = modelli.id where veicoli.id = @p0", veicolo));
+                Assert.Equal("ROSSI", Db.Scalar(Db2026, "select cliente.cognome from movimenti inner join proprietario on movimenti.id_prop = proprietario.id inner join cliente on proprietario.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and proprietario.descrizione = 'Proprietario Privato'", veicolo));
+                Assert.Equal("RSSMRA85T10A562S", Db.Scalar(Db2026, "select cf from cliente where cognome = 'ROSSI' and nome = 'MARIO'"));
+                Assert.Equal("VERDI", Db.Scalar(Db2026, "select cliente.cognome from movimenti inner join incaricato on movimenti.id_inc = incaricato.id inner join cliente on incaricato.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and incaricato.descrizione = 'Incaricato Privato'", veicolo));
+                Assert.Equal("R-AB123CD", Db.Scalar(Db2026, "select raccoglitore.descrizione from raccoglitore inner join movimenti on raccoglitore.id_movimento = movimenti.id where movimenti.id_veicolo = @p0", veicolo));
+                Assert.Equal("demolizione", Db.Scalar(Db2026, "select intervento from movimenti where id_veicolo = @p0", veicolo));
+            }
+            finally { ChiudiTutto(); }
+        }
+
+        [Fact]
+        public void MovementWithCompanyOwnerAndCompanyAgentWithBranchIsSaved()
+        {
+            try
+            {
+                Ui.Run(() =>
+                {
+                    AnagraficaClienti ac = Veicolo(Accedi(), "CD456EF", "ZFA17600000000002");
+                    ac.radioBtnPA.Checked = true;
+                    Riempi(ac, "txt_ragSocPC", "TRASPORTI BIANCHI SRL", "txt_cfPC", "09876543210", "txt_partIvaPC", "09876543210", "txt_indirizzoPC", "VIA EMILIA 5",
+                        "txt_comunePC", "BOLOGNA", "txt_capPC", "40100", "txt_provPC", "BO", "txt_telPC", "051111", "txt_cognRapLegPC", "BIANCHI", "txt_nomeRapLegPC", "PAOLO",
+                        "txt_luogNascRapLegPC", "BOLOGNA", "txt_provLuogNascRapLegPC", "BO", "txt_sessoRappLegPC", "M", "txt_cfRapPC", "BNCPLA70A01A944X",
+                        "txt_tipoDocRapLegPC", "PASSAPORTO", "txt_numDocRapLegPC", "YA0001", "txt_rilasciatoDaPC", "QUESTURA", "txt_ComuneRilascioPC", "BOLOGNA");
+                    ac.txt_dataNRapLegPC1.Value = new DateTime(1970, 1, 1);
+                    ac.txt_dataRilDocRapLegPC1.Value = new DateTime(2018, 3, 3);
+                    ac.radioBtnIA.Checked = true;
+                    Riempi(ac, "txt_ragSocIA", "AGENZIA PRATICHE SPA", "txt_cfIA", "11122233344", "txt_partIvaIA", "11122233344", "txt_indirizzoIA", "VIA TOLEDO 1",
+                        "txt_comuneIA", "NAPOLI", "txt_capIA", "80100", "txt_provIA", "NA", "txt_telIA", "081222");
+                    ac.radioBtnFiliale.Checked = true;
+                    Riempi(ac, "txt_descrFilialeIA", "FILIALE BARI", "txt_indirizzoFilialeIA", "VIA SPARANO 3", "txt_comuneFilialeIA", "BARI", "txt_capFilialeIA", "70100",
+                        "txt_provFilialeIA", "BA", "txt_telFilialeIA", "080333", "txt_emailFilialeIA", "bari@agenzia.it");
+                    Clic(ac, "toolStripButton1_Click");
+                    Assert.False(ac.Visible);
+                });
+                int veicolo = (int)Db.Scalar(Db2026, "select id from veicoli where targa = 'CD456EF'");
+                Assert.Equal("TRASPORTI BIANCHI SRL", Db.Scalar(Db2026, "select cliente.rag_soc from movimenti inner join proprietario on movimenti.id_prop = proprietario.id inner join cliente on proprietario.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and proprietario.descrizione = 'Proprietario Azienda'", veicolo));
+                Assert.Equal("AGENZIA PRATICHE SPA", Db.Scalar(Db2026, "select cliente.rag_soc from movimenti inner join incaricato on movimenti.id_inc = incaricato.id inner join cliente on incaricato.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and incaricato.descrizione = 'Incaricato Azienda'", veicolo));
+                Assert.Equal("FILIALE BARI", Db.Scalar(Db2026, "select sedi_concessionario.descrizione from movimenti inner join sedi_concessionario on movimenti.id_sede_conc = sedi_concessionario.id where movimenti.id_veicolo = @p0", veicolo));
+            }
+            finally { ChiudiTutto(); }
+        }
+
+        [Fact]
+        public void SameplateMissingFieldsAndInvalidOwnerAreRefused()
+        {
+            try
+            {
+                Db.Execute(Db2026, "insert into veicoli (targa, telaio) values ('ZZ999ZZ', 'ZZTELAIO00000001')");
+                int movimenti = (int)Db.Scalar(Db2026, "select count(*) from movimenti");
+                Ui.Run(() =>
+                {
+                    MainWindow main = Accedi();
+                    main.BtnGestioneAutodemolizioni.PerformClick();
+                    AnagraficaAutoveicoli an = Aperta<AnagraficaAutoveicoli>();
+                    an.targa_txt.Text = "ZZ999ZZ";
+                    Clic(an, "toolStripButton1_Click");
+                    Assert.Equal("NUMERO DI TARGA GIA' PRESENTE IN ARCHIVIO, IMPOSSIBILE CONTINUARE!!!", Messaggi().Last());
+                    Assert.False(Campo<AnagraficaClienti>(an, "anagraficaClienti").Visible);
+
+                    an.targa_txt.Text = "NUOVA01";
+                    an.numTelaio_txt.Text = "ZZTELAIO00000002";
+                    Clic(an, "toolStripButton1_Click");
+                    Assert.StartsWith("Campi Obbligatori:", Messaggi().Last());
+                    Assert.Contains("Peso", Messaggi().Last());
+                    Assert.Contains("Marca", Messaggi().Last());
+                    Assert.False(Campo<AnagraficaClienti>(an, "anagraficaClienti").Visible);
+
+                    AnagraficaClienti ac = Veicolo(main, "NUOVA02", "ZZTELAIO00000003");
+                    IncaricatoPrivato(ac, "NERI", "NRENNA90E60L219X");
+                    ac.txt_nomeIP.Text = "";
+                    Clic(ac, "toolStripButton1_Click");
+                    Assert.Contains("Nome del Incaricato Privato", Messaggi().Last());
+                    Assert.True(ac.Visible);
+                });
+                Assert.Equal(movimenti, Db.Scalar(Db2026, "select count(*) from movimenti"));
+                Assert.Equal(0, Db.Scalar(Db2026, "select count(*) from cliente where cognome = 'NERI'"));
+                Assert.Equal(0, Db.Scalar(Db2026, "select count(*) from veicoli where targa = 'NUOVA02'"));
+            }
+            finally { ChiudiTutto(); }
+        }
+    }
+}
