@@ -145,6 +145,48 @@ namespace Tests
             Campo<DateTimePicker>(ac, "txt_dataRilascioIP1").Value = new DateTime(2019, 6, 1);
         }
 
+
+        static void ProprietarioAzienda(AnagraficaClienti ac)
+        {
+            ac.radioBtnPA.Checked = true;
+            Riempi(ac, "txt_ragSocPC", "TRASPORTI BIANCHI SRL", "txt_cfPC", "09876543210", "txt_partIvaPC", "09876543210", "txt_indirizzoPC", "VIA EMILIA 5",
+                "txt_comunePC", "BOLOGNA", "txt_capPC", "40100", "txt_provPC", "BO", "txt_telPC", "051111", "txt_cognRapLegPC", "BIANCHI", "txt_nomeRapLegPC", "PAOLO",
+                "txt_luogNascRapLegPC", "BOLOGNA", "txt_provLuogNascRapLegPC", "BO", "txt_sessoRappLegPC", "M", "txt_cfRapPC", "BNCPLA70A01A944X",
+                "txt_tipoDocRapLegPC", "PASSAPORTO", "txt_numDocRapLegPC", "YA0001", "txt_rilasciatoDaPC", "QUESTURA", "txt_ComuneRilascioPC", "BOLOGNA");
+            ac.txt_dataNRapLegPC1.Value = new DateTime(1970, 1, 1);
+            ac.txt_dataRilDocRapLegPC1.Value = new DateTime(2018, 3, 3);
+        }
+
+        static void IncaricatoAzienda(AnagraficaClienti ac)
+        {
+            ac.radioBtnIA.Checked = true;
+            Riempi(ac, "txt_ragSocIA", "AGENZIA PRATICHE SPA", "txt_cfIA", "11122233344", "txt_partIvaIA", "11122233344", "txt_indirizzoIA", "VIA TOLEDO 1",
+                "txt_comuneIA", "NAPOLI", "txt_capIA", "80100", "txt_provIA", "NA", "txt_telIA", "081222");
+            ac.radioBtnFiliale.Checked = true;
+            Riempi(ac, "txt_descrFilialeIA", "FILIALE BARI", "txt_indirizzoFilialeIA", "VIA SPARANO 3", "txt_comuneFilialeIA", "BARI", "txt_capFilialeIA", "70100",
+                "txt_provFilialeIA", "BA", "txt_telFilialeIA", "080333", "txt_emailFilialeIA", "bari@agenzia.it");
+        }
+
+        /// <summary>Saves the owner/agent form, then finds the movement of the plate with CercaMovimento (as the register's search opens it) and loads it.</summary>
+        static AnagraficaAutoveicoli SalvaERiapri(MainWindow main, AnagraficaClienti ac, string targa)
+        {
+            Clic(ac, "toolStripButton1_Click");
+            Assert.False(ac.Visible);
+            AnagraficaAutoveicoli an = Aperta<AnagraficaAutoveicoli>();
+            var cerca = new CercaMovimento("EXEC cercaMovimenti 0,'%%','%%','%%','%%','%%','%%'", an, main);
+            cerca.Show();
+            Scegli<CercaMovimento>(targa);
+            return an;
+        }
+
+        static string Anteprima()
+        {
+            PreviewForm p = Aperta<PreviewForm>();
+            string testo = string.Join("\n", p.PageTexts);
+            p.Dispose();
+            return testo;
+        }
+
         [Fact]
         public void LoginRefusesAWrongPasswordThenOpensTheMainWindowWithUserAndCompany()
         {
@@ -280,19 +322,8 @@ namespace Tests
                 Ui.Run(() =>
                 {
                     AnagraficaClienti ac = Veicolo(Accedi(), "CD456EF", "ZFA17600000000002");
-                    ac.radioBtnPA.Checked = true;
-                    Riempi(ac, "txt_ragSocPC", "TRASPORTI BIANCHI SRL", "txt_cfPC", "09876543210", "txt_partIvaPC", "09876543210", "txt_indirizzoPC", "VIA EMILIA 5",
-                        "txt_comunePC", "BOLOGNA", "txt_capPC", "40100", "txt_provPC", "BO", "txt_telPC", "051111", "txt_cognRapLegPC", "BIANCHI", "txt_nomeRapLegPC", "PAOLO",
-                        "txt_luogNascRapLegPC", "BOLOGNA", "txt_provLuogNascRapLegPC", "BO", "txt_sessoRappLegPC", "M", "txt_cfRapPC", "BNCPLA70A01A944X",
-                        "txt_tipoDocRapLegPC", "PASSAPORTO", "txt_numDocRapLegPC", "YA0001", "txt_rilasciatoDaPC", "QUESTURA", "txt_ComuneRilascioPC", "BOLOGNA");
-                    ac.txt_dataNRapLegPC1.Value = new DateTime(1970, 1, 1);
-                    ac.txt_dataRilDocRapLegPC1.Value = new DateTime(2018, 3, 3);
-                    ac.radioBtnIA.Checked = true;
-                    Riempi(ac, "txt_ragSocIA", "AGENZIA PRATICHE SPA", "txt_cfIA", "11122233344", "txt_partIvaIA", "11122233344", "txt_indirizzoIA", "VIA TOLEDO 1",
-                        "txt_comuneIA", "NAPOLI", "txt_capIA", "80100", "txt_provIA", "NA", "txt_telIA", "081222");
-                    ac.radioBtnFiliale.Checked = true;
-                    Riempi(ac, "txt_descrFilialeIA", "FILIALE BARI", "txt_indirizzoFilialeIA", "VIA SPARANO 3", "txt_comuneFilialeIA", "BARI", "txt_capFilialeIA", "70100",
-                        "txt_provFilialeIA", "BA", "txt_telFilialeIA", "080333", "txt_emailFilialeIA", "bari@agenzia.it");
+                    ProprietarioAzienda(ac);
+                    IncaricatoAzienda(ac);
                     Clic(ac, "toolStripButton1_Click");
                     Assert.False(ac.Visible);
                 });
@@ -341,6 +372,125 @@ namespace Tests
                 Assert.Equal(0, Db.Scalar(Db2026, "select count(*) from veicoli where targa = 'NUOVA02'"));
             }
             finally { ChiudiTutto(); }
+        }
+
+        [Fact]
+        public void SavedMovementIsFoundReopenedAndItsPraDataSaved()
+        {
+            try
+            {
+                int numero = 0;
+                Ui.Run(() =>
+                {
+                    MainWindow main = Accedi();
+                    AnagraficaClienti ac = Veicolo(main, "EF789GH", "ZFA17600000000003");
+                    ProprietarioPrivato(ac, "ROSSI", "MARIO");
+                    IncaricatoPrivato(ac, "VERDI", "VRDNNA90E60L219X");
+                    AnagraficaAutoveicoli an = SalvaERiapri(main, ac, "EF789GH");
+                    numero = int.Parse(an.numMovimento_txt.Text);
+                    Assert.True(an.Salvato);
+                    Assert.True(an.btnReg.Visible && an.btnCert.Visible);
+                    Assert.Equal("ZFA17600000000003", an.numTelaio_txt.Text);
+                    Assert.Equal("PUNTO", an.modelloVeicolo_txt.Text);
+                    Assert.Equal("R-EF789GH", an.raccoglitore_txt.Text);
+                    Assert.Equal("ROSSI MARIO", an.txt_PP.Text);
+                    Assert.Equal("VERDI ANNA", an.txt_IP.Text);
+
+                    an.ricevPra_txt.Text = "RIC-77";
+                    an.pra_txt.Text = "ROMA";
+                    Ui.MessageBoxAnswer = DialogResult.Yes;
+                    Clic(an, "toolStripButton1_Click");
+                    Assert.Equal("Sono stati aggiornati dei valori,\nsovrascrivere i campi modificati?", Messaggi().Last());
+                    AnagraficaClienti riaperta = Campo<AnagraficaClienti>(an, "anagraficaClienti");
+                    Assert.True(riaperta.Visible);
+                    Assert.Equal("ROSSI", riaperta.txt_CognomePP.Text);
+                    Assert.Equal("VERDI", riaperta.txt_cognomeIP.Text);
+                });
+                Assert.Equal("RIC-77", Db.Scalar(Db2026, "select ric_pra from movimenti where id = @p0", numero));
+                Assert.Equal("ROMA", Db.Scalar(Db2026, "select pra from movimenti where id = @p0", numero));
+            }
+            finally { ChiudiTutto(); }
+        }
+
+        [Fact]
+        public void RegisterPrintsTheMovementInEachModel()
+        {
+            try
+            {
+                Ui.Run(() =>
+                {
+                    MainWindow main = Accedi();
+                    AnagraficaClienti ac = Veicolo(main, "GH012IJ", "ZFA17600000000004");
+                    ProprietarioPrivato(ac, "ROSSI", "MARIO");
+                    IncaricatoPrivato(ac, "VERDI", "VRDNNA90E60L219X");
+                    AnagraficaAutoveicoli an = SalvaERiapri(main, ac, "GH012IJ");
+                    foreach (string modello in new[] { "Registro solo variabili", "Registro con Modello Prestampato", "Registro Vecchio Carsale" })
+                    {
+                        Clic(an, "toolStripButton7_Click");
+                        ScegliModelloStampa scegli = Aperta<ScegliModelloStampa>();
+                        scegli.modello_cmb.Text = modello;
+                        scegli.stampaBtn.PerformClick();
+                        string testo = Anteprima();
+                        Assert.Contains("GH012IJ", testo);
+                        Assert.Contains("ZFA17600000000004", testo);
+                        Assert.Contains("ROSSI MARIO", testo);
+                        Assert.Contains("VERDI ANNA", testo);
+                        Assert.Contains("R-GH012IJ", testo);
+                        Assert.Contains(an.numMovimento_txt.Text, testo);
+                        if (modello != "Registro Vecchio Carsale")
+                            Assert.Contains("AUTODEMOLIZIONI ROSSI SRL", testo);
+                        Assert.Equal(modello != "Registro solo variabili", testo.Contains("Targa"));
+                    }
+                });
+            }
+            finally { ChiudiTutto(); }
+        }
+
+        [Fact]
+        public void CertificateFollowsOwnerAndAgentAndTwoCompaniesAreWarned()
+        {
+            try
+            {
+                Ui.Run(() =>
+                {
+                    MainWindow main = Accedi();
+                    var casi = new[] { new { Targa = "CE001AA", Tipo = typeof(XtraReport2) }, new { Targa = "CE002AA", Tipo = typeof(XtraReport2SenzaIncaricato) },
+                        new { Targa = "CE003AA", Tipo = typeof(XtraReportCertRottPAconInc) }, new { Targa = "CE004AA", Tipo = typeof(XtraReportCertRottPA) } };
+                    for (int i = 0; i < casi.Length; i++)
+                    {
+                        AnagraficaClienti ac = Veicolo(main, casi[i].Targa, "ZFA1760000000010" + i);
+                        if (i < 2) ProprietarioPrivato(ac, "ROSSI", "MARIO"); else ProprietarioAzienda(ac);
+                        if (i % 2 == 0) IncaricatoPrivato(ac, "VERDI", "VRDNNA90E60L219X");
+                        AnagraficaAutoveicoli an = SalvaERiapri(main, ac, casi[i].Targa);
+                        Clic(an, "toolStripButton5_Click_1");
+                        PreviewForm p = Aperta<PreviewForm>();
+                        Assert.IsType(casi[i].Tipo, p.Report);
+                        string testo = Anteprima();
+                        Assert.Contains("CERTIFICATO DI ROTTAMAZIONE", testo);
+                        Assert.Contains(casi[i].Targa, testo);
+                        Assert.Contains("AUTODEMOLIZIONI ROSSI SRL", testo);
+                        Assert.Contains("Capitale Sociale 10000", testo);
+                        Assert.Contains("rilasciato in duplice copia", testo);
+                        Assert.Contains(i < 2 ? "ROSSI MARIO" : "TRASPORTI BIANCHI SRL", testo);
+                        if (i >= 2) Assert.Contains("BIANCHI PAOLO", testo);
+                        Assert.Equal(i % 2 == 0, testo.Contains("VERDI ANNA"));
+                    }
+
+                    AnagraficaClienti due = Veicolo(main, "CE005AA", "ZFA17600000000199");
+                    ProprietarioAzienda(due);
+                    IncaricatoAzienda(due);
+                    AnagraficaAutoveicoli an2 = SalvaERiapri(main, due, "CE005AA");
+                    Assert.Equal("FILIALE BARI", an2.txt_filialeDi.Text);
+                    Clic(an2, "toolStripButton1_Click");
+                    Form avviso = null;
+                    Ui.OnOpen = f => { avviso = f; f.Close(); return true; };
+                    Clic(Campo<AnagraficaClienti>(an2, "anagraficaClienti"), "toolStripButton5_Click");
+                    Ui.OnOpen = null;
+                    Assert.IsType<Attenzione>(avviso);
+                    Assert.Null(Aperta<PreviewForm>());
+                });
+            }
+            finally { Ui.OnOpen = null; ChiudiTutto(); }
         }
     }
 }

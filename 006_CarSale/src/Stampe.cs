@@ -47,11 +47,11 @@ namespace CarSale
             {
                 return;
             }
-            XRLabel etichetta = new XRLabel { Text = testo, Location = new Point(0, riga * 17), Size = new Size(campo == null ? 650 : 220, 17) };
+            XRLabel etichetta = new XRLabel { Text = testo, WordWrap = false, Location = new Point(0, riga * 17), Size = new Size(campo == null ? 650 : 220, 17) };
             banda.Controls.Add(etichetta);
             if (campo != null)
             {
-                XRLabel dato = new XRLabel { Location = new Point(230, riga * 17), Size = new Size(420, 17) };
+                XRLabel dato = new XRLabel { WordWrap = false, Location = new Point(230, riga * 17), Size = new Size(420, 17) };
                 dato.DataBindings.Add("Text", null, campo, formato);
                 banda.Controls.Add(dato);
             }
