@@ -86,6 +86,7 @@ namespace carsproject
             Ribbon = ribbon;
             Name = "Form11";
             Text = "Carsproject";
+            ClientSize = new System.Drawing.Size(820, 200);
             WindowState = FormWindowState.Maximized;
             StartPosition = FormStartPosition.CenterScreen;
             ribbon.EndInit();
