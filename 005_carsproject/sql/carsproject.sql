@@ -674,7 +674,8 @@ CREATE TABLE documenti_campagne (
     [Binary] varbinary(max) NULL
 )
 
--- SMS delivery reports fetched from the web portal (inserisciNotifiche)
+-- SMS delivery reports fetched from the web portal (inserisciNotifiche); progressivo = campagne.progressivo_sms;
+-- inviato '1' (or 'si') when the SMS reached the phone, anything else: sent but not received (NotificheSms totals)
 CREATE TABLE notifiche_sms (
     id int IDENTITY(1,1) PRIMARY KEY,
     id_spedizione nvarchar(100) NOT NULL DEFAULT '',
