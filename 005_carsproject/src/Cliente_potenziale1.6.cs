@@ -39,6 +39,7 @@ namespace carsproject
                         // Opening with ReadWrite makes a read-only or locked file fail here,
                         // before the list or the database is touched. The outer catch then shows
                         // the error.
+                        if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                         using (FileStream fs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.ReadWrite))
                         {
                             FileSecurity fSecurity = fs.GetAccessControl();

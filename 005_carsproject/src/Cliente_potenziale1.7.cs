@@ -94,6 +94,7 @@ namespace carsproject
 
                     if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK && ofd.FileName != "") {
 
+                        if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                         using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.ReadWrite)) {
                             FileSecurity finfo = fs.GetAccessControl();
                             FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.FullControl, AccessControlType.Allow);
@@ -207,6 +208,7 @@ namespace carsproject
 
                     if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK && ofd.FileName != "") {
 
+                        if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                         using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.ReadWrite)) {
                             FileSecurity finfo = fs.GetAccessControl();
                             FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.FullControl, AccessControlType.Allow);

@@ -259,6 +259,7 @@ namespace carsproject
                 {
                     if (openFile1.FileName != "")
                     {
+                        if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                         using (FileStream fs = new FileStream(openFile1.FileName, FileMode.Open, FileAccess.ReadWrite))
                         {
                             FileSecurity fSecurity = fs.GetAccessControl();

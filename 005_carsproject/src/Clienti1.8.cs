@@ -308,6 +308,7 @@ namespace carsproject
 
                     if (((open_file.ShowDialog()) == DialogResult.OK) && (open_file.FileName != "") )
                     {
+                        if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                         using (FileStream fileSteam = new FileStream(open_file.FileName, FileMode.Open, FileAccess.ReadWrite))
                         {
                             FileSecurity fs = fileSteam.GetAccessControl();

@@ -73,7 +73,7 @@ namespace carsproject
             targa_txt.Focus();
             try
             {
-            foto = new Bitmap(Application.StartupPath +@"\foto.jpg");
+            foto = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "foto.jpg"));
             pictureBoxtest.Image=foto;
             MemoryStream ms = new MemoryStream();
             pictureBoxtest.Image.Save(ms,System.Drawing.Imaging.ImageFormat.Bmp);
@@ -359,7 +359,7 @@ namespace carsproject
             
 			try
 			{
-				foto=new Bitmap(Application.StartupPath+@"\foto.jpg");
+				foto=new Bitmap(System.IO.Path.Combine(Application.StartupPath, "foto.jpg"));
 				pictureBoxtest.Image=foto;
 				MemoryStream ms = new MemoryStream();
 				pictureBoxtest.Image.Save(ms,System.Drawing.Imaging.ImageFormat.Bmp);
@@ -424,6 +424,8 @@ namespace carsproject
 		/// </summary>
 		internal void azzera()
 		{
+            idMarca = "";
+            idModello = "";
             selezionaTuttoCk.Checked = false;
             for (int i = 0; i <= ListOptionals.Items.Count - 1; i++)
             {
@@ -466,7 +468,7 @@ namespace carsproject
 
 			try
 			{
-				foto=new Bitmap(Application.StartupPath+@"\foto.jpg");
+				foto=new Bitmap(System.IO.Path.Combine(Application.StartupPath, "foto.jpg"));
 				pictureBoxtest.Image=foto;
 				MemoryStream ms = new MemoryStream();
 				pictureBoxtest.Image.Save(ms,System.Drawing.Imaging.ImageFormat.Bmp);

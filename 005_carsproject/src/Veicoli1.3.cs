@@ -77,7 +77,7 @@ namespace carsproject
                         cat = categoria_cb.Text.Substring(0, 2);
 
                     string cilindrata = cilindrata_txt.Text;
-                    app = alimentazion_c.SelectedItem.ToString();
+                    app = (string)alimentazion_c.SelectedItem ?? "";
                     string km = km_txt.Text;
                     // Empty km is stored as "0", which is allowed only for new vehicles because
                     // controlla_campi requires km otherwise.
@@ -85,7 +85,7 @@ namespace carsproject
                         km = "0";
                     string cavalli = cavalli_txt.Text;
                     string colore = colore_txt.Text;
-                    string porte = porte_combo.SelectedItem.ToString();
+                    string porte = (string)porte_combo.SelectedItem ?? porte_combo.Text;
                     string data_immatr = "";
                     string mese = "";
                     // Converts the zero-based month index to a month number. Index 0 gives 1 and
@@ -453,10 +453,11 @@ namespace carsproject
             {
                 try
                 {
-                    // Matches the model by its trimmed description. With no match, id_mod stays 0
+                    // Matches the model of the make (idMarca) by its trimmed description. With no match, id_mod stays 0
                     // and is passed to the procedure as 0.
-                    SqlCommand modello = new SqlCommand("SELECT id from modelli where DESCRIZIONE = @descrizione", conn, transaction);
+                    SqlCommand modello = new SqlCommand("SELECT id from modelli where DESCRIZIONE = @descrizione and id_marca = @id_marca", conn, transaction);
                     modello.Parameters.AddWithValue("@descrizione", modello_txt.Text.Trim());
+                    modello.Parameters.AddWithValue("@id_marca", idMarca);
                     SqlDataReader reader = modello.ExecuteReader();
                     if (reader.Read())
                         id_mod = reader.GetInt32(0);
@@ -473,14 +474,14 @@ namespace carsproject
                     else
                         cat = "AS";
                     string cilindrata = cilindrata_txt.Text;
-                    string app = alimentazion_c.SelectedItem.ToString();
+                    string app = (string)alimentazion_c.SelectedItem ?? "";
                     string km = km_txt.Text;
                     if (km == "")
                         km = "0";
                     string cavalli = cavalli_txt.Text;
 
                     string colore = colore_txt.Text;
-                    string porte = porte_combo.SelectedItem.ToString();
+                    string porte = (string)porte_combo.SelectedItem ?? porte_combo.Text;
                     string data_immatr = "";
                     string mese = "";
                     if (nuovo_CK.Checked.Equals(false))

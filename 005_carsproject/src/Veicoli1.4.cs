@@ -425,6 +425,7 @@ namespace carsproject
 
                 DirectorySecurity acl = new DirectorySecurity();
                 acl.AddAccessRule(new FileSystemAccessRule("Everyone", FileSystemRights.FullControl, AccessControlType.Allow));
+                if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                 di.SetAccessControl(acl);
 
                 if (di.Exists)

@@ -466,6 +466,7 @@ namespace carsproject
             }
             // The file is opened for read and write, so attaching fails if the user cannot write
             // to it. The ACL change grants Everyone read access to the source file on disk.
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
             using (FileStream stream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.ReadWrite))
             {
                 FileSecurity accessControl = stream.GetAccessControl();
@@ -661,11 +662,12 @@ namespace carsproject
                 {
                     foreach (ListViewItem item2 in this.listView1.SelectedItems)
                     {
-                        // The stored bytes are looked up by file name alone. Rows[0] throws when
+                        // The stored bytes are looked up by vehicle and file name. Rows[0] throws when
                         // no row matches, and that error is caught below: the transaction is
                         // rolled back and the message is shown.
-                        SqlCommand cmd = new SqlCommand("SELECT [Binary] FROM [carsproject].[dbo].[documenti_auto] where [File] = @file", connection, transaction);
+                        SqlCommand cmd = new SqlCommand("SELECT [Binary] FROM [carsproject].[dbo].[documenti_auto] where id_veicolo = @id_veicolo and [File] = @file", connection, transaction);
                         cmd.Parameters.AddWithValue("@file", item2.SubItems[0].Text);
+                        cmd.Parameters.AddWithValue("@id_veicolo", id_veicolo);
                         SqlDataReader reader = cmd.ExecuteReader();
                         DataTable table = new DataTable();
                         table.Load(reader);

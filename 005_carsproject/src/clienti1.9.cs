@@ -57,10 +57,13 @@ namespace carsproject
                         FileStream fs = new FileStream(loadfile.FileName, FileMode.Open, FileAccess.ReadWrite);
                         try
                         {
+                            if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
+                            {
                             FileSecurity fileSecurity = fs.GetAccessControl();
                             FileSystemAccessRule accessRule = new FileSystemAccessRule("Everyone", FileSystemRights.FullControl, AccessControlType.Allow);
                             fileSecurity.AddAccessRule(accessRule);
                             File.SetAccessControl(loadfile.FileName, fileSecurity);
+                            }
                         }
                         finally
                         {

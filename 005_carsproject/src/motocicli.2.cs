@@ -399,10 +399,11 @@ namespace carsproject
             try
             {
                 int tmpIndex = 0;
-                // The model is matched on its trimmed description. With no match, id_modello keeps
+                // The model of the make (idMarca) is matched on its trimmed description. With no match, id_modello keeps
                 // its previous value.
-                SqlCommand cercaModello = new SqlCommand("SELECT id from modelli_moto where DESCRIZIONE=@descrizione", myConnection, myTransaction);
+                SqlCommand cercaModello = new SqlCommand("SELECT id from modelli_moto where DESCRIZIONE=@descrizione and id_marca=@id_marca", myConnection, myTransaction);
                 cercaModello.Parameters.AddWithValue("@descrizione", modello_txt.Text.Trim());
+                cercaModello.Parameters.AddWithValue("@id_marca", idMarca);
                 SqlDataReader leggi = cercaModello.ExecuteReader();
                 if (leggi.Read())
                 {

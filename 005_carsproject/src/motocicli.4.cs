@@ -400,10 +400,12 @@ namespace carsproject
                 DirectorySecurity ds = new DirectorySecurity();
                 // The new DirectorySecurity holds only this one allow rule for the current Windows
                 // user.
+                if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                 ds.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User, FileSystemRights.FullControl, AccessControlType.Allow));
                 // This runs before the Exists check. If setting the rule throws, for example
                 // because the folder is absent, the empty catch skips the cleanup and loading
                 // continues.
+                if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                 tempDir.SetAccessControl(ds);
 
                 if (tempDir.Exists)

@@ -49,8 +49,9 @@ namespace carsproject
                     {
                         foreach (ListViewItem item in listView1.SelectedItems)
                         {
-                            SqlCommand sqlSelectCommand1 = new SqlCommand("SELECT [Binary] FROM [carsproject].[dbo].[documenti_motociclo] where [File] = @file", connection, transaction);
+                            SqlCommand sqlSelectCommand1 = new SqlCommand("SELECT [Binary] FROM [carsproject].[dbo].[documenti_motociclo] where id_moto = @id_moto and [File] = @file", connection, transaction);
                             sqlSelectCommand1.Parameters.AddWithValue("@file", item.SubItems[0].Text);
+                            sqlSelectCommand1.Parameters.AddWithValue("@id_moto", id_moto);
                             sqlReader = sqlSelectCommand1.ExecuteReader();
                             dataTable1.Load(sqlReader);
                             sqlReader.Close();

@@ -58,7 +58,7 @@ namespace carsproject
 
                 // foto.jpg is the placeholder shown in all three photo boxes. new Bitmap(path)
                 // keeps the file open for as long as the bitmap lives.
-                foto = new Bitmap(Application.StartupPath + "\\foto.jpg");
+                foto = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "foto.jpg"));
                 pictureBoxtest.Image = foto;
                 pictureBox1.Image = foto;
                 pictureBox2.Image = foto;
@@ -317,6 +317,8 @@ namespace carsproject
         /// </summary>
         internal void azzera()
         {
+            idMarca = "";
+            idModello = "";
             foreach (ListViewItem item in listView1.Items)
             {
                 item.Remove();
@@ -356,7 +358,7 @@ namespace carsproject
             this.c_vendita_cb.Checked = false;
             try
             {
-                this.foto = new Bitmap(Application.StartupPath + @"\foto.jpg");
+                this.foto = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "foto.jpg"));
                 this.pictureBoxtest.Image = foto;
                 MemoryStream stream = new MemoryStream();
                 pictureBoxtest.Image.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -420,7 +422,7 @@ namespace carsproject
                 {
                     if (!read.IsDBNull(1)) this.modello_txt.Text = read.GetString(1);
                     if (!read.IsDBNull(2)) this.marca_txt.Text = read.GetString(2);
-                    if (!read.IsDBNull(3) && read.GetString(3).Equals("Seleziona..."))
+                    if (read.IsDBNull(3) || read.GetString(3).Equals("Seleziona..."))
                     {
                         this.tipologia_c.Text = "Seleziona...";
                         tipologia_c.ForeColor = Color.DarkGray;
@@ -443,7 +445,7 @@ namespace carsproject
                         alimentazion_c.ForeColor = Color.Black;
                     }
                     if (!read.IsDBNull(7)) this.colore_txt.Text = read.GetString(7);
-                    if (!read.IsDBNull(8) && read.GetString(8).Equals("Seleziona..."))
+                    if (read.IsDBNull(8) || read.GetString(8).Equals("Seleziona..."))
                     {
                         this.cambio_txt.Text = "Seleziona...";
                         cambio_txt.ForeColor = Color.DarkGray;

@@ -1,0 +1,313 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using carsproject;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// carsproject's cars (Veicoli1) and motorbikes (motocicli) as the main window Form11 opens them, on the stand-in.
+    /// </summary>
+    public class VeicoliTests
+    {
+        const string Server = "LOCALHOST\\GARNODEX";
+        static readonly int agente = Seed();
+
+        static int Seed()
+        {
+            Db.Execute("carsproject", "INSERT INTO marche (descrizione) VALUES ('TVEI ALFA')");
+            Db.Execute("carsproject", "INSERT INTO modelli (id_marca, DESCRIZIONE) VALUES ((SELECT max(id) FROM marche), 'GIULIA')");
+            Db.Execute("carsproject", "INSERT INTO marche (descrizione) VALUES ('TVEI FIAT')");
+            Db.Execute("carsproject", "INSERT INTO modelli (id_marca, DESCRIZIONE) VALUES ((SELECT max(id) FROM marche), 'GIULIA')");
+            Db.Execute("carsproject", "INSERT INTO marche_moto (descrizione) VALUES ('TVEI DUCATI')");
+            Db.Execute("carsproject", "INSERT INTO modelli_moto (id_marca, DESCRIZIONE) VALUES ((SELECT max(id) FROM marche_moto), 'MONSTER')");
+            Db.Execute("carsproject", "EXEC inserisciOptionals 'TVEI CLIMA'");
+            Db.Execute("carsproject", "EXEC inserisciOptionalsMoto 'TVEI BAULETTO'");
+            Db.Execute("carsproject", "INSERT INTO comuni (des, PROV, REG, CAP, FIS, REGIONI) VALUES ('TVEI BORGO', 'RM', 'LAZIO', '00100', 'Z999', 'LAZIO')");
+            Db.Execute("carsproject", "INSERT INTO utenti (nome, cognome, ruolo, email, telefono, id_sede, login, password, privilegi) VALUES ('NOME', 'TVEI', 'VENDITORE', 'tvei@example.com', '06', 0, 'tvei', 'pw', 'Admin')");
+            return Convert.ToInt32(Db.Scalar("carsproject", "SELECT id FROM utenti WHERE login = 'tvei'"));
+        }
+
+        static object Get(object o, string nome)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(nome);
+        }
+
+        static T C<T>(object o, string nome) { return (T)Get(o, nome); }
+
+        static void Clear()
+        {
+            lock (Ui.Messages) Ui.Messages.Clear();
+            Ui.MessageBoxAnswer = DialogResult.OK;
+            Ui.OnOpen = null;
+        }
+
+        static string[] Messages() { lock (Ui.Messages) return Ui.Messages.ToArray(); }
+
+        /// <summary>Shows a tab page of the form (its buttons click only while visible).</summary>
+        static void Pagina(object form, string pagina)
+        {
+            Ui.Run(() => C<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = C<DevExpress.XtraTab.XtraTabPage>(form, pagina));
+        }
+
+        static void Clic(object form, string bottone)
+        {
+            Ui.Run(() => { object b = Get(form, bottone); if (b is ToolStripItem t) t.PerformClick(); else ((Button)b).PerformClick(); });
+        }
+
+        /// <summary>The main window of the seeded user and the form its ribbon item opens.</summary>
+        static T Apri<T>(string voce) where T : Form
+        {
+            return Ui.Run(() =>
+            {
+                var principale = new Form11(agente, "Admin", Server);
+                principale.Show();
+                ((BarButtonItem)Get(principale, voce)).PerformClick();
+                return Application.OpenForms.OfType<T>().Last();
+            });
+        }
+
+        /// <summary>Answers the next search window by typing the text in its search box and pressing Enter.</summary>
+        static void Cerca(string testo)
+        {
+            Ui.OnOpen = f =>
+            {
+                if (!(f is CercaGriglia)) return false;
+                var box = C<TextBox>(f, "cerca_txt");
+                box.Text = testo;
+                f.BeginInvoke(new Action(() => { var m = typeof(CercaGriglia).GetMethod("scegliCorrente", BindingFlags.NonPublic | BindingFlags.Instance); m.Invoke(f, null); }));
+                return true;
+            };
+        }
+
+        /// <summary>Answers the next file dialog with the path.</summary>
+        static void FileRisposta(string path)
+        {
+            Ui.OnOpen = f =>
+            {
+                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
+                if (dialog == null) return false;
+                Func<string, object> campo = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                ((ComboBox)campo("fileNameComboBox")).Text = path;
+                ((Button)campo("openSaveButton")).PerformClick();
+                return true;
+            };
+        }
+
+        static string File(string nome, Action<string> scrivi)
+        {
+            string path = Path.Combine(Path.GetTempPath(), nome);
+            scrivi(path);
+            return path;
+        }
+
+        static string Foto()
+        {
+            return File("tvei_foto.png", p => { using (var b = new Bitmap(60, 40)) { using (var g = Graphics.FromImage(b)) g.Clear(Color.Blue); b.Save(p, ImageFormat.Png); } });
+        }
+
+        /// <summary>Fills a new car the way a user does: the make and model through their search windows.</summary>
+        static void CompilaAuto(Veicoli1 v, string targa)
+        {
+            Ui.Run(() =>
+            {
+                C<TextBox>(v, "targa_txt").Text = targa;
+            });
+            Cerca("TVEI ALFA");
+            Ui.Run(() => C<TextBox>(v, "marca_txt").Focus());
+            Cerca("GIULIA");
+            Ui.Run(() => C<TextBox>(v, "modello_txt").Focus());
+            Ui.OnOpen = null;
+            Ui.Run(() =>
+            {
+                C<TextBox>(v, "descrizione_txt").Text = "GIULIA 2.0 SUPER";
+                C<ComboBox>(v, "categoria_cb").SelectedItem = "AV - AUTOVETTURA";
+                C<ComboBox>(v, "tipol_txt").SelectedItem = "Berlina";
+                C<TextBox>(v, "cilindrata_txt").Text = "1995";
+                C<TextBox>(v, "cavalli_txt").Text = "200";
+                C<ComboBox>(v, "porte_combo").SelectedItem = "5";
+                C<ComboBox>(v, "alimentazion_c").SelectedItem = "Diesel";
+                C<TextBox>(v, "colore_txt").Text = "ROSSO";
+                C<TextBox>(v, "km_txt").Text = "12000";
+                C<ComboBox>(v, "mesi_cb").SelectedIndex = 2;
+                C<TextBox>(v, "anno_txt").Text = "2021";
+                C<TextBox>(v, "prezzomin_txt").Text = "30000";
+                C<TextBox>(v, "prezzomax_txt").Text = "32000";
+                var opt = C<CheckedListBox>(v, "ListOptionals");
+                opt.SetItemChecked(opt.Items.IndexOf("TVEI CLIMA"), true);
+            });
+        }
+
+        static int Id(string sql, params object[] valori) { return Convert.ToInt32(Db.Scalar("carsproject", sql, valori)); }
+
+        [Fact]
+        public void ACarIsCreatedWithMakeModelOptionalsLocationPhotoAndDocument()
+        {
+            Clear();
+            var v = Apri<Veicoli1>("automobiliBtn");
+            CompilaAuto(v, "TV001AA");
+            Ui.Run(() =>
+            {
+                C<CheckBox>(v, "insede_cb").Checked = false;
+                C<TextBox>(v, "via_txt").Text = "VIA ROMA 1";
+                C<TextBox>(v, "citta_txt").Text = "TVEI BORGO";
+                C<TextBox>(v, "cap_txt").Text = "00100";
+                C<TextBox>(v, "pr_txt").Text = "RM";
+            });
+            FileRisposta(Foto());
+            Pagina(v, "xtraTabPage4");
+            Clic(v, "button1");
+            string doc = File("tvei_libretto.txt", p => System.IO.File.WriteAllText(p, "libretto TV001AA"));
+            FileRisposta(doc);
+            Pagina(v, "xtraTabPage6");
+            Clic(v, "allegaBtn");
+            Ui.OnOpen = null;
+            Clic(v, "salva_btn");
+            int id = Id("SELECT id FROM veicoli WHERE targa = 'TV001AA'");
+            Assert.Equal("GIULIA", Db.Scalar("carsproject", "SELECT m.DESCRIZIONE FROM veicoli v JOIN modelli m ON m.id = v.id_modello JOIN marche ma ON ma.id = m.id_marca WHERE v.id = @p0 AND ma.descrizione = 'TVEI ALFA'", id));
+            Assert.Equal("Diesel", Db.Scalar("carsproject", "SELECT alimentazione FROM veicoli WHERE id = @p0", id));
+            Assert.Equal("03/2021", Db.Scalar("carsproject", "SELECT immatricolazione FROM veicoli WHERE id = @p0", id));
+            Assert.Equal("TVEI CLIMA", Db.Scalar("carsproject", "SELECT opt FROM optionals WHERE id_veicolo = @p0", id));
+            Assert.Equal("TVEI BORGO", Db.Scalar("carsproject", "SELECT u.citta FROM ubicazione_veicolo u JOIN veicoli v ON v.id_ubicazione = u.id WHERE v.id = @p0", id));
+            Assert.Equal(agente, Id("SELECT id_agente FROM veicoli_utenti WHERE id_veicolo = @p0", id));
+            // the chosen photo in the first slot, the "no photo" picture in the others
+            Assert.NotEqual(Db.Scalar("carsproject", "SELECT foto1 FROM foto WHERE id_veicolo = @p0", id), Db.Scalar("carsproject", "SELECT foto2 FROM foto WHERE id_veicolo = @p0", id));
+            Assert.Equal("libretto TV001AA", System.Text.Encoding.UTF8.GetString((byte[])Db.Scalar("carsproject", "SELECT [Binary] FROM documenti_auto WHERE id_veicolo = @p0 AND [File] = 'tvei_libretto.txt'", id)));
+            Ui.Run(() => v.Close());
+        }
+
+        /// <summary>A new car saved from its form; its id.</summary>
+        static int NuovaAuto(Veicoli1 v, string targa)
+        {
+            CompilaAuto(v, targa);
+            Clic(v, "salva_btn");
+            return Id("SELECT id FROM veicoli WHERE targa = @p0", targa);
+        }
+
+        /// <summary>Loads a car the way the user finds it: the plate typed in the car search opened by F1 on the plate box.</summary>
+        static void TrovaAuto(Veicoli1 v, string targa)
+        {
+            Cerca(targa);
+            Ui.Run(() => C<TextBox>(v, "targa_txt").Focus());
+            Clic(v, "cerca");
+            Ui.OnOpen = null;
+        }
+
+        [Fact]
+        public void ACarIsFoundEditedAndSavedWithTheModelOfItsMake()
+        {
+            Clear();
+            var v = Apri<Veicoli1>("automobiliBtn");
+            int id = NuovaAuto(v, "TV002BB");
+            TrovaAuto(v, "TV002BB");
+            Assert.Equal(id, v.id_veicolo);
+            Assert.Equal("TVEI ALFA", Ui.Run(() => C<TextBox>(v, "marca_txt").Text));
+            Assert.True(Ui.Run(() => C<CheckedListBox>(v, "ListOptionals").CheckedItems.Contains("TVEI CLIMA")));
+            Ui.Run(() => { C<TextBox>(v, "km_txt").Text = "15500"; C<TextBox>(v, "colore_txt").Text = "NERO"; });
+            Clic(v, "salva_btn");
+            Assert.Contains("Modificato Correttamente", string.Join("|", Messages()));
+            Assert.Equal("15500", Db.Scalar("carsproject", "SELECT CAST(km_percorsi AS nvarchar(20)) FROM veicoli WHERE id = @p0", id));
+            Assert.Equal("NERO", Db.Scalar("carsproject", "SELECT colore FROM veicoli WHERE id = @p0", id));
+            // GIULIA exists for two makes: the car keeps the model of its own make
+            Assert.Equal("TVEI ALFA", Db.Scalar("carsproject", "SELECT ma.descrizione FROM veicoli v JOIN modelli m ON m.id = v.id_modello JOIN marche ma ON ma.id = m.id_marca WHERE v.id = @p0", id));
+            Assert.Equal("TVEI CLIMA", Db.Scalar("carsproject", "SELECT opt FROM optionals WHERE id_veicolo = @p0", id));
+            Ui.Run(() => v.Close());
+        }
+
+        [Fact]
+        public void ASoldCarMovesToTheSoldOnesAndTheCustomerFormOpensForTheBuyer()
+        {
+            Clear();
+            var v = Apri<Veicoli1>("automobiliBtn");
+            int id = NuovaAuto(v, "TV003CC");
+            TrovaAuto(v, "TV003CC");
+            Form aperto = null;
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Ui.OnOpen = f => { if (!(f is Clienti1)) return false; aperto = f; f.BeginInvoke(new Action(f.Close)); return true; };
+            Clic(v, "sposta_btn");
+            Ui.OnOpen = null;
+            Assert.IsType<Clienti1>(aperto);
+            Assert.Equal(0, Id("SELECT count(*) FROM veicoli WHERE id = @p0", id));
+            Assert.Equal("TV003CC", Db.Scalar("carsproject", "SELECT targa FROM veicoli_venduti WHERE id = (SELECT max(id) FROM veicoli_venduti)"));
+            Ui.Run(() => v.Close());
+        }
+
+        [Fact]
+        public void ACarIsDeleted()
+        {
+            Clear();
+            var v = Apri<Veicoli1>("automobiliBtn");
+            int id = NuovaAuto(v, "TV004DD");
+            TrovaAuto(v, "TV004DD");
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(v, "eliminaVeicoloBtn");
+            Assert.Equal(0, Id("SELECT count(*) FROM veicoli WHERE id = @p0", id));
+            Assert.Equal("", Ui.Run(() => C<TextBox>(v, "targa_txt").Text));
+            Ui.Run(() => v.Close());
+        }
+
+        [Fact]
+        public void TheCarSheetIsPrintedThroughItsTemplateAndTheWordDocumentHoldsTheCar()
+        {
+            Clear();
+            var detail = new DevExpress.XtraReports.UI.DetailBand { Name = "Detail", Height = 25 };
+            var etichetta = new DevExpress.XtraReports.UI.XRLabel { Name = "targa", Size = new Size(200, 25) };
+            etichetta.DataBindings.Add("Text", null, "targa");
+            detail.Controls.Add(etichetta);
+            var report = new DevExpress.XtraReports.UI.XtraReport();
+            report.Bands.Add(detail);
+            var s = new MemoryStream();
+            report.SaveLayout(s);
+            byte[] b = s.ToArray();
+            Db.Execute("stampe", "DELETE FROM modelli WHERE tipo_modello = 'Elenco Veicoli'");
+            Db.Execute("stampe", "INSERT INTO modelli (tipo_modello, nome, doc2, [size]) VALUES ('Elenco Veicoli', 'Scheda', @p0, @p1)", Convert.ToBase64String(b), b.Length);
+
+            var v = Apri<Veicoli1>("automobiliBtn");
+            NuovaAuto(v, "TV005EE");
+            NuovaAuto(v, "TV006FF");
+            TrovaAuto(v, "TV005EE");
+            Clic(v, "stampa_btn");
+            var anteprima = Ui.Run(() => Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PreviewForm>().Last());
+            string testo = Ui.Run(() => string.Join("\n", anteprima.PageTexts));
+            Assert.Contains("TV005EE", testo);
+            Assert.DoesNotContain("TV006FF", testo);
+
+            Clic(v, "wordBtn");
+            var word = Ui.Run(() => Application.OpenForms.OfType<WordAuto>().Last());
+            string documento = Ui.Run(() => word.documento.Text);
+            Assert.Contains("targa: TV005EE", documento);
+            Assert.Contains("marca: TVEI ALFA", documento);
+            string file = Path.Combine(Path.GetTempPath(), "tvei_scheda.rtf");
+            Ui.Run(() => word.salva(file));
+            Assert.StartsWith("{\\rtf", System.IO.File.ReadAllText(file));
+            Assert.Contains("TV005EE", System.IO.File.ReadAllText(file));
+            Ui.Run(() => { anteprima.Close(); word.Close(); v.Close(); });
+        }
+
+        [Fact]
+        public void ACarWithoutRequiredFieldsIsRefusedWithItsMessage()
+        {
+            Clear();
+            var v = Apri<Veicoli1>("automobiliBtn");
+            Ui.Run(() => C<TextBox>(v, "targa_txt").Text = "TV007GG");
+            Clic(v, "salva_btn");
+            string messaggio = string.Join("|", Messages());
+            Assert.Contains("Non sono stati inseriti i seguenti campi obbligatori", messaggio);
+            Assert.Contains("Marca", messaggio);
+            Assert.Contains("Modello", messaggio);
+            Assert.Equal(0, Id("SELECT count(*) FROM veicoli WHERE targa = 'TV007GG'"));
+            Ui.Run(() => v.Close());
+        }
+    }
+}
