@@ -309,5 +309,142 @@ namespace Tests
             Assert.Equal(0, Id("SELECT count(*) FROM veicoli WHERE targa = 'TV007GG'"));
             Ui.Run(() => v.Close());
         }
+
+        /// <summary>Fills a new motorbike: the make and model through their search windows.</summary>
+        static void CompilaMoto(motocicli m, string targa)
+        {
+            Ui.Run(() => C<TextBox>(m, "targa_txt").Text = targa);
+            Cerca("TVEI DUCATI");
+            Ui.Run(() => C<TextBox>(m, "marca_txt").Focus());
+            Cerca("MONSTER");
+            Ui.Run(() => C<TextBox>(m, "modello_txt").Focus());
+            Ui.OnOpen = null;
+            Ui.Run(() =>
+            {
+                C<ComboBox>(m, "categoria_cb").SelectedItem = "MC - MOTOCICLO";
+                C<ComboBox>(m, "tipologia_c").SelectedItem = "Naked";
+                C<TextBox>(m, "cilindrata_txt").Text = "821";
+                C<TextBox>(m, "cavalli_txt").Text = "109";
+                C<ComboBox>(m, "tempi_cb").SelectedItem = "4";
+                C<ComboBox>(m, "cambio_txt").SelectedItem = "Manuale";
+                C<ComboBox>(m, "marce_cb").SelectedItem = "6";
+                C<ComboBox>(m, "alimentazion_c").SelectedItem = "Benzina";
+                C<TextBox>(m, "colore_txt").Text = "ROSSO";
+                C<TextBox>(m, "km_txt").Text = "8000";
+                C<ComboBox>(m, "mesi_cb").SelectedIndex = 4;
+                C<TextBox>(m, "anno_txt").Text = "2019";
+                C<TextBox>(m, "prezzomin_txt").Text = "7000";
+                C<TextBox>(m, "prezzomax_txt").Text = "7900";
+                var opt = C<CheckedListBox>(m, "ListOptionals");
+                opt.SetItemChecked(opt.Items.IndexOf("TVEI BAULETTO"), true);
+            });
+        }
+
+        static int NuovaMoto(motocicli m, string targa)
+        {
+            CompilaMoto(m, targa);
+            Clic(m, "salva_btn");
+            return Id("SELECT id FROM motocicli WHERE targa = @p0", targa);
+        }
+
+        static void TrovaMoto(motocicli m, string targa)
+        {
+            Cerca(targa);
+            Ui.Run(() => C<TextBox>(m, "targa_txt").Focus());
+            Clic(m, "cerca");
+            Ui.OnOpen = null;
+        }
+
+        [Fact]
+        public void AMotorbikeIsCreatedWithMakeModelOptionalsPhotoAndDocument()
+        {
+            Clear();
+            var m = Apri<motocicli>("motocicliBtn");
+            CompilaMoto(m, "TM001AA");
+            FileRisposta(Foto());
+            Pagina(m, "xtraTabPage4");
+            Clic(m, "button1");
+            string doc = File("tvei_moto.txt", p => System.IO.File.WriteAllText(p, "libretto TM001AA"));
+            FileRisposta(doc);
+            Pagina(m, "xtraTabPage5");
+            Clic(m, "allegaBtn");
+            Ui.OnOpen = null;
+            Clic(m, "salva_btn");
+            int id = Id("SELECT id FROM motocicli WHERE targa = 'TM001AA'");
+            Assert.Equal("TVEI DUCATI", Db.Scalar("carsproject", "SELECT ma.descrizione FROM motocicli v JOIN modelli_moto m ON m.id = v.id_modello JOIN marche_moto ma ON ma.id = m.id_marca WHERE v.id = @p0", id));
+            Assert.Equal("Manuale", Db.Scalar("carsproject", "SELECT cambio FROM motocicli WHERE id = @p0", id));
+            Assert.Equal("6", Db.Scalar("carsproject", "SELECT CAST(marce AS nvarchar(5)) FROM motocicli WHERE id = @p0", id));
+            Assert.Equal("05/2019", Db.Scalar("carsproject", "SELECT immatricolazione FROM motocicli WHERE id = @p0", id));
+            Assert.Equal("TVEI BAULETTO", Db.Scalar("carsproject", "SELECT opt FROM optionals_moto WHERE id_moto = @p0", id));
+            Assert.NotEqual(Db.Scalar("carsproject", "SELECT foto1 FROM foto_moto WHERE id_moto = @p0", id), Db.Scalar("carsproject", "SELECT foto2 FROM foto_moto WHERE id_moto = @p0", id));
+            Assert.Equal("libretto TM001AA", System.Text.Encoding.UTF8.GetString((byte[])Db.Scalar("carsproject", "SELECT [Binary] FROM documenti_motociclo WHERE id_moto = @p0", id)));
+            Ui.Run(() => m.Close());
+        }
+
+        [Fact]
+        public void AMotorbikeIsFoundEditedAndSaved()
+        {
+            Clear();
+            var m = Apri<motocicli>("motocicliBtn");
+            int id = NuovaMoto(m, "TM002BB");
+            TrovaMoto(m, "TM002BB");
+            Assert.Equal(id, m.id_moto);
+            Assert.Equal("Naked", Ui.Run(() => C<ComboBox>(m, "tipologia_c").Text));
+            Ui.Run(() => C<TextBox>(m, "km_txt").Text = "9100");
+            Clic(m, "salva_btn");
+            Assert.Equal("9100", Db.Scalar("carsproject", "SELECT CAST(km_percorsi AS nvarchar(20)) FROM motocicli WHERE id = @p0", id));
+            Assert.Equal(1, Id("SELECT count(*) FROM motocicli WHERE targa = 'TM002BB'"));
+            Assert.Equal("TVEI BAULETTO", Db.Scalar("carsproject", "SELECT opt FROM optionals_moto WHERE id_moto = @p0", id));
+            Ui.Run(() => m.Close());
+        }
+
+        [Fact]
+        public void ASoldMotorbikeMovesToTheSoldOnesAndTheCustomerFormOpens()
+        {
+            Clear();
+            var m = Apri<motocicli>("motocicliBtn");
+            int id = NuovaMoto(m, "TM003CC");
+            TrovaMoto(m, "TM003CC");
+            Form aperto = null;
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Ui.OnOpen = f => { if (!(f is Clienti1)) return false; aperto = f; f.BeginInvoke(new Action(f.Close)); return true; };
+            Clic(m, "sposta_btn");
+            Ui.OnOpen = null;
+            Assert.IsType<Clienti1>(aperto);
+            Assert.Equal(0, Id("SELECT count(*) FROM motocicli WHERE id = @p0", id));
+            Assert.Equal("TM003CC", Db.Scalar("carsproject", "SELECT targa FROM motocicli_venduti WHERE id = (SELECT max(id) FROM motocicli_venduti)"));
+            Ui.Run(() => m.Close());
+        }
+
+        [Fact]
+        public void AMotorbikeHasItsWordDocumentAndIsDeleted()
+        {
+            Clear();
+            var m = Apri<motocicli>("motocicliBtn");
+            int id = NuovaMoto(m, "TM004DD");
+            TrovaMoto(m, "TM004DD");
+            Clic(m, "wordBtn");
+            var word = Ui.Run(() => Application.OpenForms.OfType<WordMoto>().Last());
+            Assert.Contains("targa: TM004DD", Ui.Run(() => word.documento.Text));
+            Assert.Contains("cambio: Manuale", Ui.Run(() => word.documento.Text));
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(m, "eliminaMotoBtn");
+            Assert.Equal(0, Id("SELECT count(*) FROM motocicli WHERE id = @p0", id));
+            Ui.Run(() => { word.Close(); m.Close(); });
+        }
+
+        [Fact]
+        public void AMotorbikeWithoutRequiredFieldsIsRefused()
+        {
+            Clear();
+            var m = Apri<motocicli>("motocicliBtn");
+            Ui.Run(() => C<TextBox>(m, "targa_txt").Text = "TM005EE");
+            Clic(m, "salva_btn");
+            string messaggio = string.Join("|", Messages());
+            Assert.Contains("Marca", messaggio);
+            Assert.Contains("Cilindrata", messaggio);
+            Assert.Equal(0, Id("SELECT count(*) FROM motocicli WHERE targa = 'TM005EE'"));
+            Ui.Run(() => m.Close());
+        }
     }
 }
