@@ -1,0 +1,167 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using carsproject;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// carsproject's customers (Clienti1) and prospects (Cliente_potenziale1) as the main window Form11 opens them, on the stand-in.
+    /// </summary>
+    public class ClientiTests
+    {
+        const string Server = "LOCALHOST\\GARNODEX";
+        static readonly int agente = Seed();
+
+        static int Seed()
+        {
+            Db.Execute("carsproject", "INSERT INTO comuni (des, PROV, REG, CAP, FIS, REGIONI) VALUES ('TCLI ROMA', 'RM', 'LAZIO', '00118', 'H501', 'LAZIO')");
+            Db.Execute("carsproject", "INSERT INTO marche (descrizione) VALUES ('TCLI LANCIA')");
+            Db.Execute("carsproject", "INSERT INTO modelli (id_marca, DESCRIZIONE) VALUES ((SELECT max(id) FROM marche), 'YPSILON')");
+            Db.Execute("carsproject", "INSERT INTO veicoli (id_modello, cilindrata, cavalli, alimentazione, colore, id_tipologia, n_porte, km_percorsi, prezzo_max, prezzo_min, stato, pubblico, id_ubicazione, id_sede, immatricolazione, c_vendita, prezzo_pattuito, data_acquisizione, data_sosp_bollo, portescorrevoli, targa, categoria, app, descrizione, veicolo_nuovo) VALUES ((SELECT max(id) FROM modelli), '1200', 70, 'Benzina', 'BLU', 1, 5, 30000, '9000', '8000', '', 0, 0, 0, '01/2018', '0', '', '', '', 0, 'TC001AA', 'AV', '', 'YPSILON 1.2', 0)");
+            Db.Execute("carsproject", "INSERT INTO utenti (nome, cognome, ruolo, email, telefono, id_sede, login, password, privilegi) VALUES ('NOME', 'TCLI', 'VENDITORE', 'tcli@example.com', '06', 0, 'tcli', 'pw', 'Admin')");
+            return Convert.ToInt32(Db.Scalar("carsproject", "SELECT id FROM utenti WHERE login = 'tcli'"));
+        }
+
+        static object Get(object o, string nome)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(nome);
+        }
+
+        static T C<T>(object o, string nome) { return (T)Get(o, nome); }
+
+        static void Clear()
+        {
+            lock (Ui.Messages) Ui.Messages.Clear();
+            Ui.MessageBoxAnswer = DialogResult.OK;
+            Ui.OnOpen = null;
+        }
+
+        static string[] Messages() { lock (Ui.Messages) return Ui.Messages.ToArray(); }
+
+        static void Pagina(object form, string controllo, string pagina)
+        {
+            Ui.Run(() => C<DevExpress.XtraTab.XtraTabControl>(form, controllo).SelectedTabPage = C<DevExpress.XtraTab.XtraTabPage>(form, pagina));
+        }
+
+        static void Clic(object form, string bottone)
+        {
+            Ui.Run(() => { object b = Get(form, bottone); if (b is ToolStripItem t) t.PerformClick(); else ((Button)b).PerformClick(); });
+        }
+
+        static T Apri<T>(string voce) where T : Form
+        {
+            return Ui.Run(() =>
+            {
+                var principale = new Form11(agente, "Admin", Server);
+                principale.Show();
+                ((BarButtonItem)Get(principale, voce)).PerformClick();
+                return Application.OpenForms.OfType<T>().Last();
+            });
+        }
+
+        /// <summary>Answers the next search window by typing the text in its search box and pressing Enter.</summary>
+        static void Cerca(string testo)
+        {
+            Ui.OnOpen = f =>
+            {
+                if (!(f is CercaGriglia)) return false;
+                C<TextBox>(f, "cerca_txt").Text = testo;
+                f.BeginInvoke(new Action(() => typeof(CercaGriglia).GetMethod("scegliCorrente", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null)));
+                return true;
+            };
+        }
+
+        static void FileRisposta(string path)
+        {
+            Ui.OnOpen = f =>
+            {
+                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
+                if (dialog == null) return false;
+                Func<string, object> campo = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                ((ComboBox)campo("fileNameComboBox")).Text = path;
+                ((Button)campo("openSaveButton")).PerformClick();
+                return true;
+            };
+        }
+
+        static string Testo(string nome, string contenuto)
+        {
+            string path = Path.Combine(Path.GetTempPath(), nome);
+            File.WriteAllText(path, contenuto);
+            return path;
+        }
+
+        static int Id(string sql, params object[] valori) { return Convert.ToInt32(Db.Scalar("carsproject", sql, valori)); }
+
+        /// <summary>A private customer's personal data; the tax code as the form works it out when the box is entered.</summary>
+        static void Anagrafica(Clienti1 c, string cognome)
+        {
+            Ui.Run(() =>
+            {
+                C<RadioGroup>(c, "tipologiaCliente").SelectedIndex = 0;
+                C<TextEdit>(c, "nome_txt").Text = "MARIO";
+                C<TextEdit>(c, "cognome_txt").Text = cognome;
+                C<ComboBoxEdit>(c, "sesso_c").SelectedItem = "Maschio";
+                C<TextEdit>(c, "data_nascita_txt").Text = "15/03/1980";
+                C<TextEdit>(c, "luogo_n_txt").Text = "TCLI ROMA";
+                C<TextEdit>(c, "via_txt").Text = "VIA APPIA 10";
+                C<TextEdit>(c, "citta_txt").Text = "TCLI ROMA";
+                C<TextEdit>(c, "cap_txt").Text = "00118";
+                C<TextEdit>(c, "pr_txt").Text = "RM";
+                C<TextEdit>(c, "cf_txt").Focus();
+            });
+        }
+
+        [Fact]
+        public void APrivateCustomerIsCreatedWithTaxCodeOwnedAndWantedVehiclesAndADocument()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            Anagrafica(c, "TCLIROSSI");
+            string cf = Ui.Run(() => C<TextEdit>(c, "cf_txt").Text);
+            Assert.Equal(16, cf.Length);
+            Assert.StartsWith("TCLMRA80C15H501", cf);
+
+            Pagina(c, "xtraTabControl1", "xtraTabPage2");
+            Cerca("TCLI LANCIA");
+            Ui.Run(() => C<TextEdit>(c, "marca_txt").Focus());
+            Cerca("YPSILON");
+            Ui.Run(() => C<TextEdit>(c, "modello_txt").Focus());
+            Ui.OnOpen = null;
+            Ui.Run(() => C<ComboBoxEdit>(c, "anni_possesso_txt").SelectedIndex = 0);
+            Clic(c, "aggiungiAutoPossedutaBtn");
+
+            Pagina(c, "xtraTabControl1", "xtraTabPage3");
+            Cerca("TC001AA");
+            Clic(c, "caricaVeicInteresseBtn");
+            Ui.OnOpen = null;
+
+            FileRisposta(Testo("tcli_patente.txt", "patente TCLIROSSI"));
+            Pagina(c, "xtraTabControl1", "documentiAllegatiTab");
+            Clic(c, "allegaBtn");
+            Ui.OnOpen = null;
+
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(c, "salva");
+            int id = Id("SELECT id FROM clienti WHERE cognome = 'TCLIROSSI'");
+            Assert.True(id > 0, string.Join("|", Messages()));
+            Assert.Equal(cf, Db.Scalar("carsproject", "SELECT CF FROM clienti WHERE id = @p0", id));
+            Assert.Equal("Privato", Db.Scalar("carsproject", "SELECT tipologia FROM clienti WHERE id = @p0", id));
+            Assert.Equal("YPSILON", Db.Scalar("carsproject", "SELECT m.DESCRIZIONE FROM veicoli_posseduti p JOIN modelli m ON m.id = p.id_modello WHERE p.id_cliente = @p0", id));
+            Assert.Equal(Id("SELECT id FROM veicoli WHERE targa = 'TC001AA'"), Id("SELECT id_veicolo FROM veicoli_interesse WHERE id_cliente = @p0", id));
+            Assert.Equal("patente TCLIROSSI", System.Text.Encoding.UTF8.GetString((byte[])Db.Scalar("carsproject", "SELECT [Binary] FROM documenti_cliente WHERE id_cliente = @p0", id)));
+            Ui.Run(() => c.Close());
+        }
+    }
+}
