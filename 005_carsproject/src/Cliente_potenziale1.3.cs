@@ -629,10 +629,7 @@ namespace carsproject
             dataGridView1.Rows.Clear();
             dataGridView5.Rows.Clear();
             carica = false;
-            foreach (ListViewItem preventivoRow in preventiviMoto_listView.Items)
-            {
-                preventivoRow.Remove();
-            }
+            preventiviMoto_listView.Items.Clear();
             //nascondo controlli per caricamento veicoli interesse
             commentoMotoInteresseLb.Enabled = false;
             commentoMotoInteresse_txt.Enabled = false;
@@ -642,10 +639,7 @@ namespace carsproject
             preventiviMoto_listView.Enabled = false;
             eliminaPreventivoMotoBtn.Enabled = false;
             //remove preventivi automobili
-            foreach (ListViewItem preventivoRow in preventivi_listView.Items)
-            {
-                preventivoRow.Remove();
-            }
+            preventivi_listView.Items.Clear();
             //nascondo controlli per caricamento veicoli interesse
             commentoLb.Enabled = false;
             commentoPreventivo_txt.Enabled = false;
@@ -656,10 +650,7 @@ namespace carsproject
             eliminaPreventivoBtn.Enabled = false;
 
             //attachment section
-            foreach (ListViewItem documentRow in listView1.Items)
-            {
-                documentRow.Remove();
-            }
+            listView1.Items.Clear();
 
             //veicoli interesse
             veicoliInteresseDatagrid.Rows.Clear();

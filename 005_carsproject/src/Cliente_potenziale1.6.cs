@@ -952,8 +952,9 @@ namespace carsproject
 
                             // eliminare il veicolo di interesse
                             SqlCommand command2 = new SqlCommand("delete from veicoli_interesse where "
-                                + "id_cliente_pot = @id_cliente_pot", con, trans);
+                                + "id_cliente_pot = @id_cliente_pot and id = @id", con, trans);
                             command2.Parameters.AddWithValue("@id_cliente_pot", id_cliente_pot);
+                            command2.Parameters.AddWithValue("@id", idDaEliminare);
                             command2.ExecuteNonQuery();
                             trans.Commit();
                         }

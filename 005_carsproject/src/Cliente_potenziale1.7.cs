@@ -56,7 +56,9 @@ namespace carsproject
                                 }
                             }
 
-                            new System.Data.SqlClient.SqlCommand("delete from motocicli_interesse where id_cliente_pot = " + id_cliente_pot, conn, trans).ExecuteNonQuery();
+                            System.Data.SqlClient.SqlCommand eliminaInteresse = new System.Data.SqlClient.SqlCommand("delete from motocicli_interesse where id_cliente_pot = " + id_cliente_pot + " and id = @id", conn, trans);
+                            eliminaInteresse.Parameters.AddWithValue("@id", motoInteresse_ID);
+                            eliminaInteresse.ExecuteNonQuery();
 
                             trans.Commit();
                         }

@@ -769,7 +769,7 @@ namespace carsproject
         {
             if (!this.lat.Equals("") && !this.lng.Equals(""))
             {
-                Process.Start("iexplore.exe", "http://maps.google.it/maps?f=i&saddr=&daddr=" + Uri.EscapeDataString(this.via_txt.Text) + "+@" + this.lat + ",+" + this.lng + "&hl=it&geocode=3636504592538086160," + this.lat + "," + this.lng + "&mra=ls&sll=" + this.lat + "," + this.lng + "&sspn=0.015375,0.023046&ie=UTF8&ll=" + this.lat + "," + this.lng + "&spn=0.006295,0.007925&source=embed");
+                Process.Start(System.Environment.OSVersion.Platform == System.PlatformID.Win32NT ? "iexplore.exe" : "xdg-open", "http://maps.google.it/maps?f=i&saddr=&daddr=" + Uri.EscapeDataString(this.via_txt.Text) + "+@" + this.lat + ",+" + this.lng + "&hl=it&geocode=3636504592538086160," + this.lat + "," + this.lng + "&mra=ls&sll=" + this.lat + "," + this.lng + "&sspn=0.015375,0.023046&ie=UTF8&ll=" + this.lat + "," + this.lng + "&spn=0.006295,0.007925&source=embed");
             }
             else
             {

@@ -472,10 +472,7 @@ namespace carsproject
                 this.preventivi_listView.Enabled = true;
                 this.eliminaPreventivoBtn.Enabled = true;
 
-                foreach (ListViewItem z in preventivi_listView.Items)
-                {
-                    z.Remove();
-                }
+                preventivi_listView.Items.Clear();
 
                 // This delete runs on conn_GLOBALE, outside tx. A rollback further down does not
                 // bring the old rows back.
@@ -532,10 +529,7 @@ namespace carsproject
                 this.preventiviMoto_listView.Enabled = true;
                 this.eliminaPreventivoMotoBtn.Enabled = true;
 
-                foreach (ListViewItem z in preventiviMoto_listView.Items)
-                {
-                    z.Remove();
-                }
+                preventiviMoto_listView.Items.Clear();
 
                 new SqlCommand("delete from ##docMotoInteresse ", conn_GLOBALE).ExecuteNonQuery();
 
@@ -572,10 +566,7 @@ namespace carsproject
                 /*
                  * Documenti del cliente
                  */
-                foreach (ListViewItem z in listView1.Items)
-                {
-                    z.Remove();
-                }
+                listView1.Items.Clear();
 
                 SqlDataReader dr3 = new SqlCommand("EXEC getDocumentiClientePot " + id_cliente_pot, conn, tx).ExecuteReader();
 

@@ -98,10 +98,7 @@ namespace carsproject
             campagneDataGridView.Rows.Clear();
             campagneDataGridView.Invalidate();
             carica = false;
-            foreach (ListViewItem lvi in preventiviMoto_listView.Items)
-            {
-                lvi.Remove();
-            }
+            preventiviMoto_listView.Items.Clear();
             commentoMotoInteresseLb.Enabled = false;
             commentoMotoInteresse_txt.Enabled = false;
             dataMotoInteresseLb.Enabled = false;
@@ -111,10 +108,7 @@ namespace carsproject
             eliminaPreventivoMotoBtn.Enabled = false;
 
 
-            foreach (ListViewItem lvi in preventivi_listView.Items)
-            {
-                lvi.Remove();
-            }
+            preventivi_listView.Items.Clear();
             commentoLb.Enabled = false;
             commentoPreventivo_txt.Enabled = false;
             dataPreventivoLb.Enabled = false;
@@ -125,10 +119,7 @@ namespace carsproject
 
 
 
-            foreach (ListViewItem lvi in listView1.Items)
-            {
-                lvi.Remove();
-            }
+            listView1.Items.Clear();
 
             veicoliInteresseDatagrid.Rows.Clear();
             motoInteresseDatagrid.Rows.Clear();
@@ -195,6 +186,14 @@ namespace carsproject
             dataGridView5.DataSource = null;
             dataGridView5.DataMember = null;
             dataGridView5.Refresh();
+            // The owned vehicles are added as unbound rows, which unbinding leaves in place.
+            dataGridView1.Rows.Clear();
+            dataGridView5.Rows.Clear();
+            login_txt.Text = "";
+            password_txt.Text = "";
+            login = "";
+            pw = "";
+            potenziale = false;
 
 
             // The exclusion boxes are unchecked and disabled, so none carries over to the next

@@ -434,10 +434,7 @@ namespace carsproject
                 preventivi_listView.Enabled = true;
                 eliminaPreventivoBtn.Enabled = true;
                 // Items are removed one by one so the quote list starts empty for this customer.
-                foreach (ListViewItem item in this.preventivi_listView.Items)
-                {
-                    item.Remove();
-                }
+                this.preventivi_listView.Items.Clear();
                 // The ## table is filled through conn_GLOBALE, outside trans, so this delete and
                 // the inserts below are not undone by the Rollback in the outer catch. They stay
                 // even when the rest of the load fails.
@@ -534,10 +531,7 @@ namespace carsproject
                 associaPreventivoMotoBtn.Enabled = true;
                 preventiviMoto_listView.Enabled = true;
                 eliminaPreventivoMotoBtn.Enabled = true;
-                foreach (ListViewItem item in this.preventiviMoto_listView.Items)
-                {
-                    item.Remove();
-                }
+                this.preventiviMoto_listView.Items.Clear();
 
 
                 SqlCommand commInt18 = new SqlCommand("delete from ##docMotoInteresse ", conn_GLOBALE);
@@ -611,10 +605,7 @@ namespace carsproject
                     dataGridView4.DataMember = ds2.Tables[0].TableName;
                 }
 
-                foreach (ListViewItem item in this.listView1.Items)
-                {
-                    item.Remove();
-                }
+                this.listView1.Items.Clear();
                 SqlCommand commDocumenti = new SqlCommand("EXEC getDocumentiCliente @id_cliente", conn, trans);
                 commDocumenti.Parameters.AddWithValue("@id_cliente", id_cliente);
                 SqlDataReader rdr28 = commDocumenti.ExecuteReader();

@@ -699,10 +699,10 @@ namespace carsproject
                 if (potenziale == true)
                 {
                     inserisci_cliente();
-                    // This local shadows the field, so the field is not set here. The branches
-                    // below fetch the newest id again whenever the field is still 0.
-                    int id_cliente = dati.ultimo("clienti");
-                    cancella_potenziale(id_cliente_pot, id_cliente);
+                    // inserisci_cliente leaves the new customer's id in id_cliente (0 when nothing
+                    // was saved, and then the prospect stays).
+                    if (id_cliente != 0)
+                        cancella_potenziale(id_cliente_pot, id_cliente);
                 }
             }
             // The car and motorcycle purchases run independently, and both can happen in one
@@ -737,7 +737,7 @@ namespace carsproject
                     }
                     dati.eseguiprocedura("exec modifica_moto_venduti " + id_cliente + ", " + id_moto_acq + "");
                     MessageBox.Show("operazione acquisto motociclo effettuato con successo");
-                    avvisi a = new avvisi(id_veicolo_acq, server);
+                    avvisi a = new avvisi(id_moto_acq, server);
                     a.Show();
                 }
                 catch (SqlException strexc)

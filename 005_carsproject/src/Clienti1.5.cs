@@ -42,7 +42,7 @@ namespace carsproject
                         this.cap_txt.Text = reader.GetString(8);
                         this.citta_txt.Text = reader.GetString(9);
                         this.pr_txt.Text = reader.GetString(10);
-                        if (!reader.IsDBNull(11) && reader.GetString(11).Equals("Seleziona...") || reader.GetString(11).Equals(""))
+                        if (reader.IsDBNull(11) || reader.GetString(11).Equals("Seleziona...") || reader.GetString(11).Equals(""))
                         {
                             // "Seleziona..." is the placeholder text. Dark gray tells it apart
                             // from a real value, which is shown in black.
@@ -51,27 +51,27 @@ namespace carsproject
                         }
                         else
                         {
-                            this.studi_cb.Text = reader.GetString(14);
+                            this.studi_cb.Text = reader.GetString(11);
                             this.studi_cb.ForeColor = Color.Black;
                         }
-                        if (!reader.IsDBNull(12) && reader.GetString(12).Equals("Seleziona...") || reader.GetString(12).Equals(""))
+                        if (reader.IsDBNull(12) || reader.GetString(12).Equals("Seleziona...") || reader.GetString(12).Equals(""))
                         {
                             this.prof_cb.Text = "Seleziona...";
                             this.prof_cb.ForeColor = Color.DarkGray;
                         }
                         else
                         {
-                            this.prof_cb.Text = reader.GetString(15);
+                            this.prof_cb.Text = reader.GetString(12);
                             this.prof_cb.ForeColor = Color.Black;
                         }
-                        if (!reader.IsDBNull(16) && reader.GetString(16).Equals("Seleziona...") || reader.GetString(16).Equals(""))
+                        if (reader.IsDBNull(13) || reader.GetString(13).Equals("Seleziona...") || reader.GetString(13).Equals(""))
                         {
                             this.stato_c_cb.Text = "Seleziona...";
                             this.stato_c_cb.ForeColor = Color.DarkGray;
                         }
                         else
                         {
-                            this.stato_c_cb.Text = reader.GetString(16);
+                            this.stato_c_cb.Text = reader.GetString(13);
                             this.stato_c_cb.ForeColor = Color.Black;
                         }
                         this.luogo_n_txt.Text = reader.GetString(14);
@@ -83,11 +83,12 @@ namespace carsproject
                         this.cell_txt.Text = reader.GetString(22);
                         this.fax_txt.Text = reader.GetString(23);
                         this.combokm.SelectedItem = reader.GetString(25);
-                        this.combomod.SelectedText = reader.GetString(26);
+                        this.combomod.SelectedItem = reader.GetString(26);
                         // This is set only after a row has been copied into the fields, so it
                         // marks the form as filled from a stored prospect.
                         this.potenziale = true;
                     }
+                    reader.Close();
                 }
                 catch (SqlException exception)
                 {

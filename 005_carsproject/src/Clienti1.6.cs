@@ -797,8 +797,9 @@ namespace carsproject
 								}
 							}
 
-							SqlCommand deleteMotoInt = new SqlCommand("delete from motocicli_interesse where id_cliente = @id_cliente",strCon,sqlTran);
+							SqlCommand deleteMotoInt = new SqlCommand("delete from motocicli_interesse where id_cliente = @id_cliente and id = @id",strCon,sqlTran);
 							deleteMotoInt.Parameters.AddWithValue("@id_cliente", this.id_cliente);
+							deleteMotoInt.Parameters.AddWithValue("@id", val);
 							deleteMotoInt.ExecuteNonQuery(); 
 
 							// Commit happens only after every delete has run. Any exception rolls

@@ -654,10 +654,7 @@ namespace carsproject
             // it always shows only the quotes of the rows currently selected.
             if (this.aggiungiPreventivoBtn.Enabled.Equals(true))
             {
-                foreach (ListViewItem item in preventivi_listView.Items)
-                {
-                    item.Remove();
-                }
+                preventivi_listView.Items.Clear();
                 // Each selected row opens its own connection and transaction, and each row's
                 // quotes are appended after the previous row's.
                 foreach (DataGridViewRow r in veicoliInteresseDatagrid.SelectedRows)

@@ -448,7 +448,9 @@ namespace carsproject
                                 }                                      
                             }
 
-                            new SqlCommand("delete from veicoli_interesse where id_cliente = " + id_cliente, conn, transaction).ExecuteNonQuery();
+                            SqlCommand eliminaInteresse = new SqlCommand("delete from veicoli_interesse where id_cliente = " + id_cliente + " and id = @id", conn, transaction);
+                            eliminaInteresse.Parameters.AddWithValue("@id", id);
+                            eliminaInteresse.ExecuteNonQuery();
                             transaction.Commit();
                         }
                         catch (Exception ex)
@@ -637,10 +639,7 @@ namespace carsproject
         {
             if (associaPreventivoMotoBtn.Enabled.Equals(true))
             {
-                foreach (ListViewItem item in preventiviMoto_listView.Items)
-                {
-                    item.Remove();
-                }
+                preventiviMoto_listView.Items.Clear();
 
                 String idMotoInteresse;
                 foreach (DataGridViewRow rig in motoInteresseDatagrid.SelectedRows)

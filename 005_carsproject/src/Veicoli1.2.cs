@@ -432,10 +432,7 @@ namespace carsproject
                 ListOptionals.SetItemChecked(i, false);
             }
 
-            foreach (ListViewItem item in listView1.Items)
-            {
-                item.Remove();
-            }
+            listView1.Items.Clear();
 			wordBtn.Enabled=false;
 			targa_txt.Focus(); 
 			id_veicolo=0;
@@ -818,10 +815,7 @@ namespace carsproject
 					}
                     dr.Close();
                 y = i;
-                foreach (ListViewItem item in listView1.Items)
-                {
-                    item.Remove();
-                }
+                listView1.Items.Clear();
                 cmd2 = new SqlCommand("EXEC getDocumentiAuto " + id_veicolo + "", conn,sqlTran);
                 dr = cmd2.ExecuteReader();
                 while(dr.Read())

@@ -721,7 +721,7 @@ namespace carsproject
         {
             if ((!lat.Equals("") && !lng.Equals("")))
             {
-                string nomeBrowser = "iexplore.exe";
+                string nomeBrowser = System.Environment.OSVersion.Platform == System.PlatformID.Win32NT ? "iexplore.exe" : "xdg-open"; // the default browser where there is no Internet Explorer
                 Process.Start(nomeBrowser, ("http://maps.google.it/maps?f=i&saddr=&daddr=" 
                                 + (Uri.EscapeDataString(via_txt.Text) 
                                 + ("+@" 

@@ -319,10 +319,7 @@ namespace carsproject
         {
             idMarca = "";
             idModello = "";
-            foreach (ListViewItem item in listView1.Items)
-            {
-                item.Remove();
-            }
+            listView1.Items.Clear();
             wordBtn.Enabled = false;
             eliminaMotoBtn.Enabled = false;
             this.id_moto = 0;
@@ -634,10 +631,7 @@ namespace carsproject
                 }
                 reade.Close();
                 // Document rows from a previous vehicle are removed before this one's are listed.
-                foreach (ListViewItem item in listView1.Items)
-                {
-                    item.Remove();
-                }
+                listView1.Items.Clear();
                 // PopolaDocumenti
                 SqlDataReader read2 = new
                 SqlCommand("EXEC getDocumentiMoto " + id_moto, conn, trans).ExecuteReader();
