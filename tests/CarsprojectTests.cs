@@ -26,8 +26,8 @@ namespace Tests
 
         static int Seed()
         {
-            Db.Execute("carsproject", "INSERT INTO concessionario (rag_soc, via, citta, telefono1, PI) VALUES ('CARS 005 SPA', 'Via Tiburtina 5', 'ROMA', '06555', '05050505050')");
-            Db.Execute("carsproject", "INSERT INTO sedi_concessionario (id_conc, citta, descrizione) VALUES (@p0, 'ROMA', 'SEDE TIBURTINA')", Convert.ToInt32(Db.Scalar("carsproject", "SELECT max(id) FROM concessionario")));
+            // the branches of this class belong to no dealer row, so that other parts' lists by dealer stay as they are
+            Db.Execute("carsproject", "INSERT INTO sedi_concessionario (id_conc, citta, descrizione) VALUES (0, 'ROMA', 'SEDE TIBURTINA')");
             return Convert.ToInt32(Db.Scalar("carsproject", "SELECT max(id) FROM sedi_concessionario"));
         }
 
@@ -289,15 +289,15 @@ namespace Tests
                 string[] c = v.Split(':');
                 int marca = id("INSERT INTO marche (descrizione) VALUES (@p0)", c[0]);
                 Db.Execute("carsproject", "INSERT INTO modelli (id_marca, DESCRIZIONE) VALUES (@p0, @p1)", marca, c[1]);
-                Db.Execute("carsproject", "INSERT INTO sedi_concessionario (id_conc, citta, descrizione) VALUES (1, 'ROMA', @p0)", c[3]);
-                Db.Execute("carsproject", "INSERT INTO veicoli (id_modello, id_tipologia, prezzo_max, pubblico, id_sede, km_percorsi, targa) VALUES ((SELECT max(id) FROM modelli), @p0, @p1, @p2, (SELECT max(id) FROM sedi_concessionario), 1000, 'T005')",
+                Db.Execute("carsproject", "INSERT INTO sedi_concessionario (id_conc, citta, descrizione) VALUES (0, 'ROMA', @p0)", c[3]);
+                Db.Execute("carsproject", "INSERT INTO veicoli (id_modello, id_tipologia, prezzo_max, pubblico, id_sede, km_percorsi, targa, data_acquisizione) VALUES ((SELECT max(id) FROM modelli), @p0, @p1, @p2, (SELECT max(id) FROM sedi_concessionario), 1000, 'T005', '10/01/2020')",
                     tipologia, int.Parse(c[2]), c[4] == "1");
             }
             Db.Execute("carsproject", "INSERT INTO foto (id_veicolo, foto1) VALUES ((SELECT id FROM veicoli v WHERE prezzo_max = 30000 AND targa = 'T005'), @p0)", File.ReadAllBytes(Foto()));
             int marcaMoto = id("INSERT INTO marche_moto (descrizione) VALUES (@p0)", "ZZDUCATI");
             Db.Execute("carsproject", "INSERT INTO modelli_moto (id_marca, DESCRIZIONE) VALUES (@p0, 'MONSTER')", marcaMoto);
             Db.Execute("carsproject", "INSERT INTO tipologia_moto (descrizione) VALUES ('NAKED')");
-            Db.Execute("carsproject", "INSERT INTO motocicli (id_modello, id_tipologia, prezzo_max, pubblico, cambio) VALUES ((SELECT max(id) FROM modelli_moto), (SELECT max(id) FROM tipologia_moto), 8000, 1, 'MANUALE')");
+            Db.Execute("carsproject", "INSERT INTO motocicli (id_modello, id_tipologia, prezzo_max, pubblico, cambio, data_acquisizione) VALUES ((SELECT max(id) FROM modelli_moto), (SELECT max(id) FROM tipologia_moto), 8000, 1, 'MANUALE', '10/01/2020')");
             return true;
         }
 
@@ -322,10 +322,13 @@ namespace Tests
             });
             IList<string> pagine = null;
             Ui.OnOpen = f => { if (!(f is PreviewForm p)) return false; pagine = p.PageTexts; f.Close(); return true; };
-            Ui.Run(() => ((BarButtonItem)Get(rivista, "stampaBtn")).PerformClick());
+            // the cover's dealer is the latest row; it is taken away afterwards (the tests run one at a time)
+            Db.Execute("carsproject", "INSERT INTO concessionario (rag_soc, via, citta, telefono1, PI) VALUES ('CARS 005 SPA', 'Via Tiburtina 5', 'ROMA', '06555', '05050505050')");
+            try { Ui.Run(() => ((BarButtonItem)Get(rivista, "stampaBtn")).PerformClick()); }
+            finally { Db.Execute("carsproject", "DELETE FROM concessionario WHERE rag_soc = 'CARS 005 SPA'"); }
             Assert.NotNull(pagine);
-            string dealer = (string)Db.Scalar("carsproject", "SELECT TOP 1 rag_soc FROM concessionario ORDER BY id DESC");
-            Assert.Contains(dealer, pagine[0]);
+            Assert.Contains("CARS 005 SPA", pagine[0]);
+            Assert.Contains("P.IVA 05050505050", pagine[0]);
             Assert.Contains("RIVISTA VEICOLI", pagine[0]);
             Assert.Contains("Tutti i veicoli della rivista", pagine.Last());
             string testo = string.Join("\n", pagine.Skip(1).Take(pagine.Count - 2));
