@@ -163,5 +163,156 @@ namespace Tests
             Assert.Equal("patente TCLIROSSI", System.Text.Encoding.UTF8.GetString((byte[])Db.Scalar("carsproject", "SELECT [Binary] FROM documenti_cliente WHERE id_cliente = @p0", id)));
             Ui.Run(() => c.Close());
         }
+
+        /// <summary>A private customer saved from a new form; its id.</summary>
+        static int NuovoCliente(Clienti1 c, string cognome)
+        {
+            Anagrafica(c, cognome);
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(c, "salva");
+            Ui.MessageBoxAnswer = DialogResult.OK;
+            return Id("SELECT id FROM clienti WHERE cognome = @p0", cognome);
+        }
+
+        /// <summary>Finds a customer the way the user does: F1 with no town box focused opens the customer search.</summary>
+        static void TrovaCliente(Clienti1 c, string cognome)
+        {
+            Cerca(cognome);
+            Ui.Run(() => C<TextEdit>(c, "nome_txt").Focus());
+            Clic(c, "cerca");
+            Ui.OnOpen = null;
+        }
+
+        [Fact]
+        public void ACompanyCustomerIsCreatedWithACategoryAddedOnTheWay()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            Ui.Run(() => C<RadioGroup>(c, "tipologiaCliente").SelectedIndex = 1);
+            Clic(c, "aggiungiCategoriaBtn");
+            var categorie = Ui.Run(() => Application.OpenForms.OfType<GestioneCategorie>().Last());
+            Ui.Run(() => categorie.categoria_txt.Text = "TCLI CONCESSIONARI");
+            Clic(categorie, "aggiungiBtn");
+            Assert.Equal(1, Id("SELECT count(*) FROM categorie_aziende WHERE descrizione = 'TCLI CONCESSIONARI'"));
+            Assert.Contains("TCLI CONCESSIONARI", Ui.Run(() => C<ComboBoxEdit>(c, "categoria_txt").Properties.Items.Cast<object>().Select(o => o.ToString()).ToList()));
+            Ui.Run(() =>
+            {
+                categorie.Close();
+                C<ComboBoxEdit>(c, "categoria_txt").SelectedItem = "TCLI CONCESSIONARI";
+                C<TextEdit>(c, "rag_soc_txt").Text = "TCLI AUTO SRL";
+                C<TextEdit>(c, "piva_txt").Text = "01234567890";
+                C<TextEdit>(c, "via_txt").Text = "VIA SALARIA 5";
+                C<TextEdit>(c, "citta_txt").Text = "TCLI ROMA";
+            });
+            Clic(c, "salva");
+            Assert.Equal("Azienda", Db.Scalar("carsproject", "SELECT tipologia FROM clienti WHERE rag_soc = 'TCLI AUTO SRL'"));
+            Assert.Equal("TCLI CONCESSIONARI", Db.Scalar("carsproject", "SELECT categoria_azienda FROM clienti WHERE rag_soc = 'TCLI AUTO SRL'"));
+            Ui.Run(() => c.Close());
+        }
+
+        [Fact]
+        public void ACustomerIsFoundEditedSavedAndHasItsWordDocument()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            int id = NuovoCliente(c, "TCLIVERDI");
+            TrovaCliente(c, "TCLIVERDI");
+            Assert.Equal(id, c.id_cliente);
+            Assert.Equal("VIA APPIA 10", Ui.Run(() => C<TextEdit>(c, "via_txt").Text));
+            Ui.Run(() => C<TextEdit>(c, "tel_txt").Text = "0655512");
+            Clic(c, "salva");
+            Assert.Equal("0655512", Db.Scalar("carsproject", "SELECT tel1 FROM clienti WHERE id = @p0", id));
+            Assert.Equal(1, Id("SELECT count(*) FROM clienti WHERE cognome = 'TCLIVERDI'"));
+
+            TrovaCliente(c, "TCLIVERDI");
+            Clic(c, "wordBtn");
+            var word = Ui.Run(() => Application.OpenForms.OfType<WordClienti>().Last());
+            Assert.Contains("cognome: TCLIVERDI", Ui.Run(() => word.documento.Text));
+            Assert.Contains("tel1: 0655512", Ui.Run(() => word.documento.Text));
+            Ui.Run(() => { word.Close(); c.Close(); });
+        }
+
+        [Fact]
+        public void ACustomerIsDeleted()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            int id = NuovoCliente(c, "TCLIBIANCHI");
+            TrovaCliente(c, "TCLIBIANCHI");
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(c, "eliminaClienteBtn");
+            Assert.Equal(0, Id("SELECT count(*) FROM clienti WHERE id = @p0", id));
+            Ui.Run(() => c.Close());
+        }
+
+        [Fact]
+        public void NotesAreSavedAndLoadedAsRtfPrintPreviewedAndStoredWithTheCustomer()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            Anagrafica(c, "TCLINOTE");
+            Pagina(c, "xtraTabControl1", "noteTab");
+            Ui.Run(() => C<RichTextBox>(c, "note_txt").Text = "Richiamare a settembre");
+            string rtf = Path.Combine(Path.GetTempPath(), "tcli_note.rtf");
+            File.Delete(rtf);
+            FileRisposta(rtf);
+            Clic(c, "toolStripButton4");
+            Assert.StartsWith("{\\rtf", File.ReadAllText(rtf));
+            Clic(c, "toolStripButton2");
+            Assert.Equal("", Ui.Run(() => C<RichTextBox>(c, "note_txt").Text));
+            FileRisposta(rtf);
+            Clic(c, "toolStripButton3");
+            Assert.Equal("Richiamare a settembre", Ui.Run(() => C<RichTextBox>(c, "note_txt").Text.Trim()));
+            bool anteprima = false;
+            Ui.OnOpen = f => { if (!(f is PrintPreviewDialog)) return false; anteprima = true; f.BeginInvoke(new Action(f.Close)); return true; };
+            Clic(c, "toolStripButton18");
+            Ui.OnOpen = null;
+            Assert.True(anteprima);
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(c, "salva");
+            Assert.Contains("Richiamare a settembre", (string)Db.Scalar("carsproject", "SELECT note FROM clienti WHERE cognome = 'TCLINOTE'"));
+            Ui.Run(() => c.Close());
+        }
+
+        [Fact]
+        public void ACampaignOutcomeIsTickedAndAnAppointmentFixed()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            int id = NuovoCliente(c, "TCLICAMPAGNA");
+            Db.Execute("carsproject", "INSERT INTO campagne (data, tipo_contatto, titolo) VALUES ('01/02/2026', 'LETTERA', 'TCLI PROMO')");
+            Db.Execute("carsproject", "INSERT INTO adesioni_campagne (id_campagna, id_cliente, esito) VALUES ((SELECT max(id) FROM campagne), @p0, '0')", id);
+            TrovaCliente(c, "TCLICAMPAGNA");
+            Ui.Run(() => C<DataGridView>(c, "campagneDataGridView").Rows[0].Cells["Esito"].Value = true);
+            Assert.Equal("1", Db.Scalar("carsproject", "SELECT esito FROM adesioni_campagne WHERE id_cliente = @p0", id));
+
+            Ui.OnOpen = f =>
+            {
+                if (!(f is GestioneAppuntamenti1 g)) return false;
+                g.oggetto_txt.Text = "TCLI PROVA SU STRADA";
+                g.luogo_txt.Text = "SALONE";
+                g.fissaBtn.PerformClick();
+                g.BeginInvoke(new Action(g.Close));
+                return true;
+            };
+            Clic(c, "fissaApp");
+            Ui.OnOpen = null;
+            Assert.Equal(agente, Id("SELECT id_agente FROM app WHERE oggetto = 'TCLI PROVA SU STRADA'"));
+            Ui.Run(() => c.Close());
+        }
+
+        [Fact]
+        public void ACustomerWithoutRequiredFieldsIsRefusedWithItsMessage()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            Ui.Run(() => { C<RadioGroup>(c, "tipologiaCliente").SelectedIndex = 1; C<TextEdit>(c, "piva_txt").Text = "09876543210"; });
+            Clic(c, "salva");
+            string messaggio = string.Join("|", Messages());
+            Assert.Contains("Non sono stati inseriti i seguenti campi obbligatori", messaggio);
+            Assert.Contains("Indirizzo", messaggio);
+            Assert.Equal(0, Id("SELECT count(*) FROM clienti WHERE PI = '09876543210'"));
+            Ui.Run(() => c.Close());
+        }
     }
 }
