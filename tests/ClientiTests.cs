@@ -314,5 +314,100 @@ namespace Tests
             Assert.Equal(0, Id("SELECT count(*) FROM clienti WHERE PI = '09876543210'"));
             Ui.Run(() => c.Close());
         }
+
+        /// <summary>A prospect's personal data in Cliente_potenziale1; the tax code as the form works it out.</summary>
+        static void AnagraficaPotenziale(Cliente_potenziale1 p, string cognome)
+        {
+            Ui.Run(() =>
+            {
+                C<RadioGroup>(p, "tipologiaCliente").SelectedIndex = 0;
+                C<TextEdit>(p, "nome_txt").Text = "LUCA";
+                C<TextEdit>(p, "cognome_txt").Text = cognome;
+                C<ComboBoxEdit>(p, "combosesso").SelectedItem = "Maschio";
+                C<TextEdit>(p, "data_nascita_txt").Text = "02/07/1975";
+                C<TextEdit>(p, "luogo_n_txt").Text = "TCLI ROMA";
+                C<TextEdit>(p, "via_txt").Text = "VIA CASSIA 3";
+                C<TextEdit>(p, "citta_txt").Text = "TCLI ROMA";
+                C<TextEdit>(p, "cap_txt").Text = "00118";
+                C<TextEdit>(p, "pr_txt").Text = "RM";
+                C<TextEdit>(p, "mail_txt").Text = cognome.ToLower() + "@example.com";
+                C<TextEdit>(p, "cf_txt").Focus();
+            });
+        }
+
+        static int NuovoPotenziale(Cliente_potenziale1 p, string cognome)
+        {
+            AnagraficaPotenziale(p, cognome);
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(p, "salva");
+            Ui.MessageBoxAnswer = DialogResult.OK;
+            return Id("SELECT id FROM cliente_potenziale WHERE cognome = @p0", cognome);
+        }
+
+        [Fact]
+        public void AProspectIsCreatedFoundEditedAndDeleted()
+        {
+            Clear();
+            var p = Apri<Cliente_potenziale1>("clientiPotenzialiBtn");
+            int id = NuovoPotenziale(p, "TCLIPOT");
+            Assert.True(id > 0, string.Join("|", Messages()));
+            Assert.StartsWith("TCLLCU75L02H501", (string)Db.Scalar("carsproject", "SELECT cf FROM cliente_potenziale WHERE id = @p0", id));
+
+            Cerca("TCLIPOT");
+            Ui.Run(() => C<TextEdit>(p, "nome_txt").Focus());
+            Clic(p, "cerca");
+            Ui.OnOpen = null;
+            Assert.Equal(id, p.id_cliente_pot);
+            Assert.Equal("VIA CASSIA 3", Ui.Run(() => C<TextEdit>(p, "via_txt").Text));
+            Ui.Run(() => C<TextEdit>(p, "tel_txt").Text = "0633344");
+            Clic(p, "salva");
+            Assert.Equal("0633344", Db.Scalar("carsproject", "SELECT tel FROM cliente_potenziale WHERE id = @p0", id));
+
+            Cerca("TCLIPOT");
+            Ui.Run(() => C<TextEdit>(p, "nome_txt").Focus());
+            Clic(p, "cerca");
+            Ui.OnOpen = null;
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(p, "eliminaClientePotBtn");
+            Assert.Equal(0, Id("SELECT count(*) FROM cliente_potenziale WHERE id = @p0", id));
+            Ui.Run(() => p.Close());
+        }
+
+        [Fact]
+        public void AProspectBuysASoldCarAndBecomesACustomer()
+        {
+            Clear();
+            var p = Apri<Cliente_potenziale1>("clientiPotenzialiBtn");
+            int pot = NuovoPotenziale(p, "TCLIACQUISTO");
+            Ui.Run(() => p.Close());
+            Db.Execute("carsproject", "INSERT INTO veicoli (id_modello, cilindrata, cavalli, alimentazione, colore, id_tipologia, n_porte, km_percorsi, prezzo_max, prezzo_min, stato, pubblico, id_ubicazione, id_sede, immatricolazione, c_vendita, prezzo_pattuito, data_acquisizione, data_sosp_bollo, portescorrevoli, targa, categoria, app, descrizione, veicolo_nuovo) VALUES ((SELECT max(id) FROM modelli), '1200', 70, 'Benzina', 'GRIGIO', 1, 5, 1000, '9500', '9000', '', 0, 0, 0, '01/2024', '0', '', '', '', 0, 'TC002BB', 'AV', '', 'YPSILON', 0)");
+            Db.Execute("carsproject", "EXEC sposta_in_venduti @p0", Id("SELECT id FROM veicoli WHERE targa = 'TC002BB'"));
+            int venduto = Id("SELECT max(id) FROM veicoli_venduti");
+
+            // as Veicoli1 opens it after the sale
+            var c = Ui.Run(() => { var f = new Clienti1(agente, venduto, "auto", Server, new Form11(agente, "Admin", Server)); f.Show(); return f; });
+            Ui.OnOpen = f =>
+            {
+                if (!(f is Lista2_1)) return false;
+                var griglia = C<DataGridView>(f, "dataGridView1");
+                foreach (DataGridViewRow r in griglia.Rows)
+                    if (r.Cells[0].Value.ToString() == pot.ToString())
+                        griglia.CurrentCell = r.Cells[0];
+                C<Button>(f, "seleziona").PerformClick();
+                return true;
+            };
+            Clic(c, "Carica_pot");
+            Ui.OnOpen = null;
+            Assert.Equal("TCLIACQUISTO", Ui.Run(() => C<TextEdit>(c, "cognome_txt").Text));
+            Ui.Run(() => C<TextEdit>(c, "cf_txt").Focus());
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(c, "acquista");
+            int cliente = Id("SELECT id FROM clienti WHERE cognome = 'TCLIACQUISTO'");
+            Assert.True(cliente > 0, string.Join("|", Messages()));
+            Assert.Equal(0, Id("SELECT count(*) FROM cliente_potenziale WHERE id = @p0", pot));
+            Assert.Equal(cliente, Id("SELECT id_cliente FROM veicoli_venduti WHERE id = @p0", venduto));
+            Assert.Contains("operazione acquisto veicolo effettuato con successo", Messages());
+            Ui.Run(() => { foreach (var a in Application.OpenForms.OfType<avvisi>().ToList()) a.Close(); c.Close(); });
+        }
     }
 }

@@ -11,6 +11,7 @@ namespace carsproject
     {
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Clienti1));
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();
@@ -248,6 +249,7 @@ namespace carsproject
             this.eliminaClientePotBtn = new System.Windows.Forms.ToolStripButton();
             this.wordBtn = new System.Windows.Forms.ToolStripButton();
             this.cartinaBtn = new System.Windows.Forms.ToolStripButton();
+            this.imgList1 = new System.Windows.Forms.ImageList(this.components);
             this.fontDialog1 = new System.Windows.Forms.FontDialog();
             this.colorDialog1 = new System.Windows.Forms.ColorDialog();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
