@@ -186,7 +186,7 @@ namespace Tests
         {
             Clear();
             Utente("t005_admin2", "Admin");
-            int conFoto = Utente("t005_confoto", "User", new byte[] { 1, 2, 3 });
+            int conFoto = Utente("t005_confoto", "User", File.ReadAllBytes(Foto()));
             int altro = Utente("t005_altro", "User");
             Form11 principale = Principale("t005_admin2");
             var agenti = Apri<Agenti1>(principale, "agentiBtn");
