@@ -233,6 +233,39 @@ namespace Tests
         }
 
         [Fact]
+        public void AQuoteFileIsAttachedToAVehicleOfInterestOfALoadedCustomer()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            Anagrafica(c, "TCLIPREVENTIVO");
+            Pagina(c, "xtraTabControl1", "xtraTabPage3");
+            Cerca("TC001AA");
+            Clic(c, "caricaVeicInteresseBtn");
+            Ui.OnOpen = null;
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(c, "salva");
+            Ui.MessageBoxAnswer = DialogResult.OK;
+            int id = Id("SELECT id FROM clienti WHERE cognome = 'TCLIPREVENTIVO'");
+            TrovaCliente(c, "TCLIPREVENTIVO");
+            Pagina(c, "xtraTabControl1", "xtraTabPage3");
+            Ui.Run(() =>
+            {
+                var griglia = C<DataGridView>(c, "veicoliInteresseDatagrid");
+                griglia.CurrentCell = griglia.Rows[0].Cells[1];
+                griglia.Rows[0].Selected = true;
+                C<MemoEdit>(c, "commentoPreventivo_txt").Text = "prezzo trattabile";
+            });
+            FileRisposta(Testo("tcli_preventivo.txt", "preventivo TC001AA"));
+            Clic(c, "aggiungiPreventivoBtn");
+            Ui.OnOpen = null;
+            Assert.Equal("tcli_preventivo.txt", Ui.Run(() => C<ListView>(c, "preventivi_listView").Items[0].Text));
+            Clic(c, "salva");
+            Assert.Equal("preventivo TC001AA", System.Text.Encoding.UTF8.GetString((byte[])Db.Scalar("carsproject", "SELECT [Binary] FROM documentiVeicoliInteresse WHERE id_cliente = @p0", id)));
+            Assert.Equal("prezzo trattabile", Db.Scalar("carsproject", "SELECT commento FROM documentiVeicoliInteresse WHERE id_cliente = @p0", id));
+            Ui.Run(() => c.Close());
+        }
+
+        [Fact]
         public void ACustomerIsDeleted()
         {
             Clear();
