@@ -106,12 +106,13 @@ namespace Tests
             Clear();
             Utente("t005_aree", "Admin");
             Form11 principale = Principale("t005_aree");
-            var agenti = Apri<Agenti1>(principale, "agentiBtn");
-            var sms = Apri<NotificheSms>(principale, "notificheSmsBtn");
-            var rivista = Apri<StampaRivista>(principale, "rivistaBtn");
-            Assert.True(agenti.Visible && sms.Visible && rivista.Visible);
+            var aree = new Form[] { Apri<Veicoli1>(principale, "automobiliBtn"), Apri<motocicli>(principale, "motocicliBtn"),
+                Apri<Clienti1>(principale, "clientiBtn"), Apri<Cliente_potenziale1>(principale, "clientiPotenzialiBtn"),
+                Apri<Agenti1>(principale, "agentiBtn"), Apri<NotificheSms>(principale, "notificheSmsBtn"), Apri<StampaRivista>(principale, "rivistaBtn") };
+            Assert.All(aree, f => Assert.True(f.Visible));
             Assert.Empty(Messages());
-            Chiudi(agenti, sms, rivista, principale);
+            Chiudi(aree);
+            Chiudi(principale);
         }
 
         static string Foto()
