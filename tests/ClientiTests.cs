@@ -102,6 +102,18 @@ namespace Tests
             return path;
         }
 
+        /// <summary>The town look-up that entering an empty town box opens (modeless): the town typed and chosen.</summary>
+        static void Comune(Form form, string box, string testo)
+        {
+            Ui.Run(() =>
+            {
+                ((Control)Get(form, box)).Focus();
+                var cerca = Application.OpenForms.OfType<CercaComune>().Last();
+                C<TextBox>(cerca, "cerca_txt").Text = testo;
+                typeof(CercaGriglia).GetMethod("scegliCorrente", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cerca, null);
+            });
+        }
+
         static int Id(string sql, params object[] valori) { return Convert.ToInt32(Db.Scalar("carsproject", sql, valori)); }
 
         /// <summary>A private customer's personal data; the tax code as the form works it out when the box is entered.</summary>
@@ -114,13 +126,11 @@ namespace Tests
                 C<TextEdit>(c, "cognome_txt").Text = cognome;
                 C<ComboBoxEdit>(c, "sesso_c").SelectedItem = "Maschio";
                 C<TextEdit>(c, "data_nascita_txt").Text = "15/03/1980";
-                C<TextEdit>(c, "luogo_n_txt").Text = "TCLI ROMA";
                 C<TextEdit>(c, "via_txt").Text = "VIA APPIA 10";
-                C<TextEdit>(c, "citta_txt").Text = "TCLI ROMA";
-                C<TextEdit>(c, "cap_txt").Text = "00118";
-                C<TextEdit>(c, "pr_txt").Text = "RM";
-                C<TextEdit>(c, "cf_txt").Focus();
             });
+            Comune(c, "luogo_n_txt", "TCLI ROMA");
+            Comune(c, "citta_txt", "TCLI ROMA");
+            Ui.Run(() => C<TextEdit>(c, "cf_txt").Focus());
         }
 
         [Fact]
@@ -132,6 +142,9 @@ namespace Tests
             string cf = Ui.Run(() => C<TextEdit>(c, "cf_txt").Text);
             Assert.Equal(16, cf.Length);
             Assert.StartsWith("TCLMRA80C15H501", cf);
+            // the town look-up fills postcode and province too
+            Assert.Equal("00118", Ui.Run(() => C<TextEdit>(c, "cap_txt").Text));
+            Assert.Equal("RM", Ui.Run(() => C<TextEdit>(c, "pr_txt").Text));
 
             Pagina(c, "xtraTabControl1", "xtraTabPage2");
             Cerca("TCLI LANCIA");

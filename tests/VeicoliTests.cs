@@ -149,6 +149,18 @@ namespace Tests
             });
         }
 
+        /// <summary>The town look-up that entering an empty town box opens (modeless): the town typed and chosen.</summary>
+        static void Comune(Form form, string box, string testo)
+        {
+            Ui.Run(() =>
+            {
+                ((Control)Get(form, box)).Focus();
+                var cerca = Application.OpenForms.OfType<CercaComune>().Last();
+                C<TextBox>(cerca, "cerca_txt").Text = testo;
+                typeof(CercaGriglia).GetMethod("scegliCorrente", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cerca, null);
+            });
+        }
+
         static int Id(string sql, params object[] valori) { return Convert.ToInt32(Db.Scalar("carsproject", sql, valori)); }
 
         [Fact]
@@ -161,10 +173,9 @@ namespace Tests
             {
                 C<CheckBox>(v, "insede_cb").Checked = false;
                 C<TextBox>(v, "via_txt").Text = "VIA ROMA 1";
-                C<TextBox>(v, "citta_txt").Text = "TVEI BORGO";
-                C<TextBox>(v, "cap_txt").Text = "00100";
-                C<TextBox>(v, "pr_txt").Text = "RM";
             });
+            Pagina(v, "xtraTabPage3");
+            Comune(v, "citta_txt", "TVEI BORGO");
             FileRisposta(Foto());
             Pagina(v, "xtraTabPage4");
             Clic(v, "button1");
@@ -180,6 +191,7 @@ namespace Tests
             Assert.Equal("03/2021", Db.Scalar("carsproject", "SELECT immatricolazione FROM veicoli WHERE id = @p0", id));
             Assert.Equal("TVEI CLIMA", Db.Scalar("carsproject", "SELECT opt FROM optionals WHERE id_veicolo = @p0", id));
             Assert.Equal("TVEI BORGO", Db.Scalar("carsproject", "SELECT u.citta FROM ubicazione_veicolo u JOIN veicoli v ON v.id_ubicazione = u.id WHERE v.id = @p0", id));
+            Assert.Equal("00100", Db.Scalar("carsproject", "SELECT u.cap FROM ubicazione_veicolo u JOIN veicoli v ON v.id_ubicazione = u.id WHERE v.id = @p0", id));
             Assert.Equal(agente, Id("SELECT id_agente FROM veicoli_utenti WHERE id_veicolo = @p0", id));
             // the chosen photo in the first slot, the "no photo" picture in the others
             Assert.NotEqual(Db.Scalar("carsproject", "SELECT foto1 FROM foto WHERE id_veicolo = @p0", id), Db.Scalar("carsproject", "SELECT foto2 FROM foto WHERE id_veicolo = @p0", id));
