@@ -269,10 +269,9 @@ namespace Tests
             Ui.Run(() => v.Close());
         }
 
-        [Fact]
-        public void TheCarSheetIsPrintedThroughItsTemplateAndTheWordDocumentHoldsTheCar()
+        /// <summary>The only print template of the type: one label with the plate.</summary>
+        static void Modello(string tipo)
         {
-            Clear();
             var detail = new DevExpress.XtraReports.UI.DetailBand { Name = "Detail", Height = 25 };
             var etichetta = new DevExpress.XtraReports.UI.XRLabel { Name = "targa", Size = new Size(200, 25) };
             etichetta.DataBindings.Add("Text", null, "targa");
@@ -282,8 +281,15 @@ namespace Tests
             var s = new MemoryStream();
             report.SaveLayout(s);
             byte[] b = s.ToArray();
-            Db.Execute("stampe", "DELETE FROM modelli WHERE tipo_modello = 'Elenco Veicoli'");
-            Db.Execute("stampe", "INSERT INTO modelli (tipo_modello, nome, doc2, [size]) VALUES ('Elenco Veicoli', 'Scheda', @p0, @p1)", Convert.ToBase64String(b), b.Length);
+            Db.Execute("stampe", "DELETE FROM modelli WHERE tipo_modello = @p0", tipo);
+            Db.Execute("stampe", "INSERT INTO modelli (tipo_modello, nome, doc2, [size]) VALUES (@p0, 'Scheda', @p1, @p2)", tipo, Convert.ToBase64String(b), b.Length);
+        }
+
+        [Fact]
+        public void TheCarSheetIsPrintedThroughItsTemplateAndTheWordDocumentHoldsTheCar()
+        {
+            Clear();
+            Modello("Elenco Veicoli");
 
             var v = Apri<Veicoli1>("automobiliBtn");
             NuovaAuto(v, "TV005EE");
@@ -429,12 +435,20 @@ namespace Tests
         }
 
         [Fact]
-        public void AMotorbikeHasItsWordDocumentAndIsDeleted()
+        public void AMotorbikeSheetIsPrintedItHasItsWordDocumentAndIsDeleted()
         {
             Clear();
+            Modello("Elenco Motocicli");
             var m = Apri<motocicli>("motocicliBtn");
             int id = NuovaMoto(m, "TM004DD");
+            NuovaMoto(m, "TM006FF");
             TrovaMoto(m, "TM004DD");
+            Clic(m, "stampa_btn");
+            var anteprima = Ui.Run(() => Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PreviewForm>().Last());
+            string testo = Ui.Run(() => string.Join("\n", anteprima.PageTexts));
+            Assert.Contains("TM004DD", testo);
+            Assert.DoesNotContain("TM006FF", testo);
+            Ui.Run(() => anteprima.Close());
             Clic(m, "wordBtn");
             var word = Ui.Run(() => Application.OpenForms.OfType<WordMoto>().Last());
             Assert.Contains("targa: TM004DD", Ui.Run(() => word.documento.Text));
