@@ -127,9 +127,14 @@ namespace Tests
         static void ProprietarioPrivato(AnagraficaClienti ac, string cognome, string nome)
         {
             ac.radioBtnPP.Checked = true;
-            Riempi(ac, "txt_CognomePP", cognome, "txt_NomePP", nome, "txt_IndResidenzaPP", "VIA NAZIONALE 10", "txt_ComuneResPP", "ROMA", "txt_CapResidenzaPP", "00100",
-                "txt_ProvResPP", "RM", "txt_LuogoNascitaPP", "SAN GIULIANO TERME", "txt_ProvLuogoNascitaPP", "PI", "comboBoxSessoPP", "M", "txt_tipoDocumentoPP", "CARTA D'IDENTITA'",
-                "txt_NumDocumentoPP", "AA111", "txt_rilasciatoDaPP", "COMUNE", "txt_ComuneRilascioPP", "ROMA", "txt_telefonoPP", "061234", "txt_CellPP", "3331234");
+            Riempi(ac, "txt_CognomePP", cognome, "txt_NomePP", nome, "txt_IndResidenzaPP", "VIA NAZIONALE 10", "txt_LuogoNascitaPP", "SAN GIULIANO TERME",
+                "txt_ProvLuogoNascitaPP", "PI", "comboBoxSessoPP", "M", "txt_NumDocumentoPP", "AA111", "txt_ComuneRilascioPP", "ROMA", "txt_telefonoPP", "061234", "txt_CellPP", "3331234");
+            Clic(ac, "txt_ComuneResPP_Enter");
+            Scegli<CercaComune>("ROMA");
+            Clic(ac, "txt_tipoDocumentoPP_Enter");
+            Scegli<CercaDocumenti>("CARTA D'IDENTITA'");
+            Clic(ac, "txt_rilasciatoDaPP_Enter");
+            Scegli<RilasciatoDa>("COMUNE");
             Campo<DateTimePicker>(ac, "dateTimePickerNascitaPP1").Value = new DateTime(1985, 12, 10);
             Campo<DateTimePicker>(ac, "dateTimePickerDataRilascioDocPP1").Value = new DateTime(2020, 1, 2);
             Clic(ac, "txt_CFCalcolato_Enter");
@@ -163,8 +168,9 @@ namespace Tests
             Riempi(ac, "txt_ragSocIA", "AGENZIA PRATICHE SPA", "txt_cfIA", "11122233344", "txt_partIvaIA", "11122233344", "txt_indirizzoIA", "VIA TOLEDO 1",
                 "txt_comuneIA", "NAPOLI", "txt_capIA", "80100", "txt_provIA", "NA", "txt_telIA", "081222");
             ac.radioBtnFiliale.Checked = true;
-            Riempi(ac, "txt_descrFilialeIA", "FILIALE BARI", "txt_indirizzoFilialeIA", "VIA SPARANO 3", "txt_comuneFilialeIA", "BARI", "txt_capFilialeIA", "70100",
-                "txt_provFilialeIA", "BA", "txt_telFilialeIA", "080333", "txt_emailFilialeIA", "bari@agenzia.it");
+            Riempi(ac, "txt_descrFilialeIA", "FILIALE BARI", "txt_indirizzoFilialeIA", "VIA SPARANO 3", "txt_telFilialeIA", "080333", "txt_emailFilialeIA", "bari@agenzia.it");
+            Clic(ac, "txt_comuneFilialeIA_Enter");
+            Scegli<CercaComune>("BARI");
         }
 
         /// <summary>Saves the owner/agent form, then finds the movement of the plate with CercaMovimento (as the register's search opens it) and loads it.</summary>
@@ -307,6 +313,7 @@ namespace Tests
                 Assert.Equal("PUNTO", Db.Scalar(Db2026, "select modelli.descrizione from veicoli inner join modelli on veicoli.id_modello = modelli.id where veicoli.id = @p0", veicolo));
                 Assert.Equal("ROSSI", Db.Scalar(Db2026, "select cliente.cognome from movimenti inner join proprietario on movimenti.id_prop = proprietario.id inner join cliente on proprietario.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and proprietario.descrizione = 'Proprietario Privato'", veicolo));
                 Assert.Equal("RSSMRA85T10A562S", Db.Scalar(Db2026, "select cf from cliente where cognome = 'ROSSI' and nome = 'MARIO'"));
+                Assert.Equal("00100 RM CARTA D`IDENTITA` COMUNE", Db.Scalar(Db2026, "select cap + ' ' + provincia + ' ' + tipo_doc + ' ' + doc_EnteRil from cliente where cf = 'RSSMRA85T10A562S'"));
                 Assert.Equal("VERDI", Db.Scalar(Db2026, "select cliente.cognome from movimenti inner join incaricato on movimenti.id_inc = incaricato.id inner join cliente on incaricato.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and incaricato.descrizione = 'Incaricato Privato'", veicolo));
                 Assert.Equal("R-AB123CD", Db.Scalar(Db2026, "select raccoglitore.descrizione from raccoglitore inner join movimenti on raccoglitore.id_movimento = movimenti.id where movimenti.id_veicolo = @p0", veicolo));
                 Assert.Equal("demolizione", Db.Scalar(Db2026, "select intervento from movimenti where id_veicolo = @p0", veicolo));
@@ -330,7 +337,7 @@ namespace Tests
                 int veicolo = (int)Db.Scalar(Db2026, "select id from veicoli where targa = 'CD456EF'");
                 Assert.Equal("TRASPORTI BIANCHI SRL", Db.Scalar(Db2026, "select cliente.rag_soc from movimenti inner join proprietario on movimenti.id_prop = proprietario.id inner join cliente on proprietario.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and proprietario.descrizione = 'Proprietario Azienda'", veicolo));
                 Assert.Equal("AGENZIA PRATICHE SPA", Db.Scalar(Db2026, "select cliente.rag_soc from movimenti inner join incaricato on movimenti.id_inc = incaricato.id inner join cliente on incaricato.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and incaricato.descrizione = 'Incaricato Azienda'", veicolo));
-                Assert.Equal("FILIALE BARI", Db.Scalar(Db2026, "select sedi_concessionario.descrizione from movimenti inner join sedi_concessionario on movimenti.id_sede_conc = sedi_concessionario.id where movimenti.id_veicolo = @p0", veicolo));
+                Assert.Equal("FILIALE BARI 70100 BA", Db.Scalar(Db2026, "select sedi_concessionario.descrizione + ' ' + sedi_concessionario.cap + ' ' + sedi_concessionario.prov from movimenti inner join sedi_concessionario on movimenti.id_sede_conc = sedi_concessionario.id where movimenti.id_veicolo = @p0", veicolo));
             }
             finally { ChiudiTutto(); }
         }
