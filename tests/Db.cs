@@ -23,7 +23,7 @@ namespace Tests
         {
             lock (gate)
             {
-                if (server != null)
+                if (Db.server != null)
                     return;
                 if (Environment.GetEnvironmentVariable("NTLM_USER_FILE") == null)
                 {
@@ -36,7 +36,7 @@ namespace Tests
                 setup.WaitForExit();
                 if (setup.ExitCode != 0)
                     throw new InvalidOperationException("database setup failed");
-                server = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(Root, "stubs", "SqlServer", "bin", "Debug", "SqlServerStandIn.dll") + "\" --data \"" + Data + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                var server = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(Root, "stubs", "SqlServer", "bin", "Debug", "SqlServerStandIn.dll") + "\" --data \"" + Data + "\"") { UseShellExecute = false });
                 Thread.Sleep(500);
                 if (server.HasExited)
                     throw new InvalidOperationException("the SQL Server stand-in did not start (ports 1433/1434 in use?)");
@@ -46,6 +46,23 @@ namespace Tests
                     try { using (var c = new TcpClient("127.0.0.1", 1433)) break; }
                     catch (SocketException) { if (i > 100 || server.HasExited) throw; Thread.Sleep(100); }
                 }
+                Db.server = server;
+            }
+        }
+
+        /// <summary>Starts the stand-in again on newly set-up databases, for tests that read whole tables.</summary>
+        public static void Fresh()
+        {
+            lock (gate)
+            {
+                if (server != null)
+                {
+                    server.Kill();
+                    server.WaitForExit();
+                    server = null;
+                    SqlConnection.ClearAllPools();
+                }
+                Ensure();
             }
         }
 

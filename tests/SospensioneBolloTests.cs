@@ -25,6 +25,8 @@ namespace Tests
 
         static object Seed()
         {
+            // the lists and the export read every vehicle and the first dealer of carsproject
+            Db.Fresh();
             Db.Execute("carsproject", "INSERT INTO marche (descrizione) VALUES (@p0)", "FIAT");
             int marca = Convert.ToInt32(Db.Scalar("carsproject", "SELECT max(id) FROM marche"));
             Db.Execute("carsproject", "INSERT INTO modelli (id_marca, DESCRIZIONE) VALUES (@p0, @p1)", marca, "PUNTO");
