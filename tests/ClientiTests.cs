@@ -13,7 +13,7 @@ namespace Tests
     /// <summary>
     /// carsproject's customers (Clienti1) and prospects (Cliente_potenziale1) as the main window Form11 opens them, on the stand-in.
     /// </summary>
-    public class ClientiTests
+    public class ClientiTests : IDisposable
     {
         const string Server = "LOCALHOST\\GARNODEX";
         static readonly int agente = Seed();
@@ -39,6 +39,9 @@ namespace Tests
         }
 
         static T C<T>(object o, string nome) { return (T)Get(o, nome); }
+
+        /// <summary>Each test leaves the message box answer and dialog handler as it found them, for the other classes' tests.</summary>
+        public void Dispose() { Clear(); }
 
         static void Clear()
         {

@@ -14,7 +14,7 @@ namespace Tests
     /// <summary>
     /// carsproject's cars (Veicoli1) and motorbikes (motocicli) as the main window Form11 opens them, on the stand-in.
     /// </summary>
-    public class VeicoliTests
+    public class VeicoliTests : IDisposable
     {
         const string Server = "LOCALHOST\\GARNODEX";
         static readonly int agente = Seed();
@@ -45,6 +45,9 @@ namespace Tests
         }
 
         static T C<T>(object o, string nome) { return (T)Get(o, nome); }
+
+        /// <summary>Each test leaves the message box answer and dialog handler as it found them, for the other classes' tests.</summary>
+        public void Dispose() { Clear(); }
 
         static void Clear()
         {
