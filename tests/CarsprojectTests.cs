@@ -19,7 +19,7 @@ namespace Tests
     /// carsproject as its Main joins it: the login on utenti, then the main window Form11 and the areas it opens
     /// (Agenti1, NotificheSms, StampaRivista), on the databases of the stand-in.
     /// </summary>
-    public class CarsprojectTests
+    public class CarsprojectTests : IDisposable
     {
         const string Server = "LOCALHOST\\GARNODEX";   // as config.ini beside the program
         static readonly int sede = Seed();
@@ -42,6 +42,9 @@ namespace Tests
         {
             return o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
+
+        /// <summary>Each test leaves the message box answer and dialog handler as it found them, for the other classes' tests.</summary>
+        public void Dispose() { Clear(); }
 
         static void Clear()
         {
