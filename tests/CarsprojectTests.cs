@@ -13,6 +13,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.Preview;
 using Xunit;
 
+using static Tests.CarsprojectForms;
+
 namespace Tests
 {
     /// <summary>
@@ -38,22 +40,8 @@ namespace Tests
             return Convert.ToInt32(Db.Scalar("carsproject", "SELECT id FROM utenti WHERE login = @p0", login));
         }
 
-        static object Get(object o, string nome)
-        {
-            return o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
         /// <summary>Each test leaves the message box answer and dialog handler as it found them, for the other classes' tests.</summary>
         public void Dispose() { Clear(); }
-
-        static void Clear()
-        {
-            lock (Ui.Messages) Ui.Messages.Clear();
-            Ui.MessageBoxAnswer = DialogResult.OK;
-            Ui.OnOpen = null;
-        }
-
-        static string[] Messages() { lock (Ui.Messages) return Ui.Messages.ToArray(); }
 
         /// <summary>The login as Main runs it; the main window on success.</summary>
         static Login Accedi(string login, string pw)
@@ -95,7 +83,7 @@ namespace Tests
             int id = Utente("t005_login", "Admin");
             Login sbagliato = Accedi("t005_login", "altra");
             Assert.NotEqual(DialogResult.OK, sbagliato.DialogResult);
-            Assert.Contains("Login o password errati", Messages());
+            Assert.Contains("Login o password errati", Shown());
             Login giusto = Accedi("t005_login", "pw");
             Assert.Equal(DialogResult.OK, giusto.DialogResult);
             Assert.Equal(id, giusto.id_agente);
@@ -113,7 +101,7 @@ namespace Tests
                 Apri<Clienti1>(principale, "clientiBtn"), Apri<Cliente_potenziale1>(principale, "clientiPotenzialiBtn"),
                 Apri<Agenti1>(principale, "agentiBtn"), Apri<NotificheSms>(principale, "notificheSmsBtn"), Apri<StampaRivista>(principale, "rivistaBtn") };
             Assert.All(aree, f => Assert.True(f.Visible));
-            Assert.Empty(Messages());
+            Assert.Empty(Shown());
             Chiudi(aree);
             Chiudi(principale);
         }
@@ -144,11 +132,6 @@ namespace Tests
                 ((TextBox)Get(form, campo.Split(':')[0])).Text = campo.Substring(campo.IndexOf(':') + 1);
         }
 
-        static void Clic(object form, string bottone)
-        {
-            Ui.Run(() => { object b = Get(form, bottone); if (b is ToolStripItem t) t.PerformClick(); else ((Button)b).PerformClick(); });
-        }
-
         [Fact]
         public void AdminCreatesUsersAndThePhotoGoesOnlyToItsUser()
         {
@@ -163,7 +146,7 @@ namespace Tests
             Clic(agenti, "salva");
             Ui.Run(() => Compila(agenti, "t005_nuovo2"));
             Clic(agenti, "salva");
-            Assert.Equal(2, Messages().Count(m => m == "Utente inserito correttamente!"));
+            Assert.Equal(2, Shown().Count(m => m == "Utente inserito correttamente!"));
             byte[] foto = (byte[])Db.Scalar("carsproject", "SELECT foto FROM utenti WHERE login = 't005_nuovo1'");
             using (var img = Image.FromStream(new MemoryStream(foto))) Assert.Equal(new Size(200, 200), img.Size);
             Assert.Equal("User", Db.Scalar("carsproject", "SELECT privilegi FROM utenti WHERE login = 't005_nuovo1'"));
@@ -202,7 +185,7 @@ namespace Tests
             Clic(agenti, "cerca");
             Ui.Run(() => { ((TextBox)Get(agenti, "txt_ruolo")).Text = "CAPO OFFICINA"; ((CheckBox)Get(agenti, "admin_cb")).Checked = true; });
             Clic(agenti, "salva");
-            Assert.Contains("Utente Modificato correttamente!", Messages());
+            Assert.Contains("Utente Modificato correttamente!", Shown());
             Assert.Equal("CAPO OFFICINA", Db.Scalar("carsproject", "SELECT ruolo FROM utenti WHERE id = @p0", altro));
             Assert.Equal("Admin", Db.Scalar("carsproject", "SELECT privilegi FROM utenti WHERE id = @p0", altro));
             Assert.Equal(DBNull.Value, Db.Scalar("carsproject", "SELECT foto FROM utenti WHERE id = @p0", altro));
@@ -276,7 +259,7 @@ namespace Tests
             Db.Execute("carsproject", "UPDATE campagne SET tipo_contatto = 'SMS-T005' WHERE tipo_contatto = 'SMS'");
             try { Ui.Run(() => ((BarButtonItem)Get(sms, "barButtonItem1")).PerformClick()); }
             finally { Db.Execute("carsproject", "UPDATE campagne SET tipo_contatto = 'SMS' WHERE tipo_contatto = 'SMS-T005'"); }
-            Assert.Contains("Nessuna campagna SMS trovata", Messages());
+            Assert.Contains("Nessuna campagna SMS trovata", Shown());
             Assert.False(aperta);
             Chiudi(sms, principale);
         }

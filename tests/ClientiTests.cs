@@ -8,6 +8,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Xunit;
 
+using static Tests.CarsprojectForms;
+
 namespace Tests
 {
     /// <summary>
@@ -28,38 +30,12 @@ namespace Tests
             return Convert.ToInt32(Db.Scalar("carsproject", "SELECT id FROM utenti WHERE login = 'tcli'"));
         }
 
-        static object Get(object o, string nome)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(nome);
-        }
-
-        static T C<T>(object o, string nome) { return (T)Get(o, nome); }
-
         /// <summary>Each test leaves the message box answer and dialog handler as it found them, for the other classes' tests.</summary>
         public void Dispose() { Clear(); }
-
-        static void Clear()
-        {
-            lock (Ui.Messages) Ui.Messages.Clear();
-            Ui.MessageBoxAnswer = DialogResult.OK;
-            Ui.OnOpen = null;
-        }
-
-        static string[] Messages() { lock (Ui.Messages) return Ui.Messages.ToArray(); }
 
         static void Pagina(object form, string controllo, string pagina)
         {
             Ui.Run(() => C<DevExpress.XtraTab.XtraTabControl>(form, controllo).SelectedTabPage = C<DevExpress.XtraTab.XtraTabPage>(form, pagina));
-        }
-
-        static void Clic(object form, string bottone)
-        {
-            Ui.Run(() => { object b = Get(form, bottone); if (b is ToolStripItem t) t.PerformClick(); else ((Button)b).PerformClick(); });
         }
 
         static T Apri<T>(string voce) where T : Form
@@ -71,18 +47,6 @@ namespace Tests
                 ((BarButtonItem)Get(principale, voce)).PerformClick();
                 return Application.OpenForms.OfType<T>().Last();
             });
-        }
-
-        /// <summary>Answers the next search window by typing the text in its search box and pressing Enter.</summary>
-        static void Cerca(string testo)
-        {
-            Ui.OnOpen = f =>
-            {
-                if (!(f is CercaGriglia)) return false;
-                C<TextBox>(f, "cerca_txt").Text = testo;
-                f.BeginInvoke(new Action(() => typeof(CercaGriglia).GetMethod("scegliCorrente", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null)));
-                return true;
-            };
         }
 
         static void FileRisposta(string path)
@@ -104,20 +68,6 @@ namespace Tests
             File.WriteAllText(path, contenuto);
             return path;
         }
-
-        /// <summary>The town look-up that entering an empty town box opens (modeless): the town typed and chosen.</summary>
-        static void Comune(Form form, string box, string testo)
-        {
-            Ui.Run(() =>
-            {
-                ((Control)Get(form, box)).Focus();
-                var cerca = Application.OpenForms.OfType<CercaComune>().Last();
-                C<TextBox>(cerca, "cerca_txt").Text = testo;
-                typeof(CercaGriglia).GetMethod("scegliCorrente", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cerca, null);
-            });
-        }
-
-        static int Id(string sql, params object[] valori) { return Convert.ToInt32(Db.Scalar("carsproject", sql, valori)); }
 
         /// <summary>A private customer's personal data; the tax code as the form works it out when the box is entered.</summary>
         static void Anagrafica(Clienti1 c, string cognome)
@@ -171,7 +121,7 @@ namespace Tests
             Ui.MessageBoxAnswer = DialogResult.Yes;
             Clic(c, "salva");
             int id = Id("SELECT id FROM clienti WHERE cognome = 'TCLIROSSI'");
-            Assert.True(id > 0, string.Join("|", Messages()));
+            Assert.True(id > 0, string.Join("|", Shown()));
             Assert.Equal(cf, Db.Scalar("carsproject", "SELECT CF FROM clienti WHERE id = @p0", id));
             Assert.Equal("Privato", Db.Scalar("carsproject", "SELECT tipologia FROM clienti WHERE id = @p0", id));
             Assert.Equal("YPSILON", Db.Scalar("carsproject", "SELECT m.DESCRIZIONE FROM veicoli_posseduti p JOIN modelli m ON m.id = p.id_modello WHERE p.id_cliente = @p0", id));
@@ -357,7 +307,7 @@ namespace Tests
             var c = Apri<Clienti1>("clientiBtn");
             Ui.Run(() => { C<RadioGroup>(c, "tipologiaCliente").SelectedIndex = 1; C<TextEdit>(c, "piva_txt").Text = "09876543210"; });
             Clic(c, "salva");
-            string messaggio = string.Join("|", Messages());
+            string messaggio = string.Join("|", Shown());
             Assert.Contains("Non sono stati inseriti i seguenti campi obbligatori", messaggio);
             Assert.Contains("Indirizzo", messaggio);
             Assert.Equal(0, Id("SELECT count(*) FROM clienti WHERE PI = '09876543210'"));
@@ -399,7 +349,7 @@ namespace Tests
             Clear();
             var p = Apri<Cliente_potenziale1>("clientiPotenzialiBtn");
             int id = NuovoPotenziale(p, "TCLIPOT");
-            Assert.True(id > 0, string.Join("|", Messages()));
+            Assert.True(id > 0, string.Join("|", Shown()));
             Assert.StartsWith("TCLLCU75L02H501", (string)Db.Scalar("carsproject", "SELECT cf FROM cliente_potenziale WHERE id = @p0", id));
 
             Cerca("TCLIPOT");
@@ -452,10 +402,10 @@ namespace Tests
             Ui.MessageBoxAnswer = DialogResult.Yes;
             Clic(c, "acquista");
             int cliente = Id("SELECT id FROM clienti WHERE cognome = 'TCLIACQUISTO'");
-            Assert.True(cliente > 0, string.Join("|", Messages()));
+            Assert.True(cliente > 0, string.Join("|", Shown()));
             Assert.Equal(0, Id("SELECT count(*) FROM cliente_potenziale WHERE id = @p0", pot));
             Assert.Equal(cliente, Id("SELECT id_cliente FROM veicoli_venduti WHERE id = @p0", venduto));
-            Assert.Contains("operazione acquisto veicolo effettuato con successo", Messages());
+            Assert.Contains("operazione acquisto veicolo effettuato con successo", Shown());
             Ui.Run(() => { foreach (var a in Application.OpenForms.OfType<avvisi>().ToList()) a.Close(); c.Close(); });
         }
     }

@@ -9,6 +9,8 @@ using carsproject;
 using DevExpress.XtraBars;
 using Xunit;
 
+using static Tests.CarsprojectForms;
+
 namespace Tests
 {
     /// <summary>
@@ -34,39 +36,13 @@ namespace Tests
             return Convert.ToInt32(Db.Scalar("carsproject", "SELECT id FROM utenti WHERE login = 'tvei'"));
         }
 
-        static object Get(object o, string nome)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(nome);
-        }
-
-        static T C<T>(object o, string nome) { return (T)Get(o, nome); }
-
         /// <summary>Each test leaves the message box answer and dialog handler as it found them, for the other classes' tests.</summary>
         public void Dispose() { Clear(); }
-
-        static void Clear()
-        {
-            lock (Ui.Messages) Ui.Messages.Clear();
-            Ui.MessageBoxAnswer = DialogResult.OK;
-            Ui.OnOpen = null;
-        }
-
-        static string[] Messages() { lock (Ui.Messages) return Ui.Messages.ToArray(); }
 
         /// <summary>Shows a tab page of the form (its buttons click only while visible).</summary>
         static void Pagina(object form, string pagina)
         {
             Ui.Run(() => C<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = C<DevExpress.XtraTab.XtraTabPage>(form, pagina));
-        }
-
-        static void Clic(object form, string bottone)
-        {
-            Ui.Run(() => { object b = Get(form, bottone); if (b is ToolStripItem t) t.PerformClick(); else ((Button)b).PerformClick(); });
         }
 
         /// <summary>The main window of the seeded user and the form its ribbon item opens.</summary>
@@ -79,19 +55,6 @@ namespace Tests
                 ((BarButtonItem)Get(principale, voce)).PerformClick();
                 return Application.OpenForms.OfType<T>().Last();
             });
-        }
-
-        /// <summary>Answers the next search window by typing the text in its search box and pressing Enter.</summary>
-        static void Cerca(string testo)
-        {
-            Ui.OnOpen = f =>
-            {
-                if (!(f is CercaGriglia)) return false;
-                var box = C<TextBox>(f, "cerca_txt");
-                box.Text = testo;
-                f.BeginInvoke(new Action(() => { var m = typeof(CercaGriglia).GetMethod("scegliCorrente", BindingFlags.NonPublic | BindingFlags.Instance); m.Invoke(f, null); }));
-                return true;
-            };
         }
 
         /// <summary>Answers the next file dialog with the path.</summary>
@@ -151,20 +114,6 @@ namespace Tests
                 opt.SetItemChecked(opt.Items.IndexOf("TVEI CLIMA"), true);
             });
         }
-
-        /// <summary>The town look-up that entering an empty town box opens (modeless): the town typed and chosen.</summary>
-        static void Comune(Form form, string box, string testo)
-        {
-            Ui.Run(() =>
-            {
-                ((Control)Get(form, box)).Focus();
-                var cerca = Application.OpenForms.OfType<CercaComune>().Last();
-                C<TextBox>(cerca, "cerca_txt").Text = testo;
-                typeof(CercaGriglia).GetMethod("scegliCorrente", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cerca, null);
-            });
-        }
-
-        static int Id(string sql, params object[] valori) { return Convert.ToInt32(Db.Scalar("carsproject", sql, valori)); }
 
         [Fact]
         public void ACarIsCreatedWithMakeModelOptionalsLocationPhotoAndDocument()
@@ -231,7 +180,7 @@ namespace Tests
             Assert.True(Ui.Run(() => C<CheckedListBox>(v, "ListOptionals").CheckedItems.Contains("TVEI CLIMA")));
             Ui.Run(() => { C<TextBox>(v, "km_txt").Text = "15500"; C<TextBox>(v, "colore_txt").Text = "NERO"; });
             Clic(v, "salva_btn");
-            Assert.Contains("Modificato Correttamente", string.Join("|", Messages()));
+            Assert.Contains("Modificato Correttamente", string.Join("|", Shown()));
             Assert.Equal("15500", Db.Scalar("carsproject", "SELECT CAST(km_percorsi AS nvarchar(20)) FROM veicoli WHERE id = @p0", id));
             Assert.Equal("NERO", Db.Scalar("carsproject", "SELECT colore FROM veicoli WHERE id = @p0", id));
             // GIULIA exists for two makes: the car keeps the model of its own make
@@ -323,7 +272,7 @@ namespace Tests
             var v = Apri<Veicoli1>("automobiliBtn");
             Ui.Run(() => C<TextBox>(v, "targa_txt").Text = "TV007GG");
             Clic(v, "salva_btn");
-            string messaggio = string.Join("|", Messages());
+            string messaggio = string.Join("|", Shown());
             Assert.Contains("Non sono stati inseriti i seguenti campi obbligatori", messaggio);
             Assert.Contains("Marca", messaggio);
             Assert.Contains("Modello", messaggio);
@@ -469,7 +418,7 @@ namespace Tests
             var m = Apri<motocicli>("motocicliBtn");
             Ui.Run(() => C<TextBox>(m, "targa_txt").Text = "TM005EE");
             Clic(m, "salva_btn");
-            string messaggio = string.Join("|", Messages());
+            string messaggio = string.Join("|", Shown());
             Assert.Contains("Marca", messaggio);
             Assert.Contains("Cilindrata", messaggio);
             Assert.Equal(0, Id("SELECT count(*) FROM motocicli WHERE targa = 'TM005EE'"));
