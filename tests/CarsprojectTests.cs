@@ -113,19 +113,6 @@ namespace Tests
             return path;
         }
 
-        static void FileRisposta(string path)
-        {
-            Ui.OnOpen = f =>
-            {
-                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
-                if (dialog == null) return false;
-                Func<string, object> campo = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                ((ComboBox)campo("fileNameComboBox")).Text = path;
-                ((Button)campo("openSaveButton")).PerformClick();
-                return true;
-            };
-        }
-
         static void Compila(Agenti1 form, string login)
         {
             foreach (var campo in new[] { "txt_nome:MARIA", "txt_cognome:BIANCHI", "txt_ruolo:VENDITRICE", "txt_mail:" + login + "@example.com", "txt_tel:0677", "txt_login:" + login, "pw_txt:segreta", "txt_interno:12" })
@@ -140,7 +127,7 @@ namespace Tests
             Form11 principale = Principale("t005_admin1");
             var agenti = Apri<Agenti1>(principale, "agentiBtn");
             Ui.Run(() => Compila(agenti, "t005_nuovo1"));
-            FileRisposta(Foto());
+            Ui.FileRisposta(Foto());
             Clic(agenti, "button1");
             Ui.OnOpen = null;
             Clic(agenti, "salva");

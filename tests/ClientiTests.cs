@@ -49,19 +49,6 @@ namespace Tests
             });
         }
 
-        static void FileRisposta(string path)
-        {
-            Ui.OnOpen = f =>
-            {
-                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
-                if (dialog == null) return false;
-                Func<string, object> campo = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                ((ComboBox)campo("fileNameComboBox")).Text = path;
-                ((Button)campo("openSaveButton")).PerformClick();
-                return true;
-            };
-        }
-
         static string Testo(string nome, string contenuto)
         {
             string path = Path.Combine(Path.GetTempPath(), nome);
@@ -113,7 +100,7 @@ namespace Tests
             Clic(c, "caricaVeicInteresseBtn");
             Ui.OnOpen = null;
 
-            FileRisposta(Testo("tcli_patente.txt", "patente TCLIROSSI"));
+            Ui.FileRisposta(Testo("tcli_patente.txt", "patente TCLIROSSI"));
             Pagina(c, "xtraTabControl1", "documentiAllegatiTab");
             Clic(c, "allegaBtn");
             Ui.OnOpen = null;
@@ -221,7 +208,7 @@ namespace Tests
                 griglia.Rows[0].Selected = true;
                 C<MemoEdit>(c, "commentoPreventivo_txt").Text = "prezzo trattabile";
             });
-            FileRisposta(Testo("tcli_preventivo.txt", "preventivo TC001AA"));
+            Ui.FileRisposta(Testo("tcli_preventivo.txt", "preventivo TC001AA"));
             Clic(c, "aggiungiPreventivoBtn");
             Ui.OnOpen = null;
             Assert.Equal("tcli_preventivo.txt", Ui.Run(() => C<ListView>(c, "preventivi_listView").Items[0].Text));
@@ -254,12 +241,12 @@ namespace Tests
             Ui.Run(() => C<RichTextBox>(c, "note_txt").Text = "Richiamare a settembre");
             string rtf = Path.Combine(Path.GetTempPath(), "tcli_note.rtf");
             File.Delete(rtf);
-            FileRisposta(rtf);
+            Ui.FileRisposta(rtf);
             Clic(c, "toolStripButton4");
             Assert.StartsWith("{\\rtf", File.ReadAllText(rtf));
             Clic(c, "toolStripButton2");
             Assert.Equal("", Ui.Run(() => C<RichTextBox>(c, "note_txt").Text));
-            FileRisposta(rtf);
+            Ui.FileRisposta(rtf);
             Clic(c, "toolStripButton3");
             Assert.Equal("Richiamare a settembre", Ui.Run(() => C<RichTextBox>(c, "note_txt").Text.Trim()));
             bool anteprima = false;

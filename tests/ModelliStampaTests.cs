@@ -99,20 +99,6 @@ namespace Tests
             };
         }
 
-        /// <summary>Answers a file dialog with the given path.</summary>
-        static void FileRisposta(string path)
-        {
-            Ui.OnOpen = f =>
-            {
-                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
-                if (dialog == null) return false;
-                Func<string, object> campo = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                ((ComboBox)campo("fileNameComboBox")).Text = path;
-                ((Button)campo("openSaveButton")).PerformClick();
-                return true;
-            };
-        }
-
         DataGridView Apri()
         {
             return Ui.Run(() => { elenco = new ElencoModelliStampa(); elenco.Show(); return elenco.dataGridView1; });
@@ -264,7 +250,7 @@ namespace Tests
             {
                 Tipo("Elenco Veicoli");
                 Riga("Veicoli");
-                FileRisposta(file);
+                Ui.FileRisposta(file);
                 Call(elenco, "esportaBtn_Click", null, EventArgs.Empty);
             });
             Assert.Equal(new[] { "Elenco Veicoli", "Veicoli", doc2, size.ToString() }, File.ReadAllLines(file));
@@ -273,12 +259,12 @@ namespace Tests
             Ui.Run(() =>
             {
                 Tipo("Elenco Clienti");
-                FileRisposta(file);
+                Ui.FileRisposta(file);
                 Call(elenco, "importaBtn_Click", null, EventArgs.Empty);
                 // the list moves to the imported type
                 Assert.Equal(new[] { "Veicoli" }, Nomi(grid));
                 Assert.Equal("Elenco Veicoli", elenco.tipo_modello);
-                FileRisposta(file);
+                Ui.FileRisposta(file);
                 Call(elenco, "importaBtn_Click", null, EventArgs.Empty);
             });
             Assert.Contains("E' stato aggiunto/aggiornato il modello di stampa <Veicoli>", Ui.Messages);

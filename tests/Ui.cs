@@ -66,6 +66,20 @@ namespace Tests
                 yield return f;
         }
 
+        /// <summary>Answers the next file dialog with the path.</summary>
+        public static void FileRisposta(string path)
+        {
+            OnOpen = f =>
+            {
+                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
+                if (dialog == null) return false;
+                Func<string, object> campo = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                ((ComboBox)campo("fileNameComboBox")).Text = path;
+                ((Button)campo("openSaveButton")).PerformClick();
+                return true;
+            };
+        }
+
         public static T Run<T>(Func<T> f)
         {
             return (T)invoker.Invoke(f);

@@ -57,20 +57,6 @@ namespace Tests
             });
         }
 
-        /// <summary>Answers the next file dialog with the path.</summary>
-        static void FileRisposta(string path)
-        {
-            Ui.OnOpen = f =>
-            {
-                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
-                if (dialog == null) return false;
-                Func<string, object> campo = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                ((ComboBox)campo("fileNameComboBox")).Text = path;
-                ((Button)campo("openSaveButton")).PerformClick();
-                return true;
-            };
-        }
-
         static string File(string nome, Action<string> scrivi)
         {
             string path = Path.Combine(Path.GetTempPath(), nome);
@@ -128,11 +114,11 @@ namespace Tests
             });
             Pagina(v, "xtraTabPage3");
             Comune(v, "citta_txt", "TVEI BORGO");
-            FileRisposta(Foto());
+            Ui.FileRisposta(Foto());
             Pagina(v, "xtraTabPage4");
             Clic(v, "button1");
             string doc = File("tvei_libretto.txt", p => System.IO.File.WriteAllText(p, "libretto TV001AA"));
-            FileRisposta(doc);
+            Ui.FileRisposta(doc);
             Pagina(v, "xtraTabPage6");
             Clic(v, "allegaBtn");
             Ui.OnOpen = null;
@@ -331,11 +317,11 @@ namespace Tests
             Clear();
             var m = Apri<motocicli>("motocicliBtn");
             CompilaMoto(m, "TM001AA");
-            FileRisposta(Foto());
+            Ui.FileRisposta(Foto());
             Pagina(m, "xtraTabPage4");
             Clic(m, "button1");
             string doc = File("tvei_moto.txt", p => System.IO.File.WriteAllText(p, "libretto TM001AA"));
-            FileRisposta(doc);
+            Ui.FileRisposta(doc);
             Pagina(m, "xtraTabPage5");
             Clic(m, "allegaBtn");
             Ui.OnOpen = null;
