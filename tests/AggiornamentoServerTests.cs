@@ -32,6 +32,15 @@ namespace Tests
         }
 
         [Fact]
+        public void AProcessThatExitsDuringTheStartCheckIsNotTheSyncProgram()
+        {
+            var uscito = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("true") { UseShellExecute = false });
+            uscito.WaitForExit();
+            var controllo = typeof(Server).GetMethod("eSincronizzazione", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            Assert.False((bool)controllo.Invoke(null, new object[] { uscito }));
+        }
+
+        [Fact]
         public void UpdateScriptRunsOnItsDatabaseAndIsRecorded()
         {
             Db.Ensure();

@@ -66,9 +66,15 @@ namespace Tests
                 yield return f;
         }
 
-        /// <summary>Answers the next file dialog with the path.</summary>
+        /// <summary>
+        /// Answers the next file dialog with the path. The dialog opens on an empty folder: Mono's dialog makes
+        /// thumbnails of the images of the folder it shows on another thread, and Open clicked meanwhile deadlocks.
+        /// </summary>
         public static void FileRisposta(string path)
         {
+            string vuota = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dialogo_vuota");
+            System.IO.Directory.CreateDirectory(vuota);
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", vuota });
             OnOpen = f =>
             {
                 var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;

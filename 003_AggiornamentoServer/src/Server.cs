@@ -1744,7 +1744,7 @@ namespace AggiornamentoServer
             if (totale.Equals(""))
             {
                 Process myProcess = new Process();
-                myProcess.StartInfo.FileName = Application.StartupPath + "\\sincronizzazione.exe";
+                myProcess.StartInfo.FileName = Path.Combine(Application.StartupPath, "sincronizzazione.exe");
                 myProcess.StartInfo.Arguments = "";
                 myProcess.StartInfo.UseShellExecute = false;
                 myProcess.Start();
@@ -1757,10 +1757,10 @@ namespace AggiornamentoServer
         /// </summary>
         private static bool eSincronizzazione(Process p)
         {
-            if (p.ProcessName.ToLower().Equals("sincronizzazione"))
-                return true;
             try
             {
+                if (p.ProcessName.ToLower().Equals("sincronizzazione"))
+                    return true;
                 return File.ReadAllText("/proc/" + p.Id + "/cmdline").ToLower().Contains("sincronizzazione.exe");
             }
             catch (Exception)
@@ -1797,7 +1797,7 @@ namespace AggiornamentoServer
             riavvioSincronizzazione();
 
             Process myProcess = new Process();
-            myProcess.StartInfo.FileName = Application.StartupPath + "\\usauto.exe";
+            myProcess.StartInfo.FileName = Path.Combine(Application.StartupPath, "usauto.exe");
             myProcess.StartInfo.Arguments = "";
             myProcess.StartInfo.UseShellExecute = false;
             myProcess.Start();
@@ -1811,7 +1811,8 @@ namespace AggiornamentoServer
 
         protected override void Dispose(bool disposing)
         {
-            serversocket.Close();
+            if (serversocket != null)
+                serversocket.Close();
             if (disposing && components != null)
             {
                 components.Dispose();
