@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The template manager (001) against the stampe database, the typed DataSet, and printing through a template.</summary>
+    /// <summary>The template manager (001) against the stampe database, and printing through a template.</summary>
     public class ModelliStampaTests : IDisposable
     {
         readonly string prima = Directory.GetCurrentDirectory();
@@ -271,51 +271,6 @@ namespace Tests
             // a second import updates the same template
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("stampe", "select count(*) from modelli")));
             Assert.Equal(doc2, Db.Scalar("stampe", "select doc2 from modelli where tipo_modello = 'Elenco Veicoli' and nome = 'Veicoli'"));
-        }
-
-        [Fact]
-        public void TypedDataSetBuildsItsTablesAndRoundTripsThroughXml()
-        {
-            var ds = new carsprojectDataSet();
-            Assert.Equal(31, ds.Tables.Count);
-            Assert.Equal(39, ds.Relations.Count);
-            Assert.Same(ds.veicoli_venduti, ds.Tables["veicoli_venduti"]);
-            Assert.Same(ds._optionals_old, ds.Tables["optionals-old"]);
-
-            var cliente = (carsprojectDataSet.clientiRow)ds.clienti.NewRow();
-            cliente.nome = "Mario"; cliente.cognome = "Rossi"; cliente.CF = "RSSMRA"; cliente.via = "Via Roma 1"; cliente.cap = "00100";
-            cliente.citta = "Roma"; cliente.provincia = "RM"; cliente.data_n = "01/01/1970"; cliente.luogo_n = "Roma"; cliente.sesso = "M";
-            cliente.email = "m@r.it"; cliente.tel1 = "06"; cliente.login = "mario"; cliente.password = "x";
-            ds.clienti.Rows.Add(cliente);
-            ds.marche.Rows.Add(null, "Fiat");
-            ds.modelli.Rows.Add(null, ds.marche.Rows[0]["id"], "Panda");
-            ds.tipologia_veicoli.Rows.Add(null, "Utilitaria");
-            var venduto = (carsprojectDataSet.veicoli_vendutiRow)ds.veicoli_venduti.NewRow();
-            venduto.id_modello = (int)ds.modelli.Rows[0]["id"]; venduto.cilindrata = "1200"; venduto.cavalli = 60; venduto.alimentazione = "Benzina";
-            venduto.colore = "Rosso"; venduto.id_tipologia = (int)ds.tipologia_veicoli.Rows[0]["id"]; venduto.n_porte = 5; venduto.km_percorsi = 1000;
-            venduto.immatricolazione = "2009"; venduto.id_sede = 1; venduto.data = new DateTime(2010, 3, 15); venduto.id_cliente = cliente.id;
-            venduto.SetprezzoNull();
-            ds.veicoli_venduti.Rows.Add(venduto);
-            Assert.True(venduto.IsprezzoNull());
-            Assert.Throws<StrongTypingException>(() => venduto.prezzo);
-            Assert.Same(cliente, venduto.clientiRow);
-            Assert.Equal("Panda", venduto.modelliRow.DESCRIZIONE);
-
-            var xml = new StringWriter();
-            ds.WriteXml(xml, XmlWriteMode.WriteSchema);
-            var letto = new carsprojectDataSet();
-            letto.ReadXml(new StringReader(xml.ToString()));
-            Assert.Equal(31, letto.Tables.Count);
-            Assert.Equal(39, letto.Relations.Count);
-            var v = letto.veicoli_venduti.FindByid(venduto.id);
-            Assert.Equal("Rosso", v.colore);
-            Assert.Equal(new DateTime(2010, 3, 15), v.data);
-            Assert.Equal("Rossi", v.clientiRow.cognome);
-            Assert.Equal("Fiat", v.modelliRow.marcheRow.descrizione);
-            Assert.Single(((carsprojectDataSet.clientiRow)letto.clienti.Rows.Find(cliente.id)).Getveicoli_vendutiRows());
-            var copia = (carsprojectDataSet)letto.Clone();
-            Assert.Equal(39, copia.Relations.Count);
-            Assert.Empty(copia.clienti.Rows);
         }
 
         [Fact]

@@ -1191,7 +1191,7 @@ namespace AggiornamentoServer
 
 
                                             FileInfo fScript2 = new FileInfo(pathScript + nomeScriptServer);
-                                            if (!fScript2.Length.Equals(numCodeb))
+                                            if (!fScript2.Length.Equals(numCode))
                                             {
                                                 MessageBox.Show("Aggiornamento del Database non effettuato correttamente a causa di problemi di connessione con il server!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                 return;
@@ -1215,7 +1215,7 @@ namespace AggiornamentoServer
                                                     srLeggi.Dispose();
                                             }
 
-                                            eseguiScript(mioComm, nomeScriptServer, mioData2 + " " + mioOrario2, numCodeb.ToString());
+                                            eseguiScript(mioComm, nomeScriptServer, mioData + " " + mioOrario, numCode.ToString());
 
                                         }
                                         else
@@ -1238,14 +1238,9 @@ namespace AggiornamentoServer
                                                     srLeggi.Dispose();
                                             }
 
-                                            eseguiScript(mioComm, nomeScriptServer, mioData2 + " " + mioOrario2, numCodeb.ToString());
+                                            eseguiScript(mioComm, nomeScriptServer, mioData + " " + mioOrario, numCode.ToString());
 
                                         }
-                                    }
-                                    else
-                                    {
-                                        // already applied: its line stays in the record
-                                        arrText.Add(mioTipo1 + " " + mioData + " " + mioOrario + " " + numCode + " " + miocode + " " + commentoScript);
                                     }
 
                                 }

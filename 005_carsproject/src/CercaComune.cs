@@ -12,11 +12,11 @@ namespace carsproject
         private Form owner;
         private string controllo;
 
-        public CercaComune(Form owner1, string nomeControllo)
+        public CercaComune(Form owner1, string server1, string nomeControllo)
         {
             owner = owner1;
+            server = server1;
             controllo = nomeControllo;
-            server = (string)owner.GetType().GetField("server", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(owner);
             Text = "Cerca Comune";
             colonnaFiltro = "des";
             popola("SELECT des, PROV, CAP, REGIONI FROM comuni ORDER BY des");

@@ -509,7 +509,7 @@ namespace carsproject
         {
             if (luogo_n_txt.Text.Equals(""))
             {
-                CercaComune cc = new CercaComune(this, "luogo_n_txt");
+                CercaComune cc = new CercaComune(this, server, "luogo_n_txt");
                 cc.Show();
             }
         }
@@ -522,7 +522,7 @@ namespace carsproject
         {
             if (citta_txt.Text.Equals(""))
             {
-                CercaComune cc = new CercaComune(this, "citta_txt");
+                CercaComune cc = new CercaComune(this, server, "citta_txt");
                 cc.Show();
             }
         }

@@ -782,7 +782,7 @@ namespace carsproject {
 		{
 			if(!luogo_n_txt.Text.Equals(""))
 			{
-				CercaComune tab = new CercaComune(this, "luogo_n_txt");
+				CercaComune tab = new CercaComune(this, server, "luogo_n_txt");
 				tab.Show();
 			}
 		}
@@ -791,7 +791,7 @@ namespace carsproject {
 		{
 			if(!citta_txt.Text.Equals(""))
 			{
-				CercaComune tab = new CercaComune(this, "citta_txt");
+				CercaComune tab = new CercaComune(this, server, "citta_txt");
 				tab.Show();
 			}
 		}

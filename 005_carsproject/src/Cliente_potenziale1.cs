@@ -68,12 +68,12 @@ namespace carsproject
         {
             if (luogo_n_txt.ContainsFocus)
             {
-                CercaComune form3 = new CercaComune(this, "luogo_n_txt");
+                CercaComune form3 = new CercaComune(this, server, "luogo_n_txt");
                 form3.Show();
             }
             else if (citta_txt.ContainsFocus)
             {
-                CercaComune form3 = new CercaComune(this, "citta_txt");
+                CercaComune form3 = new CercaComune(this, server, "citta_txt");
                 form3.Show();
             }
             else

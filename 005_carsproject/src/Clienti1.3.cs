@@ -677,14 +677,14 @@ namespace carsproject
             // customer search.
             if (citta_txt.ContainsFocus == true)
             {
-                CercaComune cercaC = new CercaComune(this, "citta_txt");
+                CercaComune cercaC = new CercaComune(this, server, "citta_txt");
                 // The town search opens non-modal, while the customer search below opens modal.
                 cercaC.Show();
 
             }
             else if (luogo_n_txt.ContainsFocus == true)
             {
-                CercaComune cercaC = new CercaComune(this, "luogo_n_txt");
+                CercaComune cercaC = new CercaComune(this, server, "luogo_n_txt");
                 cercaC.Show();
             }
             else

@@ -860,7 +860,7 @@ namespace carsproject
             if (luogo_n_txt.Text.Equals(""))
             {
                 // The town lookup is non-modal and receives the name of the box it will fill.
-                CercaComune c = new CercaComune(this, "luogo_n_txt");
+                CercaComune c = new CercaComune(this, server, "luogo_n_txt");
                 c.Show();
             }
         }
@@ -874,7 +874,7 @@ namespace carsproject
             if (citta_txt.Text.Equals(""))
             {
                 // Same lookup as birthplace, targeting the city box.
-                CercaComune c = new CercaComune(this, "citta_txt");
+                CercaComune c = new CercaComune(this, server, "citta_txt");
                 c.Show();
             }
         }

@@ -895,7 +895,7 @@ namespace carsproject
 		{
 			if(!(luogo_n_txt.Text.Equals("")))
 			{
-				CercaComune luoghi=new CercaComune(this,"luogo_n_txt");
+				CercaComune luoghi=new CercaComune(this,server,"luogo_n_txt");
 				luoghi.Show();			
 			}	
 		}
@@ -904,7 +904,7 @@ namespace carsproject
 		{
 			if(!(citta_txt.Text.Equals("")))
 			{
-				CercaComune luoghi=new CercaComune(this,"citta_txt");
+				CercaComune luoghi=new CercaComune(this,server,"citta_txt");
 				luoghi.Show();			
 			}
 		}

@@ -69,7 +69,7 @@ namespace carsproject
         {
             if (citta_txt.Text.Equals(""))
             {
-                CercaComune ricerca = new CercaComune(this, "citta_txt");
+                CercaComune ricerca = new CercaComune(this, server, "citta_txt");
                 ricerca.Show();
             }
         }

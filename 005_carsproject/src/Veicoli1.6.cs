@@ -436,7 +436,7 @@ namespace carsproject
         {
         if (!this.citta_txt.Text.Equals(""))
         {
-            new CercaComune(this, "citta_txt").Show();
+            new CercaComune(this, server, "citta_txt").Show();
         }
         }
 

@@ -701,7 +701,7 @@ namespace carsproject
         {
             if (citta_txt.Text.Equals(""))
             {
-                CercaComune cerca_com = new CercaComune(this, "citta_txt");
+                CercaComune cerca_com = new CercaComune(this, server, "citta_txt");
                 cerca_com.Show();
             }
         }

@@ -866,7 +866,7 @@ namespace carsproject
         {
             if (!this.citta_txt.Text.Equals(""))
             {
-                CercaComune c = new CercaComune(this, "citta_txt");
+                CercaComune c = new CercaComune(this, server, "citta_txt");
                 c.Show();
             }
         }

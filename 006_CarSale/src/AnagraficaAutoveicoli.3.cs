@@ -18,6 +18,7 @@ namespace CarSale
         #region Variabili_Per_Report
 
         public String rag_socTimbro = "", indirizzoTimbro = "", cittaTimbro = "", pivaTimbro = "", intestaz2riga = "", intestaz3riga = "", intestaz4riga = "";
+        //anagrafica concessionaria
         public String rag_socConc = "", indirizzoConc = "", cittaConc = "", incentivo = "", claus1 = "", claus2 = "", claus3 = "", claus4 = "", claus5 = "", flagIncentivo = "";
 
         #endregion

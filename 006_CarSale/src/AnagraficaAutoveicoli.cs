@@ -39,6 +39,10 @@ namespace CarSale
 		public DateTimePicker txt_oraCarico;
 		public DateTimePicker txt_dataCarico1;
 		private SqlConnection conn_DB;
+		/// <summary>
+		/// The timer starts enabled with the default 100 ms interval, so Tick fires as soon as the
+		/// form's message loop runs.
+		/// </summary>
 		public Timer timer1;
 		private Label label2;
 		public Label label25;
@@ -69,7 +73,15 @@ namespace CarSale
 		public TextBox raccoglitore_txt;
 		public MaskedTextBox dataConsPra_txt;
 		public MaskedTextBox dataRadiaz_txt;
+		/// <summary>
+		/// The "00/00/0000" mask takes digits only. ValidatingType makes the box parse its text as
+		/// a DateTime on validation, so an impossible date such as 31/02/2020 fails to convert.
+		/// </summary>
 		public MaskedTextBox dataCarico_txt;
+		/// <summary>
+		/// This picker is the third control stacked at 725,106, with dataCarico_txt and
+		/// txt_dataCarico1.
+		/// </summary>
 		public DateTimePicker txt_dataCarico2;
 		public MaskedTextBox dataInterv_txt;
 		public DateTimePicker txt_dataInterv1;
@@ -97,12 +109,22 @@ namespace CarSale
 		public TextBox classeVeicolo_txt;
 		public TextBox statoV_txt;
 		public TextBox formulario_txt;
+		/// <summary>
+		/// These three are the only radio buttons placed directly in groupBox3, so checking one
+		/// clears the other two. Any radio button added to groupBox3 would join the same exclusive
+		/// group.
+		/// </summary>
 		public RadioButton VenditaRadioBtn;
 		public DateTimePicker txt_dataConsPra1;
 		public TextBox ricevPra_txt;
 		public TextBox nrRicPra_txt;
 		public TextBox pra_txt;
 		public TextBox notaPra_txt;
+		/// <summary>
+		/// Each date picker shares its location with a masked date box (both at 121,132 for the
+		/// deregistration date, both at 121,79 for the registry delivery date), so only one shows
+		/// at a time. Moving or resizing one without the other leaves both visible.
+		/// </summary>
 		public DateTimePicker txt_dataRadiaz1;
 		public TextBox fabbricVeicolo_txt;
 		public TextBox targa_txt;
@@ -130,6 +152,10 @@ namespace CarSale
 		public Label label12;
 		public TextBox txt_RapLegalePA;
 		public GroupBox groupBoxProprietario;
+		/// <summary>
+		/// The owner and agent group boxes start disabled and their text boxes are read-only, so
+		/// the user cannot type into them.
+		/// </summary>
 		public GroupBox groupBoxIncaricato;
 		private StatusStrip statusStrip1;
 		private ToolStripStatusLabel toolStripStatusLabel1;

@@ -979,8 +979,8 @@ namespace CarSale
                 SqlCommand com = new SqlCommand(sqlStr, conn_db_o);
                 SqlDataReader dr_o = com.ExecuteReader();
 
-                // min() always returns one row, so Read is true even for an empty table, and
-                // GetInt32 then throws on the NULL.
+                // min() always returns one row, so Read is true even for an empty table; its
+                // NULL is skipped, since GetInt32 would throw on it.
                 if (dr_o.Read() && !dr_o.IsDBNull(0))
                 {
                     id_aziendaG = dr_o.GetInt32(0).ToString();
@@ -1437,9 +1437,8 @@ namespace CarSale
                 if (dr.Read() && !dr.IsDBNull(0))
                 {
                     // Only column 0 of the first row is read. On an empty table min() and max()
-                    // return one NULL row, and GetInt32 then throws SqlNullValueException. That is
-                    // not a SqlException, so the catch below does not handle it and the caller's
-                    // catch does not either.
+                    // return one NULL row; it is skipped and 0 returned, since GetInt32 would throw
+                    // SqlNullValueException, which neither the catch below nor the caller's handles.
                     i = dr.GetInt32(0);
 
                 }

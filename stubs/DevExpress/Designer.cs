@@ -69,8 +69,6 @@ namespace DevExpress.XtraReports.UserDesigner
         {
             XRBinding field = c.DataBindings["Text"];
             var node = new TreeNode(c.GetType().Name + " " + (c.Name ?? "") + (string.IsNullOrEmpty(c.Text) ? "" : " \"" + c.Text + "\"") + (field == null ? "" : " [" + field.DataMember + "]")) { Tag = c };
-            if (c is XRTable t) foreach (XRTableRow r in t.Rows) node.Nodes.Add(Node(r, selected));
-            if (c is XRTableRow row) foreach (XRTableCell cell in row.Cells) node.Nodes.Add(Node(cell, selected));
             foreach (XRControl child in c.Controls) node.Nodes.Add(Node(child, selected));
             if (c == selected) tree.SelectedNode = node;
             return node;
