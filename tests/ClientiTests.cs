@@ -23,6 +23,10 @@ namespace Tests
         static int Seed()
         {
             Db.Execute("carsproject", "INSERT INTO comuni (des, PROV, REG, CAP, FIS, REGIONI) VALUES ('TCLI ROMA', 'RM', 'LAZIO', '00118', 'H501', 'LAZIO')");
+            Db.Execute("carsproject", "INSERT INTO comuni (des, PROV, REG, CAP, FIS, REGIONI) VALUES ('TCLI MILANO', 'MI', 'LOMBARDIA', '20121', 'F205', 'LOMBARDIA')");
+            // two towns of one name: the first in another province, the second in the residence's
+            Db.Execute("carsproject", "INSERT INTO comuni (des, PROV, REG, CAP, FIS, REGIONI) VALUES ('TCLI SAN VITO', 'CH', 'ABRUZZO', '66038', 'I148', 'ABRUZZO')");
+            Db.Execute("carsproject", "INSERT INTO comuni (des, PROV, REG, CAP, FIS, REGIONI) VALUES ('TCLI SAN VITO', 'RM', 'LAZIO', '00030', 'I400', 'LAZIO')");
             Db.Execute("carsproject", "INSERT INTO marche (descrizione) VALUES ('TCLI LANCIA')");
             Db.Execute("carsproject", "INSERT INTO modelli (id_marca, DESCRIZIONE) VALUES ((SELECT max(id) FROM marche), 'YPSILON')");
             Db.Execute("carsproject", "INSERT INTO veicoli (id_modello, cilindrata, cavalli, alimentazione, colore, id_tipologia, n_porte, km_percorsi, prezzo_max, prezzo_min, stato, pubblico, id_ubicazione, id_sede, immatricolazione, c_vendita, prezzo_pattuito, data_acquisizione, data_sosp_bollo, portescorrevoli, targa, categoria, app, descrizione, veicolo_nuovo) VALUES ((SELECT max(id) FROM modelli), '1200', 70, 'Benzina', 'BLU', 1, 5, 30000, '9000', '8000', '', 0, 0, 0, '01/2018', '0', '', '', '', 0, 'TC001AA', 'AV', '', 'YPSILON 1.2', 0)");
@@ -57,7 +61,7 @@ namespace Tests
         }
 
         /// <summary>A private customer's personal data; the tax code as the form works it out when the box is entered.</summary>
-        static void Anagrafica(Clienti1 c, string cognome)
+        static void Anagrafica(Clienti1 c, string cognome, string nascita = "TCLI ROMA")
         {
             Ui.Run(() =>
             {
@@ -68,7 +72,7 @@ namespace Tests
                 C<TextEdit>(c, "data_nascita_txt").Text = "15/03/1980";
                 C<TextEdit>(c, "via_txt").Text = "VIA APPIA 10";
             });
-            Comune(c, "luogo_n_txt", "TCLI ROMA");
+            Comune(c, "luogo_n_txt", nascita);
             Comune(c, "citta_txt", "TCLI ROMA");
             Ui.Run(() => C<TextEdit>(c, "cf_txt").Focus());
         }
@@ -114,6 +118,23 @@ namespace Tests
             Assert.Equal("YPSILON", Db.Scalar("carsproject", "SELECT m.DESCRIZIONE FROM veicoli_posseduti p JOIN modelli m ON m.id = p.id_modello WHERE p.id_cliente = @p0", id));
             Assert.Equal(Id("SELECT id FROM veicoli WHERE targa = 'TC001AA'"), Id("SELECT id_veicolo FROM veicoli_interesse WHERE id_cliente = @p0", id));
             Assert.Equal("patente TCLIROSSI", System.Text.Encoding.UTF8.GetString((byte[])Db.Scalar("carsproject", "SELECT [Binary] FROM documenti_cliente WHERE id_cliente = @p0", id)));
+            Ui.Run(() => c.Close());
+        }
+
+        [Fact]
+        public void ACustomerBornInAnotherProvinceGetsTheWholeTaxCodeTheResidenceProvincePreferredAmongTownsOfOneName()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            Anagrafica(c, "TCLIMILANESE", "TCLI MILANO");
+            Assert.StartsWith("TCLMRA80C15F205", Ui.Run(() => C<TextEdit>(c, "cf_txt").Text));
+            Ui.Run(() => { C<TextEdit>(c, "luogo_n_txt").Text = "TCLI SAN VITO"; C<TextEdit>(c, "via_txt").Focus(); C<TextEdit>(c, "cf_txt").Focus(); });
+            string cf = Ui.Run(() => C<TextEdit>(c, "cf_txt").Text);
+            Assert.Equal(16, cf.Length);
+            Assert.StartsWith("TCLMRA80C15I400", cf);
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(c, "salva");
+            Assert.Equal(cf, Db.Scalar("carsproject", "SELECT CF FROM clienti WHERE cognome = 'TCLIMILANESE'"));
             Ui.Run(() => c.Close());
         }
 

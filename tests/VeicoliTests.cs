@@ -3,7 +3,10 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using carsproject;
 using DevExpress.XtraBars;
@@ -45,12 +48,12 @@ namespace Tests
             Ui.Run(() => C<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = C<DevExpress.XtraTab.XtraTabPage>(form, pagina));
         }
 
-        /// <summary>The main window of the seeded user and the form its ribbon item opens.</summary>
-        static T Apri<T>(string voce) where T : Form
+        /// <summary>The main window of the seeded user on the server (config.ini's) and the form its ribbon item opens.</summary>
+        static T Apri<T>(string voce, string server = Server) where T : Form
         {
             return Ui.Run(() =>
             {
-                var principale = new Form11(agente, "Admin", Server);
+                var principale = new Form11(agente, "Admin", server);
                 principale.Show();
                 ((BarButtonItem)Get(principale, voce)).PerformClick();
                 return Application.OpenForms.OfType<T>().Last();
@@ -224,31 +227,59 @@ namespace Tests
         }
 
         [Fact]
-        public void TheCarSheetIsPrintedThroughItsTemplateAndTheWordDocumentHoldsTheCar()
+        public void TheCarSheetIsPrintedThroughItsTemplateFromTheServerOfTheMainWindowAndTheWordDocumentHoldsTheCar()
         {
             Clear();
             Modello("Elenco Veicoli");
-
-            var v = Apri<Veicoli1>("automobiliBtn");
-            NuovaAuto(v, "TV005EE");
-            NuovaAuto(v, "TV006FF");
-            TrovaAuto(v, "TV005EE");
-            Clic(v, "stampa_btn");
-            var anteprima = Ui.Run(() => Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PreviewForm>().Last());
-            string testo = Ui.Run(() => string.Join("\n", anteprima.PageTexts));
-            Assert.Contains("TV005EE", testo);
-            Assert.DoesNotContain("TV006FF", testo);
-
-            Clic(v, "wordBtn");
-            var word = Ui.Run(() => Application.OpenForms.OfType<WordAuto>().Last());
-            string documento = Ui.Run(() => word.documento.Text);
-            Assert.Contains("targa: TV005EE", documento);
-            Assert.Contains("marca: TVEI ALFA", documento);
-            string file = Path.Combine(Path.GetTempPath(), "tvei_scheda.rtf");
-            Ui.Run(() => word.salva(file));
-            Assert.StartsWith("{\\rtf", System.IO.File.ReadAllText(file));
-            Assert.Contains("TV005EE", System.IO.File.ReadAllText(file));
-            Ui.Run(() => { anteprima.Close(); word.Close(); v.Close(); });
+            // config.ini naming another server: a relay to the stand-in on a free port, counting the connections made through it
+            var relay = new TcpListener(IPAddress.Loopback, 0);
+            relay.Start();
+            int connessioni = 0;
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var a = relay.AcceptTcpClient();
+                        var b = new TcpClient("127.0.0.1", 1433);
+                        Interlocked.Increment(ref connessioni);
+                        foreach (var verso in new[] { new[] { a, b }, new[] { b, a } })
+                            new Thread(() => { try { verso[0].GetStream().CopyTo(verso[1].GetStream()); } catch (Exception) { } verso[1].Close(); }) { IsBackground = true }.Start();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                var v = Apri<Veicoli1>("automobiliBtn", "127.0.0.1," + ((IPEndPoint)relay.LocalEndpoint).Port);
+                NuovaAuto(v, "TV005EE");
+                NuovaAuto(v, "TV006FF");
+                TrovaAuto(v, "TV005EE");
+                System.Data.SqlClient.SqlConnection.ClearAllPools();
+                int prima = Volatile.Read(ref connessioni);
+                Clic(v, "stampa_btn");
+                Assert.True(Volatile.Read(ref connessioni) > prima, "the print did not read from the main window's server");
+                var anteprima = Ui.Run(() => Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PreviewForm>().Last());
+                string testo = Ui.Run(() => string.Join("\n", anteprima.PageTexts));
+                Assert.Contains("TV005EE", testo);
+                Assert.DoesNotContain("TV006FF", testo);
+                Clic(v, "wordBtn");
+                var word = Ui.Run(() => Application.OpenForms.OfType<WordAuto>().Last());
+                string documento = Ui.Run(() => word.documento.Text);
+                Assert.Contains("targa: TV005EE", documento);
+                Assert.Contains("marca: TVEI ALFA", documento);
+                string file = Path.Combine(Path.GetTempPath(), "tvei_scheda.rtf");
+                Ui.Run(() => word.salva(file));
+                Assert.StartsWith("{\\rtf", System.IO.File.ReadAllText(file));
+                Assert.Contains("TV005EE", System.IO.File.ReadAllText(file));
+                Ui.Run(() => { anteprima.Close(); word.Close(); v.Close(); });
+            }
+            finally
+            {
+                relay.Stop();
+                modelli_stampa.ApridocEsterno.server = Server;
+            }
         }
 
         [Fact]

@@ -35,6 +35,7 @@ namespace carsproject
             id_agente = id_ag;
             privilegi = priv;
             server = server1;
+            modelli_stampa.ApridocEsterno.server = server1;
             InitializeComponent();
         }
 

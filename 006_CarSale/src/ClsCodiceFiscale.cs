@@ -8,8 +8,9 @@ namespace CarSale
 {
     /// <summary>
     /// Computes the Italian tax code (codice fiscale) from surname, name, sex, birth date, birth town
-    /// and its province; the town's cadastral code is read from comuni.fis of the working
-    /// database. Problems go into the caller's list; the code (possibly incomplete) is returned and
+    /// and a province; the town's cadastral code is read from comuni.fis of the working
+    /// database by the town's name, the given province preferred where towns share the name.
+    /// Problems go into the caller's list; the code (possibly incomplete) is returned and
     /// kept in strCodiceFiscale.
     /// </summary>
     public class ClsCodiceFiscale : IDisposable
@@ -97,7 +98,7 @@ namespace CarSale
                 using (SqlConnection con = new SqlConnection(conn))
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand("select fis from comuni where des = @des and prov = @prov", con);
+                    SqlCommand cmd = new SqlCommand("select fis from comuni where des = @des order by case when prov = @prov then 0 else 1 end", con);
                     cmd.Parameters.AddWithValue("@des", (comune ?? "").Trim());
                     cmd.Parameters.AddWithValue("@prov", (provincia ?? "").Trim());
                     object fis = cmd.ExecuteScalar();

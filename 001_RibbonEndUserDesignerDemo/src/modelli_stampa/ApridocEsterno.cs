@@ -20,7 +20,7 @@ namespace modelli_stampa
         string tipo;
         int idVeicolo, idMoto, idCliente;
         string like, targa, telaio, matricola;
-        internal string server = "localhost\\GARNODEX";
+        public static string server = "localhost\\GARNODEX";
         dati_stampe dt = new dati_stampe();
         private DataGridView modelliGrid;
         private Button stampaBtn;

@@ -29,7 +29,7 @@ namespace carsproject
         {
             modelli_stampa.ApridocEsterno stampa = new modelli_stampa.ApridocEsterno(reportName, 0, 0, 0, 0, 0, 0, "%" + cognome_txt.Text.Trim() + "%", "%%", 0, 200, "%%", "%%");
             if (!string.IsNullOrEmpty(server))
-                stampa.server = server;
+                modelli_stampa.ApridocEsterno.server = server;
             stampa.Show();
             this.Close();
         }
