@@ -373,6 +373,17 @@ namespace Tests
                     Clic(ac, "toolStripButton1_Click");
                     Assert.Contains("Nome del Incaricato Privato", Messaggi().Last());
                     Assert.True(ac.Visible);
+
+                    ac.txt_nomeIP.Text = "ANNA";
+                    ProprietarioPrivato(ac, "NERI", "LUCA");
+                    ac.txt_CognomePP.Text = "";
+                    Clic(ac, "toolStripButton1_Click");
+                    Assert.Contains("Cognome del Proprietario Privato", Messaggi().Last());
+                    ProprietarioAzienda(ac);
+                    ac.txt_ragSocPC.Text = "";
+                    Clic(ac, "toolStripButton1_Click");
+                    Assert.Contains("Ragione Sociale del Proprietario Azienda", Messaggi().Last());
+                    Assert.True(ac.Visible);
                 });
                 Assert.Equal(movimenti, Db.Scalar(Db2026, "select count(*) from movimenti"));
                 Assert.Equal(0, Db.Scalar(Db2026, "select count(*) from cliente where cognome = 'NERI'"));
@@ -469,6 +480,9 @@ namespace Tests
                         if (i < 2) ProprietarioPrivato(ac, "ROSSI", "MARIO"); else ProprietarioAzienda(ac);
                         if (i % 2 == 0) IncaricatoPrivato(ac, "VERDI", "VRDNNA90E60L219X");
                         AnagraficaAutoveicoli an = SalvaERiapri(main, ac, casi[i].Targa);
+                        AnagraficaClienti riaperta = Campo<AnagraficaClienti>(an, "anagraficaClienti");
+                        Assert.Equal(new[] { i < 2, i >= 2, i % 2 == 0, false },
+                            new[] { riaperta.radioBtnPP.Checked, riaperta.radioBtnPA.Checked, riaperta.radioBtnIP.Checked, riaperta.radioBtnIA.Checked });
                         Clic(an, "toolStripButton5_Click_1");
                         PreviewForm p = Aperta<PreviewForm>();
                         Assert.IsType(casi[i].Tipo, p.Report);
@@ -488,12 +502,13 @@ namespace Tests
                     IncaricatoAzienda(due);
                     AnagraficaAutoveicoli an2 = SalvaERiapri(main, due, "CE005AA");
                     Assert.Equal("FILIALE BARI", an2.txt_filialeDi.Text);
+                    var avvisi = new List<Form>();
+                    Ui.OnOpen = f => { avvisi.Add(f); f.Close(); return true; };
+                    Clic(an2, "toolStripButton5_Click_1");
                     Clic(an2, "toolStripButton1_Click");
-                    Form avviso = null;
-                    Ui.OnOpen = f => { avviso = f; f.Close(); return true; };
                     Clic(Campo<AnagraficaClienti>(an2, "anagraficaClienti"), "toolStripButton5_Click");
                     Ui.OnOpen = null;
-                    Assert.IsType<Attenzione>(avviso);
+                    Assert.Equal(2, avvisi.OfType<Attenzione>().Count());
                     Assert.Null(Aperta<PreviewForm>());
                 });
             }

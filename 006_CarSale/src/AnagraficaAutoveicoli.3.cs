@@ -399,6 +399,22 @@ namespace CarSale
 
            if (tuttoOk)
             {
+                popolaFormClienti();
+                anagraficaClienti.Show();
+            }
+            else
+            {
+                string msg = "Campi Obbligatori:\n" + "\n" + errore;
+                MessageBox.Show(msg, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Sets the owner/agent form's owner and agent types from idPP/idPA/idIP/idIA and fills it
+        /// from those customers; CercaMovimento does the same when it reopens a movement.
+        /// </summary>
+        public void popolaFormClienti()
+        {
                 resetFormClienti();
                 if (idPP != 0)
                 {
@@ -422,14 +438,6 @@ namespace CarSale
                     this.anagraficaClienti.radioBtnIA.Checked = true;
                     popolaIA(idIA);
                 }
-                anagraficaClienti.Show();
-                
-            }
-            else
-            {
-                string msg = "Campi Obbligatori:\n" + "\n" + errore;
-                MessageBox.Show(msg, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
         }
 
         

@@ -29,7 +29,7 @@ namespace CarSale
             errore = "";
             messaggioErrore = "";
 
-            if (radioBtnPP.Checked == true && txt_CognomePP.Text != "")
+            if (radioBtnPP.Checked == true)
             {
                 if (txt_CFCalcolato.Text != "" && txt_cfIP.Text != "" && txt_cfIA.Text != "")
                 {
@@ -243,7 +243,7 @@ namespace CarSale
                     an.idProprietario = getUltimoId(sql5);
                 }
             }
-            else if (radioBtnPA.Checked == true && txt_ragSocPC.Text != "")
+            else if (radioBtnPA.Checked == true)
             {
                 if (txt_cfPC.Text == txt_cfIP.Text || (txt_cfPC.Text == txt_cfIA.Text))
                 {

@@ -7,8 +7,8 @@ namespace CarSale
 {
     /// <summary>
     /// Movement search of AnagraficaAutoveicoli (procedure cercaMovimenti): the chosen movement is
-    /// loaded into the register with its owner and agent, marked as saved (Salvato), and the print
-    /// and new-movement buttons appear.
+    /// loaded into the register with its owner and agent (also into the owner/agent form), marked
+    /// as saved (Salvato), and the print and new-movement buttons appear.
     /// </summary>
     public class CercaMovimento : CercaLista
     {
@@ -105,6 +105,7 @@ namespace CarSale
                         an.txt_IA.Text = s(34);
                         an.txt_filialeDi.Text = s(35);
                     }
+                    an.popolaFormClienti();
                     an.idImporto = s(36) == "" ? 0 : Convert.ToInt32(dr.GetValue(36));
                     an.groupBoxProprietario.Enabled = an.groupBoxIncaricato.Enabled = true;
                     an.Salvato = true;
