@@ -49,6 +49,20 @@ namespace Tests
             };
         }
 
+        /// <summary>Answers the search list by picking the row with the given id.</summary>
+        public static void Scegli(int id)
+        {
+            Ui.OnOpen = f =>
+            {
+                if (!(f is Lista2_1)) return false;
+                var grid = (DataGridView)Get(f, "dataGridView1");
+                DataGridViewRow riga = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[0].Value) == id);
+                grid.CurrentCell = riga.Cells[0];
+                ((Button)Get(f, "seleziona")).PerformClick();
+                return true;
+            };
+        }
+
         /// <summary>Focuses the town box, which opens the town look-up, and picks the town.</summary>
         public static void Comune(Form form, string box, string testo)
         {

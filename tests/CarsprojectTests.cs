@@ -141,20 +141,6 @@ namespace Tests
             Chiudi(agenti, principale);
         }
 
-        /// <summary>Answers the search list by picking the user with the given id.</summary>
-        static void Scegli(int id)
-        {
-            Ui.OnOpen = f =>
-            {
-                if (!(f is Lista2_1)) return false;
-                var grid = (DataGridView)Get(f, "dataGridView1");
-                DataGridViewRow riga = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[0].Value) == id);
-                grid.CurrentCell = riga.Cells[0];
-                ((Button)Get(f, "seleziona")).PerformClick();
-                return true;
-            };
-        }
-
         [Fact]
         public void AdminFindsEditsAndDeletesUsers()
         {

@@ -106,6 +106,9 @@ namespace Tests
         {
             Clear();
             var v = Apri<Veicoli1>("automobiliBtn");
+            // the designed 984x649, which Mono's larger default font scales up
+            Size misura = Ui.Run(() => v.ClientSize);
+            Assert.True(misura.Width >= 984 && misura.Height >= 649, misura.ToString());
             CompilaAuto(v, "TV001AA");
             Ui.Run(() =>
             {
@@ -164,11 +167,13 @@ namespace Tests
             Assert.Equal(id, v.id_veicolo);
             Assert.Equal("TVEI ALFA", Ui.Run(() => C<TextBox>(v, "marca_txt").Text));
             Assert.True(Ui.Run(() => C<CheckedListBox>(v, "ListOptionals").CheckedItems.Contains("TVEI CLIMA")));
+            Assert.Equal("AV - AUTOVETTURA", Ui.Run(() => C<ComboBox>(v, "categoria_cb").SelectedItem));
             Ui.Run(() => { C<TextBox>(v, "km_txt").Text = "15500"; C<TextBox>(v, "colore_txt").Text = "NERO"; });
             Clic(v, "salva_btn");
             Assert.Contains("Modificato Correttamente", string.Join("|", Shown()));
             Assert.Equal("15500", Db.Scalar("carsproject", "SELECT CAST(km_percorsi AS nvarchar(20)) FROM veicoli WHERE id = @p0", id));
             Assert.Equal("NERO", Db.Scalar("carsproject", "SELECT colore FROM veicoli WHERE id = @p0", id));
+            Assert.Equal("AV", Db.Scalar("carsproject", "SELECT categoria FROM veicoli WHERE id = @p0", id));
             // GIULIA exists for two makes: the car keeps the model of its own make
             Assert.Equal("TVEI ALFA", Db.Scalar("carsproject", "SELECT ma.descrizione FROM veicoli v JOIN modelli m ON m.id = v.id_modello JOIN marche ma ON ma.id = m.id_marca WHERE v.id = @p0", id));
             Assert.Equal("TVEI CLIMA", Db.Scalar("carsproject", "SELECT opt FROM optionals WHERE id_veicolo = @p0", id));
@@ -343,23 +348,35 @@ namespace Tests
             Clear();
             var m = Apri<motocicli>("motocicliBtn");
             int id = NuovaMoto(m, "TM002BB");
+            // the save's reset leaves no category selected, the loaded bike shows its own
+            Assert.Equal(-1, Ui.Run(() => C<ComboBox>(m, "categoria_cb").SelectedIndex));
             TrovaMoto(m, "TM002BB");
             Assert.Equal(id, m.id_moto);
+            Assert.Equal("MC - MOTOCICLO", Ui.Run(() => C<ComboBox>(m, "categoria_cb").SelectedItem));
             Assert.Equal("Naked", Ui.Run(() => C<ComboBox>(m, "tipologia_c").Text));
             Ui.Run(() => C<TextBox>(m, "km_txt").Text = "9100");
             Clic(m, "salva_btn");
             Assert.Equal("9100", Db.Scalar("carsproject", "SELECT CAST(km_percorsi AS nvarchar(20)) FROM motocicli WHERE id = @p0", id));
             Assert.Equal(1, Id("SELECT count(*) FROM motocicli WHERE targa = 'TM002BB'"));
+            Assert.Equal("MC", Db.Scalar("carsproject", "SELECT categoria FROM motocicli WHERE id = @p0", id));
             Assert.Equal("TVEI BAULETTO", Db.Scalar("carsproject", "SELECT opt FROM optionals_moto WHERE id_moto = @p0", id));
             Ui.Run(() => m.Close());
         }
 
         [Fact]
-        public void ASoldMotorbikeMovesToTheSoldOnesAndTheCustomerFormOpens()
+        public void ASoldMotorbikeMovesToTheSoldOnesWithItsOwnerAndTheCustomerFormOpens()
         {
             Clear();
+            Db.Execute("carsproject", "INSERT INTO clienti (cognome, nome) VALUES ('TVEI', 'PROPRIETARIO')");
+            int cliente = Id("SELECT max(id) FROM clienti");
             var m = Apri<motocicli>("motocicliBtn");
+            // on consignment: the owner picked from the customers' list (F1 on the owner box)
+            Ui.Run(() => { C<CheckBox>(m, "c_vendita_cb").Checked = true; C<TextBox>(m, "cliente_txt").Focus(); });
+            Scegli(cliente);
+            Clic(m, "cerca");
+            Ui.OnOpen = null;
             int id = NuovaMoto(m, "TM003CC");
+            int agenteLegami = Id("SELECT count(*) FROM veicoli_utenti WHERE id_agente = @p0", agente);
             TrovaMoto(m, "TM003CC");
             Form aperto = null;
             Ui.MessageBoxAnswer = DialogResult.Yes;
@@ -369,6 +386,11 @@ namespace Tests
             Assert.IsType<Clienti1>(aperto);
             Assert.Equal(0, Id("SELECT count(*) FROM motocicli WHERE id = @p0", id));
             Assert.Equal("TM003CC", Db.Scalar("carsproject", "SELECT targa FROM motocicli_venduti WHERE id = (SELECT max(id) FROM motocicli_venduti)"));
+            // the owner goes with the sold bike; the agent and owner links stay, none points at the deleted bike
+            Assert.Equal(cliente, Id("SELECT id_prop FROM motocicli_venduti WHERE id = (SELECT max(id) FROM motocicli_venduti)"));
+            Assert.Equal(agenteLegami, Id("SELECT count(*) FROM veicoli_utenti WHERE id_agente = @p0", agente));
+            Assert.Equal(1, Id("SELECT count(*) FROM veicoli_cliente WHERE id_cliente = @p0", cliente));
+            Assert.Equal(0, Id("SELECT count(*) FROM veicoli_utenti WHERE id_moto = @p0", id) + Id("SELECT count(*) FROM veicoli_cliente WHERE id_moto = @p0", id));
             Ui.Run(() => m.Close());
         }
 

@@ -1212,6 +1212,8 @@ BEGIN
 END
 GO
 
+-- As sposta_in_venduti for a motorbike. veicoli_utenti and veicoli_cliente have no column for a sold motorbike,
+-- so its agent and owner links are kept but leave the bike (the caller keeps the owner in id_prop).
 CREATE PROCEDURE sposta_moto_in_venduti @id_moto int
 AS
 BEGIN
@@ -1224,7 +1226,8 @@ BEGIN
         CASE WHEN LEN(prezzo_pattuito) > 0 THEN prezzo_pattuito ELSE CAST(prezzo_max AS nvarchar(50)) END,
         stato, immatricolazione, id_sede, GETDATE(), NULL, id, targa, categoria, data_acquisizione, 0, pubblico
     FROM motocicli WHERE id = @id_moto
-    DELETE FROM veicoli_utenti WHERE id_moto = @id_moto
+    UPDATE veicoli_utenti SET id_moto = NULL WHERE id_moto = @id_moto
+    UPDATE veicoli_cliente SET id_moto = NULL WHERE id_moto = @id_moto
     DELETE FROM foto_moto WHERE id_moto = @id_moto
     DELETE FROM optionals_moto WHERE id_moto = @id_moto
     DELETE FROM ubicazione_veicolo WHERE id = (SELECT id_ubicazione FROM motocicli WHERE id = @id_moto)

@@ -629,7 +629,7 @@ namespace carsproject
                         }
                         else
                         {
-                            categoria_cb.Text = dr.GetString(20);
+                            categoria_cb.SelectedIndex = categoria_cb.FindString(dr.GetString(20));
                             categoria_cb.ForeColor = Color.Black;
                         }
                     }

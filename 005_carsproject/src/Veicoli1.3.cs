@@ -465,9 +465,8 @@ namespace carsproject
 
                     string t = targa_txt.Text.Replace("'", "`").Trim();
 
-                    // Only texts longer than two characters keep their two-letter prefix. Empty,
-                    // placeholder or two-character texts all store "AS", for example "XY text"
-                    // gives "XY" and "XY" gives "AS".
+                    // The selected item keeps its two-letter code ("AV - AUTOVETTURA" gives "AV");
+                    // with none selected "AS" is stored.
                     cat = categoria_cb.Text;
                     if (cat.Length > 2)
                         cat = cat.Substring(0, 2);

@@ -147,7 +147,5 @@ namespace carsproject
         private System.Windows.Forms.ToolStripButton wordBtn;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         private System.Windows.Forms.ToolStripButton eliminaVeicoloBtn;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }

@@ -411,8 +411,8 @@ namespace carsproject
                 }
                 leggi.Close();
 
-                // Text longer than two characters keeps its first two. Text of two characters or
-                // fewer becomes "AS", unlike the "MC" fallback on insert.
+                // The selected item keeps its two-letter code ("MC - MOTOCICLO" gives "MC"); with
+                // none selected "AS" is stored, unlike the "MC" fallback on insert.
                 cat = categoria_cb.Text;
                 if (cat.Length > 2)
                     cat = cat.Substring(0, 2);

@@ -374,6 +374,7 @@ namespace carsproject
             this.cliente_txt.Text = "";
             this.colore_txt.Text = "";
             this.targa_txt.Text = "";
+            this.categoria_cb.SelectedIndex = -1;
             this.categoria_cb.Text = "Seleziona...";
             this.categoria_cb.ForeColor = Color.DarkGray;
             this.alimentazion_c.Text = "Seleziona...";
@@ -480,7 +481,7 @@ namespace carsproject
                     }
                     else
                     {
-                        this.categoria_cb.Text = read.GetString(20);
+                        this.categoria_cb.SelectedIndex = categoria_cb.FindString(read.GetString(20));
                         categoria_cb.ForeColor = Color.Black;
                     }
                     if (!read.IsDBNull(21)) pubblico_cb.Checked = read.GetBoolean(21);
