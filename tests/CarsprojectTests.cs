@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using carsproject;
 using DevExpress.XtraBars;
@@ -141,6 +142,24 @@ namespace Tests
             Chiudi(agenti, principale);
         }
 
+        [Fact]
+        public void UsersCannotRepeatALoginOrAnEmail()
+        {
+            Clear();
+            Utente("t005_admin3", "Admin");
+            Utente("t005_doppio", "User");
+            Form11 principale = Principale("t005_admin3");
+            var agenti = Apri<Agenti1>(principale, "agentiBtn");
+            Ui.Run(() => { Compila(agenti, "t005_doppio"); ((TextBox)Get(agenti, "txt_mail")).Text = "t005_unico@example.com"; });
+            Clic(agenti, "salva");
+            Ui.Run(() => { Compila(agenti, "t005_unico"); ((TextBox)Get(agenti, "txt_mail")).Text = "t005_doppio@example.com"; });
+            Clic(agenti, "salva");
+            Assert.Equal(2, Shown().Count(m => m.Contains("UNIQUE KEY")));
+            Assert.Equal(0, Convert.ToInt32(Db.Scalar("carsproject", "SELECT count(*) FROM utenti WHERE login = 't005_unico' OR email = 't005_unico@example.com'")));
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("carsproject", "SELECT count(*) FROM utenti WHERE login = 't005_doppio' OR email = 't005_doppio@example.com'")));
+            Chiudi(agenti, principale);
+        }
+
         /// <summary>Answers the search list by picking the user with the given id.</summary>
         static void Scegli(int id)
         {
@@ -214,15 +233,18 @@ namespace Tests
             Utente("t005_sms", "User");
             Form11 principale = Principale("t005_sms");
             var sms = Apri<NotificheSms>(principale, "notificheSmsBtn");
+            string[] colonne = null;
             Ui.OnOpen = f =>
             {
                 if (!(f is CercaCampagne)) return false;
                 var grid = (DataGridView)Get(f, "dataGridView1");
+                colonne = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).ToArray();
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Campagna N°"].Value) == 90051).Cells["Titolo"];
                 ((Button)Get(f, "seleziona")).PerformClick();
                 return true;
             };
             Ui.Run(() => ((BarButtonItem)Get(sms, "barButtonItem1")).PerformClick());
+            Assert.Equal(new[] { "Campagna N°", "Titolo", "Data Invio", "N° SMS" }, colonne);
             Assert.Equal("SALDI 005", Ui.Run(() => sms.titoloCampagna_txt.Text));
             Assert.Equal(new DateTime(2024, 3, 15), Ui.Run(() => sms.data_invio_txt.Value.Date));
             var righe = Ui.Run(() => sms.dataGridView1.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
@@ -264,7 +286,7 @@ namespace Tests
                 int marca = id("INSERT INTO marche (descrizione) VALUES (@p0)", c[0]);
                 Db.Execute("carsproject", "INSERT INTO modelli (id_marca, DESCRIZIONE) VALUES (@p0, @p1)", marca, c[1]);
                 Db.Execute("carsproject", "INSERT INTO sedi_concessionario (id_conc, citta, descrizione) VALUES (0, 'ROMA', @p0)", c[3]);
-                Db.Execute("carsproject", "INSERT INTO veicoli (id_modello, id_tipologia, prezzo_max, pubblico, id_sede, km_percorsi, targa, data_acquisizione) VALUES ((SELECT max(id) FROM modelli), @p0, @p1, @p2, (SELECT max(id) FROM sedi_concessionario), 1000, 'T005', '10/01/2020')",
+                Db.Execute("carsproject", "INSERT INTO veicoli (id_modello, id_tipologia, prezzo_max, pubblico, id_sede, km_percorsi, targa, data_acquisizione, immatricolazione, alimentazione, cilindrata, cavalli, colore, n_porte) VALUES ((SELECT max(id) FROM modelli), @p0, @p1, @p2, (SELECT max(id) FROM sedi_concessionario), 1000, 'T005', '10/01/2020', '03/2019', 'BENZINA/GPL', '1969', 197, 'GRIGIO METALLIZZATO', 5)",
                     tipologia, int.Parse(c[2]), c[4] == "1");
             }
             Db.Execute("carsproject", "INSERT INTO foto (id_veicolo, foto1) VALUES ((SELECT id FROM veicoli v WHERE prezzo_max = 30000 AND targa = 'T005'), @p0)", File.ReadAllBytes(Foto()));
@@ -305,7 +327,11 @@ namespace Tests
             Assert.Contains("P.IVA 05050505050", pagine[0]);
             Assert.Contains("RIVISTA VEICOLI", pagine[0]);
             Assert.Contains("Tutti i veicoli della rivista", pagine.Last());
+            Assert.Contains("CARS 005 SPA", pagine.Last());
+            Assert.Contains("Via Tiburtina 5 ROMA 06555", pagine.Last());
             string testo = string.Join("\n", pagine.Skip(1).Take(pagine.Count - 2));
+            // beside the photo the lines wrap: each wrapped end is printed under its line, over none of the next
+            Assert.Contains("Immatricolazione 03/2019 Km 1000 BENZINA/GPL Cc 1969 Cv 197 Colore GRIGIO METALLIZZATO Porte 5 Prezzo ", Regex.Replace(testo, @"\s+", " "));
             int[] posti = modelli.Split(',').Select(m => testo.IndexOf(" " + m + " - BERLINA", StringComparison.Ordinal)).ToArray();
             Assert.All(posti, p => Assert.True(p > 0));
             Assert.Equal(posti.OrderBy(p => p), posti);

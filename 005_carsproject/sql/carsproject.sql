@@ -8,16 +8,17 @@
 -- agents and users of the programs. Agenti1 (005) reads ruolo, telefono and interno with GetString and 002
 -- sends nome, cognome, email, telefono to the portal, so they are never NULL. privilegi 'Admin' lets a user
 -- manage the agents (005). 004 Connect.cs also has queries with CarSale's utenti columns (privilegio, tel,
--- cell, id_azienda): no live code calls them, so they are not followed here.
+-- cell, id_azienda): no live code calls them, so they are not followed here. Agenti1 asks for a login and an
+-- e-mail that no other user has and leaves it to the keys below to refuse a repeat.
 CREATE TABLE utenti (
     id int IDENTITY(1,1) PRIMARY KEY,
     nome nvarchar(100) NOT NULL,
     cognome nvarchar(100) NOT NULL,
     ruolo nvarchar(100) NOT NULL DEFAULT '',
-    email nvarchar(255) NOT NULL,
+    email nvarchar(255) NOT NULL UNIQUE,
     telefono nvarchar(50) NOT NULL DEFAULT '',
     id_sede int NOT NULL,
-    login nvarchar(100) NOT NULL,
+    login nvarchar(100) NOT NULL UNIQUE,
     password nvarchar(100) NOT NULL,
     privilegi nvarchar(20) NOT NULL,          -- 'Admin' or 'User'
     foto varbinary(max) NULL,

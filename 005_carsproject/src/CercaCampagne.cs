@@ -31,6 +31,7 @@ namespace carsproject
             seleziona = new Button { Name = "seleziona", Text = "Seleziona", Dock = DockStyle.Bottom };
             dataGridView1.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) seleziona.PerformClick(); };
             seleziona.Click += seleziona_Click;
+            dataGridView1.DataBindingComplete += dataGridView1_DataBindingComplete;
             Controls.Add(dataGridView1);
             Controls.Add(seleziona);
             AcceptButton = seleziona;
@@ -45,6 +46,11 @@ namespace carsproject
                 return;
             }
             dataGridView1.DataSource = campagne.Tables[0];
+        }
+
+        /// <summary>id and id_criteri stay hidden each time the grid makes its columns (Mono makes them again when the window is shown).</summary>
+        private void dataGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             dataGridView1.Columns["id"].Visible = false;
             dataGridView1.Columns["id_criteri"].Visible = false;
         }

@@ -89,6 +89,7 @@ namespace carsproject
             #region ultima pagina
 
             XtraReportRetro xtrUltimaPag = new XtraReportRetro();
+            xtrUltimaPag.DataSource = dati1;
             // CreateDocument must run here because Pages[0] is read further down, and the page
             // collection stays empty until the document is built. Only the first page of this
             // report is ever used.
