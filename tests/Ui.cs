@@ -38,6 +38,8 @@ namespace Tests
             t.Start();
             ready.WaitOne();
             invoker = c;
+            // At the run's end the loop closes its windows and ends, before the runtime aborts the thread in the middle of a paint.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { invoker.BeginInvoke(new Action(Application.Exit)); t.Join(); };
         }
 
         static void Watch()
