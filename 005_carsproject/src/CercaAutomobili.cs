@@ -24,16 +24,17 @@ namespace carsproject
         protected override void Scegli(DataRow riga)
         {
             int id = (int)riga["id"];
-            if (owner is Veicoli1 v)
+            Veicoli1 v = owner as Veicoli1;
+            if (v != null)
             {
                 v.azzera();
                 v.id_veicolo = id;
                 v.popola("select * from cerca_veicolo(" + id + ")");
             }
-            else if (owner is Clienti1 c)
-                aggiungi(c.veicoliInteresseDatagrid, riga);
-            else if (owner is Cliente_potenziale1 p)
-                aggiungi(p.veicoliInteresseDatagrid, riga);
+            else if (owner is Clienti1)
+                aggiungi(((Clienti1)owner).veicoliInteresseDatagrid, riga);
+            else if (owner is Cliente_potenziale1)
+                aggiungi(((Cliente_potenziale1)owner).veicoliInteresseDatagrid, riga);
         }
 
         /// <summary>A vehicle of interest for the customer forms: the 14 values their save reads, as text.</summary>

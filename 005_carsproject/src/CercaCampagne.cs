@@ -11,12 +11,10 @@ namespace carsproject
     /// (flagNonTrovati otherwise); the one picked fills NotificheSms with its title, send date and the delivery reports of its
     /// recipients (notifiche_sms), with the totals of the SMS received and of those sent but not received.
     /// </summary>
-    public class CercaCampagne : Form
+    public class CercaCampagne : ListaSelezione
     {
         private NotificheSms notifiche;
         private string server;
-        private DataGridView dataGridView1;
-        private Button seleziona;
         public bool flagNonTrovati;
 
         public CercaCampagne(NotificheSms owner, string server1, string modo1)
@@ -26,15 +24,7 @@ namespace carsproject
             Text = "Cerca Campagne SMS";
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(700, 400);
-            dataGridView1 = new DataGridView { Name = "dataGridView1", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-            seleziona = new Button { Name = "seleziona", Text = "Seleziona", Dock = DockStyle.Bottom };
-            dataGridView1.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) seleziona.PerformClick(); };
-            seleziona.Click += seleziona_Click;
-            dataGridView1.DataBindingComplete += dataGridView1_DataBindingComplete;
-            Controls.Add(dataGridView1);
-            Controls.Add(seleziona);
-            AcceptButton = seleziona;
+            dataGridView1.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dataGridView1_DataBindingComplete);
 
             DataSet campagne = new dati(server).DataSetLeggiQuery("SELECT c.id, c.progressivo_sms AS [Campagna N°], c.titolo AS Titolo, c.data AS [Data Invio], " +
                 "c.num_sms AS [N° SMS], t.id_criteri FROM campagne c LEFT JOIN tipo_campagna t ON c.id_tipo_campagna = t.id " +
@@ -55,7 +45,7 @@ namespace carsproject
             dataGridView1.Columns["id_criteri"].Visible = false;
         }
 
-        private void seleziona_Click(object sender, EventArgs e)
+        protected override void seleziona_Click(object sender, EventArgs e)
         {
             if (dataGridView1.CurrentRow == null)
                 return;

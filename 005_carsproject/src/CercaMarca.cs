@@ -34,22 +34,26 @@ namespace carsproject
         {
             string id = riga["id"].ToString();
             string marca = riga["descrizione"].ToString();
-            if (owner is Veicoli1 v)
+            Veicoli1 v = owner as Veicoli1;
+            motocicli m = owner as motocicli;
+            Clienti1 c = owner as Clienti1;
+            Cliente_potenziale1 p = owner as Cliente_potenziale1;
+            if (v != null)
             {
                 v.marca_txt.Text = marca;
                 v.idMarca = id;
             }
-            else if (owner is motocicli m)
+            else if (m != null)
             {
                 m.marca_txt.Text = marca;
                 m.idMarca = id;
             }
-            else if (owner is Clienti1 c)
+            else if (c != null)
             {
                 if (moto) { c.marca_moto_txt.Text = marca; c.idMarcaMoto = id; }
                 else { c.marca_txt.Text = marca; c.idMarcaAuto = id; }
             }
-            else if (owner is Cliente_potenziale1 p)
+            else if (p != null)
             {
                 if (moto) { p.marca_moto_txt.Text = marca; p.idMarcaMoto = id; }
                 else { p.marca_txt.Text = marca; p.idMarcaAuto = id; }

@@ -36,22 +36,26 @@ namespace carsproject
         {
             string id = riga["id"].ToString();
             string modello = riga["DESCRIZIONE"].ToString();
-            if (owner is Veicoli1 v)
+            Veicoli1 v = owner as Veicoli1;
+            motocicli m = owner as motocicli;
+            Clienti1 c = owner as Clienti1;
+            Cliente_potenziale1 p = owner as Cliente_potenziale1;
+            if (v != null)
             {
                 v.modello_txt.Text = modello;
                 v.idModello = id;
             }
-            else if (owner is motocicli m)
+            else if (m != null)
             {
                 m.modello_txt.Text = modello;
                 m.idModello = id;
             }
-            else if (owner is Clienti1 c)
+            else if (c != null)
             {
                 if (moto) { c.modello_moto_txt.Text = modello; c.idModelloMoto = id; }
                 else { c.modello_txt.Text = modello; c.idModelloAuto = id; }
             }
-            else if (owner is Cliente_potenziale1 p)
+            else if (p != null)
             {
                 if (moto) { p.modello_moto_txt.Text = modello; p.idModelloMoto = id; }
                 else { p.modello_txt.Text = modello; p.idModelloAuto = id; }

@@ -25,16 +25,17 @@ namespace carsproject
         protected override void Scegli(DataRow riga)
         {
             int id = (int)riga["id"];
-            if (owner is motocicli m)
+            motocicli m = owner as motocicli;
+            if (m != null)
             {
                 m.azzera();
                 m.id_moto = id;
                 m.popola("select * from cerca_moto(" + id + ")");
             }
-            else if (owner is Clienti1 c)
-                aggiungi(c.motoInteresseDatagrid, riga);
-            else if (owner is Cliente_potenziale1 p)
-                aggiungi(p.motoInteresseDatagrid, riga);
+            else if (owner is Clienti1)
+                aggiungi(((Clienti1)owner).motoInteresseDatagrid, riga);
+            else if (owner is Cliente_potenziale1)
+                aggiungi(((Cliente_potenziale1)owner).motoInteresseDatagrid, riga);
         }
 
         /// <summary>A motorbike of interest for the customer forms: the 15 values their save reads, as text.</summary>

@@ -82,10 +82,10 @@ namespace carsproject
                 comando.ExecuteNonQuery();
             }
             carica();
-            if (owner is Clienti1 c)
-                c.caricaCategorie();
-            else if (owner is Cliente_potenziale1 p)
-                p.caricaCategorie();
+            if (owner is Clienti1)
+                ((Clienti1)owner).caricaCategorie();
+            else if (owner is Cliente_potenziale1)
+                ((Cliente_potenziale1)owner).caricaCategorie();
         }
 
         private void aggiungiBtn_Click(object sender, EventArgs e)

@@ -10,11 +10,9 @@ namespace carsproject
     /// Search list over a table (dati.cerca, for "comuni" dati.cerca_comune) as the text is typed; the chosen row's first
     /// column (the id, or the comune's name) is given back in codiceritorno.
     /// </summary>
-    public class Liste1 : Form
+    public class Liste1 : ListaSelezione
     {
         private TextBox cerca_txt;
-        private DataGridView dataGridView1;
-        private Button seleziona;
         private dati dt;
         private string tabella;
         private int id;
@@ -28,17 +26,16 @@ namespace carsproject
             Text = "Cerca " + tabella;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(500, 400);
-            cerca_txt = new TextBox { Name = "cerca_txt", Dock = DockStyle.Top };
-            dataGridView1 = new DataGridView { Name = "dataGridView1", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-            seleziona = new Button { Name = "seleziona", Text = "Seleziona", Dock = DockStyle.Bottom };
-            cerca_txt.TextChanged += (s, e) => popola();
-            dataGridView1.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) seleziona.PerformClick(); };
-            seleziona.Click += seleziona_Click;
-            Controls.Add(dataGridView1);
+            cerca_txt = new TextBox();
+            cerca_txt.Name = "cerca_txt";
+            cerca_txt.Dock = DockStyle.Top;
+            cerca_txt.TextChanged += new EventHandler(cerca_txt_TextChanged);
             Controls.Add(cerca_txt);
-            Controls.Add(seleziona);
-            AcceptButton = seleziona;
+            popola();
+        }
+
+        private void cerca_txt_TextChanged(object sender, EventArgs e)
+        {
             popola();
         }
 
@@ -58,7 +55,7 @@ namespace carsproject
             dataGridView1.DataSource = risultato;
         }
 
-        private void seleziona_Click(object sender, EventArgs e)
+        protected override void seleziona_Click(object sender, EventArgs e)
         {
             if (dataGridView1.CurrentRow != null)
             {

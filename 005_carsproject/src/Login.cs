@@ -9,6 +9,8 @@ namespace carsproject
     /// </summary>
     public class Login : Form
     {
+        private Label label1;
+        private Label label2;
         private TextBox login_txt;
         private TextBox pw_txt;
         private Button accedi;
@@ -26,14 +28,36 @@ namespace carsproject
             MaximizeBox = false;
             MinimizeBox = false;
             ClientSize = new Size(300, 130);
-            Controls.Add(new Label { Text = "Login", Location = new Point(12, 15), AutoSize = true });
-            Controls.Add(new Label { Text = "Password", Location = new Point(12, 47), AutoSize = true });
-            login_txt = new TextBox { Name = "login_txt", Location = new Point(100, 12), Width = 185 };
-            pw_txt = new TextBox { Name = "pw_txt", Location = new Point(100, 44), Width = 185, UseSystemPasswordChar = true };
-            accedi = new Button { Name = "accedi", Text = "Accedi", Location = new Point(100, 85) };
-            esci = new Button { Name = "esci", Text = "Esci", Location = new Point(210, 85), DialogResult = DialogResult.Cancel };
-            accedi.Click += accedi_Click;
-            Controls.AddRange(new Control[] { login_txt, pw_txt, accedi, esci });
+            label1 = new Label();
+            label1.Name = "label1";
+            label1.Text = "Login";
+            label1.Location = new Point(12, 15);
+            label1.AutoSize = true;
+            label2 = new Label();
+            label2.Name = "label2";
+            label2.Text = "Password";
+            label2.Location = new Point(12, 47);
+            label2.AutoSize = true;
+            login_txt = new TextBox();
+            login_txt.Name = "login_txt";
+            login_txt.Location = new Point(100, 12);
+            login_txt.Width = 185;
+            pw_txt = new TextBox();
+            pw_txt.Name = "pw_txt";
+            pw_txt.Location = new Point(100, 44);
+            pw_txt.Width = 185;
+            pw_txt.UseSystemPasswordChar = true;
+            accedi = new Button();
+            accedi.Name = "accedi";
+            accedi.Text = "Accedi";
+            accedi.Location = new Point(100, 85);
+            accedi.Click += new EventHandler(accedi_Click);
+            esci = new Button();
+            esci.Name = "esci";
+            esci.Text = "Esci";
+            esci.Location = new Point(210, 85);
+            esci.DialogResult = DialogResult.Cancel;
+            Controls.AddRange(new Control[] { label1, label2, login_txt, pw_txt, accedi, esci });
             AcceptButton = accedi;
             CancelButton = esci;
         }

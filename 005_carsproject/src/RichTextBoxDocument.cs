@@ -55,8 +55,12 @@ namespace carsproject
             string[] parti = Footer.Replace("[page]", (pagina + 1).ToString()).Replace("[pages]", pagine.Count.ToString()).Split('\t');
             StringAlignment[] allineamenti = { StringAlignment.Near, StringAlignment.Center, StringAlignment.Far };
             RectangleF piede = new RectangleF(r.Left, r.Bottom - testo.Font.Height, r.Width, testo.Font.Height);
+            StringFormat formato = new StringFormat();
             for (int i = 0; i < parti.Length && i < 3; i++)
-                e.Graphics.DrawString(parti[i], testo.Font, Brushes.Black, piede, new StringFormat { Alignment = allineamenti[i] });
+            {
+                formato.Alignment = allineamenti[i];
+                e.Graphics.DrawString(parti[i], testo.Font, Brushes.Black, piede, formato);
+            }
             pagina++;
             e.HasMorePages = pagina < pagine.Count;
         }
