@@ -20,18 +20,25 @@ namespace CarSale
 
         protected CercaLista(string titolo)
         {
-            cerca_txt = new TextBox { Name = "cerca_txt", Dock = DockStyle.Top, CharacterCasing = CharacterCasing.Upper };
-            dataGridView1 = new DataGridView
-            {
-                Name = "dataGridView1", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
-            };
+            cerca_txt = new TextBox();
+            cerca_txt.Name = "cerca_txt";
+            cerca_txt.Dock = DockStyle.Top;
+            cerca_txt.CharacterCasing = CharacterCasing.Upper;
+            dataGridView1 = new DataGridView();
+            dataGridView1.Name = "dataGridView1";
+            dataGridView1.Dock = DockStyle.Fill;
+            dataGridView1.ReadOnly = true;
+            dataGridView1.AllowUserToAddRows = false;
+            dataGridView1.AllowUserToDeleteRows = false;
+            dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dataGridView1.MultiSelect = false;
+            dataGridView1.RowHeadersVisible = false;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridView1.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
-            dataGridView1.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) scegliCorrente(); };
-            dataGridView1.KeyDown += tasto;
-            cerca_txt.KeyDown += tasto;
-            cerca_txt.TextChanged += cerca_txt_TextChanged;
+            dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
+            dataGridView1.KeyDown += new KeyEventHandler(this.tasto);
+            cerca_txt.KeyDown += new KeyEventHandler(this.tasto);
+            cerca_txt.TextChanged += new EventHandler(this.cerca_txt_TextChanged);
             Controls.Add(dataGridView1);
             Controls.Add(cerca_txt);
             KeyPreview = true;
@@ -69,6 +76,14 @@ namespace CarSale
         {
             tabella = t;
             dataGridView1.DataSource = tabella.DefaultView;
+        }
+
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                scegliCorrente();
+            }
         }
 
         private void cerca_txt_TextChanged(object sender, EventArgs e)

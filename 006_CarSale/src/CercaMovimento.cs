@@ -45,68 +45,72 @@ namespace CarSale
                     {
                         return;
                     }
-                    Func<int, string> s = i => dr.IsDBNull(i) ? "" : dr.GetValue(i).ToString();
+                    string[] s = new string[dr.FieldCount];
+                    for (int i = 0; i < s.Length; i++)
+                    {
+                        s[i] = dr.IsDBNull(i) ? "" : dr.GetValue(i).ToString();
+                    }
                     an.timer1.Enabled = false;
                     an.numMovimento_txt.Text = riga["N. Movimento"].ToString();
-                    an.targa_txt.Text = s(0);
-                    an.senzaTarga_checkBox.Checked = s(1) == "1";
-                    an.senzaTelaio_checkBox.Checked = s(2) == "1";
-                    an.descrVeicolo_txt.Text = s(3);
-                    an.formulario_txt.Text = s(4);
-                    an.numTelaio_txt.Text = s(5);
-                    an.annoImmatr_txt.Text = s(6);
-                    an.peso_txt.Text = s(7);
-                    an.dataCarico_txt.Text = s(8);
+                    an.targa_txt.Text = s[0];
+                    an.senzaTarga_checkBox.Checked = s[1] == "1";
+                    an.senzaTelaio_checkBox.Checked = s[2] == "1";
+                    an.descrVeicolo_txt.Text = s[3];
+                    an.formulario_txt.Text = s[4];
+                    an.numTelaio_txt.Text = s[5];
+                    an.annoImmatr_txt.Text = s[6];
+                    an.peso_txt.Text = s[7];
+                    an.dataCarico_txt.Text = s[8];
                     DateTime ora;
-                    if (DateTime.TryParse(s(9), out ora))
+                    if (DateTime.TryParse(s[9], out ora))
                     {
                         an.txt_oraCarico.Value = DateTime.Today + ora.TimeOfDay;
                     }
-                    an.fabbricVeicolo_txt.Text = s(10);
-                    an.marcaVeicolo_txt.Text = s(11);
-                    an.modelloVeicolo_txt.Text = s(12);
-                    an.classeVeicolo_txt.Text = s(13);
-                    an.statoV_txt.Text = s(14);
-                    an.incentivo_check.Checked = s(15) == "1";
-                    an.VenditaRadioBtn.Checked = s(16) == "vendita";
-                    an.SmontRadioBtn.Checked = s(16) == "smontaggio";
-                    an.DemolizRadioBtn.Checked = s(16) == "demolizione";
-                    an.dataInterv_txt.Text = s(17);
-                    an.dataConsPra_txt.Text = s(18);
-                    an.ricevPra_txt.Text = an.controlTxt_ricPra = s(19);
-                    an.pra_txt.Text = an.controlTxt_pra = s(20);
-                    an.nrRicPra_txt.Text = an.controlTxt_nrRicPra = s(21);
-                    an.dataRadiaz_txt.Text = s(22);
-                    an.importo_txt.Text = an.controlTxt_importo = s(23);
-                    an.notaPra_txt.Text = an.controlTxt_notePra = s(24);
-                    an.docCons_txt.Text = s(25);
-                    an.raccoglitore_txt.Text = s(26);
+                    an.fabbricVeicolo_txt.Text = s[10];
+                    an.marcaVeicolo_txt.Text = s[11];
+                    an.modelloVeicolo_txt.Text = s[12];
+                    an.classeVeicolo_txt.Text = s[13];
+                    an.statoV_txt.Text = s[14];
+                    an.incentivo_check.Checked = s[15] == "1";
+                    an.VenditaRadioBtn.Checked = s[16] == "vendita";
+                    an.SmontRadioBtn.Checked = s[16] == "smontaggio";
+                    an.DemolizRadioBtn.Checked = s[16] == "demolizione";
+                    an.dataInterv_txt.Text = s[17];
+                    an.dataConsPra_txt.Text = s[18];
+                    an.ricevPra_txt.Text = an.controlTxt_ricPra = s[19];
+                    an.pra_txt.Text = an.controlTxt_pra = s[20];
+                    an.nrRicPra_txt.Text = an.controlTxt_nrRicPra = s[21];
+                    an.dataRadiaz_txt.Text = s[22];
+                    an.importo_txt.Text = an.controlTxt_importo = s[23];
+                    an.notaPra_txt.Text = an.controlTxt_notePra = s[24];
+                    an.docCons_txt.Text = s[25];
+                    an.raccoglitore_txt.Text = s[26];
                     an.idPP = an.idPA = an.idIP = an.idIA = 0;
                     an.txt_PP.Text = an.txt_PA.Text = an.txt_RapLegalePA.Text = an.txt_IP.Text = an.txt_IA.Text = an.txt_filialeDi.Text = "";
-                    if (s(27) == "Proprietario Privato")
+                    if (s[27] == "Proprietario Privato")
                     {
                         an.idPP = Convert.ToInt32(dr.GetValue(28));
-                        an.txt_PP.Text = s(31);
+                        an.txt_PP.Text = s[31];
                     }
-                    else if (s(27) == "Proprietario Azienda")
+                    else if (s[27] == "Proprietario Azienda")
                     {
                         an.idPA = Convert.ToInt32(dr.GetValue(28));
-                        an.txt_PA.Text = s(32);
-                        an.txt_RapLegalePA.Text = s(31).Trim();
+                        an.txt_PA.Text = s[32];
+                        an.txt_RapLegalePA.Text = s[31].Trim();
                     }
-                    if (s(29) == "Incaricato Privato")
+                    if (s[29] == "Incaricato Privato")
                     {
                         an.idIP = Convert.ToInt32(dr.GetValue(30));
-                        an.txt_IP.Text = s(33);
+                        an.txt_IP.Text = s[33];
                     }
-                    else if (s(29) == "Incaricato Azienda")
+                    else if (s[29] == "Incaricato Azienda")
                     {
                         an.idIA = Convert.ToInt32(dr.GetValue(30));
-                        an.txt_IA.Text = s(34);
-                        an.txt_filialeDi.Text = s(35);
+                        an.txt_IA.Text = s[34];
+                        an.txt_filialeDi.Text = s[35];
                     }
                     an.popolaFormClienti();
-                    an.idImporto = s(36) == "" ? 0 : Convert.ToInt32(dr.GetValue(36));
+                    an.idImporto = s[36] == "" ? 0 : Convert.ToInt32(dr.GetValue(36));
                     an.groupBoxProprietario.Enabled = an.groupBoxIncaricato.Enabled = true;
                     an.Salvato = true;
                     an.btnReg.Visible = an.btnCert.Visible = an.nuovoBtn.Visible = true;

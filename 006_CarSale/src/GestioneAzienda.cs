@@ -16,7 +16,10 @@ namespace CarSale
             txt_dataIscrAlboAz, txt_nrIscrAlboAz, txt_responsabileAz, txt_indirizzoAz, txt_capAz, txt_comuneAz, txt_provAz, txt_telAz,
             txt_cellAz, txt_faxAz, txt_emailAz, txt_sitoWebAz, txt_annoAz, txt_noteAzienda, txt_capitaleAz;
         public ToolStripButton salvaBtn, cercaBtn, nuovoBtn;
+        private ToolStripButton esciBtn;
+        private ToolStrip toolStrip1;
         private TextBox[] campi;
+        private Label[] campiLbl;
         private MainWindow main;
         private Connect connect;
 
@@ -37,11 +40,19 @@ namespace CarSale
         private void InitializeComponent()
         {
             campi = new TextBox[colonne.Length];
+            campiLbl = new Label[colonne.Length];
             for (int i = 0; i < campi.Length; i++)
             {
                 int x = i < 11 ? 10 : 420, y = 40 + (i % 11) * 30;
-                Controls.Add(new Label { Text = etichette[i], Location = new Point(x, y + 3), AutoSize = true });
-                campi[i] = new TextBox { Location = new Point(x + 140, y), Width = 240, CharacterCasing = CharacterCasing.Upper };
+                campiLbl[i] = new Label();
+                campiLbl[i].Text = etichette[i];
+                campiLbl[i].Location = new Point(x, y + 3);
+                campiLbl[i].AutoSize = true;
+                Controls.Add(campiLbl[i]);
+                campi[i] = new TextBox();
+                campi[i].Location = new Point(x + 140, y);
+                campi[i].Width = 240;
+                campi[i].CharacterCasing = CharacterCasing.Upper;
                 Controls.Add(campi[i]);
             }
             txt_ragSocAz = campi[0]; txt_partitaIvaAz = campi[1]; txt_codFiscAz = campi[2]; txt_cciaAz = campi[3]; txt_nrCciaAz = campi[4];
@@ -51,16 +62,30 @@ namespace CarSale
             txt_annoAz = campi[19]; txt_noteAzienda = campi[20]; txt_capitaleAz = campi[21];
             txt_emailAz.CharacterCasing = txt_sitoWebAz.CharacterCasing = txt_noteAzienda.CharacterCasing = CharacterCasing.Normal;
 
-            ToolStrip toolStrip1 = new ToolStrip();
+            toolStrip1 = new ToolStrip();
             salvaBtn = new ToolStripButton("Salva - F10", null, salvaBtn_Click, "salvaBtn");
             cercaBtn = new ToolStripButton("Cerca", null, cercaBtn_Click, "cercaBtn");
-            nuovoBtn = new ToolStripButton("Svuota tutti i campi", null, (s, e) => { foreach (TextBox t in campi) t.Text = ""; }, "nuovoBtn");
-            toolStrip1.Items.AddRange(new ToolStripItem[] { salvaBtn, cercaBtn, nuovoBtn });
-            toolStrip1.Items.Add(new ToolStripButton("Esc - Esci", null, (s, e) => Close()) { Alignment = ToolStripItemAlignment.Right });
+            nuovoBtn = new ToolStripButton("Svuota tutti i campi", null, nuovoBtn_Click, "nuovoBtn");
+            esciBtn = new ToolStripButton("Esc - Esci", null, esciBtn_Click);
+            esciBtn.Alignment = ToolStripItemAlignment.Right;
+            toolStrip1.Items.AddRange(new ToolStripItem[] { salvaBtn, cercaBtn, nuovoBtn, esciBtn });
             Controls.Add(toolStrip1);
             ClientSize = new Size(820, 380);
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Gestione Azienda";
+        }
+
+        private void nuovoBtn_Click(object sender, EventArgs e)
+        {
+            foreach (TextBox t in campi)
+            {
+                t.Text = "";
+            }
+        }
+
+        private void esciBtn_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void cercaBtn_Click(object sender, EventArgs e)

@@ -17,6 +17,9 @@ namespace CarSale
         public ComboBox anno_cmb;
         public Button accediBtn;
         private Button esciBtn;
+        private Label label1;
+        private Label label2;
+        private Label label3;
         public MainWindow main;
 
         public Login()
@@ -32,24 +35,57 @@ namespace CarSale
 
         private void InitializeComponent()
         {
-            Label l1 = new Label { Text = "Utente", Location = new Point(20, 23), AutoSize = true };
-            Label l2 = new Label { Text = "Password", Location = new Point(20, 53), AutoSize = true };
-            Label l3 = new Label { Text = "Anno di Lavoro", Location = new Point(20, 83), AutoSize = true };
-            login_txt = new TextBox { Name = "login_txt", Location = new Point(130, 20), Width = 160 };
-            password_txt = new TextBox { Name = "password_txt", Location = new Point(130, 50), Width = 160, UseSystemPasswordChar = true };
-            anno_cmb = new ComboBox { Name = "anno_cmb", Location = new Point(130, 80), Width = 160, DropDownStyle = ComboBoxStyle.DropDownList };
-            accediBtn = new Button { Name = "accediBtn", Text = "Accedi", Location = new Point(130, 120), Width = 75 };
-            esciBtn = new Button { Name = "esciBtn", Text = "Esci", Location = new Point(215, 120), Width = 75 };
-            accediBtn.Click += accediBtn_Click;
-            esciBtn.Click += (s, e) => Close();
-            Controls.AddRange(new Control[] { l1, l2, l3, login_txt, password_txt, anno_cmb, accediBtn, esciBtn });
-            AcceptButton = accediBtn;
-            CancelButton = esciBtn;
-            ClientSize = new Size(320, 165);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Text = "CarSale - Accesso";
+            this.label1 = new Label();
+            this.label2 = new Label();
+            this.label3 = new Label();
+            this.login_txt = new TextBox();
+            this.password_txt = new TextBox();
+            this.anno_cmb = new ComboBox();
+            this.accediBtn = new Button();
+            this.esciBtn = new Button();
+            this.label1.Text = "Utente";
+            this.label1.Location = new Point(20, 23);
+            this.label1.AutoSize = true;
+            this.label2.Text = "Password";
+            this.label2.Location = new Point(20, 53);
+            this.label2.AutoSize = true;
+            this.label3.Text = "Anno di Lavoro";
+            this.label3.Location = new Point(20, 83);
+            this.label3.AutoSize = true;
+            this.login_txt.Name = "login_txt";
+            this.login_txt.Location = new Point(130, 20);
+            this.login_txt.Width = 160;
+            this.password_txt.Name = "password_txt";
+            this.password_txt.Location = new Point(130, 50);
+            this.password_txt.Width = 160;
+            this.password_txt.UseSystemPasswordChar = true;
+            this.anno_cmb.Name = "anno_cmb";
+            this.anno_cmb.Location = new Point(130, 80);
+            this.anno_cmb.Width = 160;
+            this.anno_cmb.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.accediBtn.Name = "accediBtn";
+            this.accediBtn.Text = "Accedi";
+            this.accediBtn.Location = new Point(130, 120);
+            this.accediBtn.Width = 75;
+            this.accediBtn.Click += new EventHandler(this.accediBtn_Click);
+            this.esciBtn.Name = "esciBtn";
+            this.esciBtn.Text = "Esci";
+            this.esciBtn.Location = new Point(215, 120);
+            this.esciBtn.Width = 75;
+            this.esciBtn.Click += new EventHandler(this.esciBtn_Click);
+            this.Controls.AddRange(new Control[] { this.label1, this.label2, this.label3, this.login_txt, this.password_txt, this.anno_cmb, this.accediBtn, this.esciBtn });
+            this.AcceptButton = this.accediBtn;
+            this.CancelButton = this.esciBtn;
+            this.ClientSize = new Size(320, 165);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "CarSale - Accesso";
+        }
+
+        private void esciBtn_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void accediBtn_Click(object sender, EventArgs e)
@@ -105,9 +141,14 @@ namespace CarSale
             }
 
             main = new MainWindow(nomeUtente, nomeAzienda, idAzienda, anno_cmb.Text);
-            main.FormClosed += (s, ev) => Close();
+            main.FormClosed += new FormClosedEventHandler(this.main_FormClosed);
             Hide();
             main.Show();
+        }
+
+        private void main_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Close();
         }
     }
 }

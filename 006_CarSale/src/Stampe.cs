@@ -47,11 +47,18 @@ namespace CarSale
             {
                 return;
             }
-            XRLabel etichetta = new XRLabel { Text = testo, WordWrap = false, Location = new Point(0, riga * 17), Size = new Size(campo == null ? 650 : 220, 17) };
+            XRLabel etichetta = new XRLabel();
+            etichetta.Text = testo;
+            etichetta.WordWrap = false;
+            etichetta.Location = new Point(0, riga * 17);
+            etichetta.Size = new Size(campo == null ? 650 : 220, 17);
             banda.Controls.Add(etichetta);
             if (campo != null)
             {
-                XRLabel dato = new XRLabel { WordWrap = false, Location = new Point(230, riga * 17), Size = new Size(420, 17) };
+                XRLabel dato = new XRLabel();
+                dato.WordWrap = false;
+                dato.Location = new Point(230, riga * 17);
+                dato.Size = new Size(420, 17);
                 dato.DataBindings.Add("Text", null, campo, formato);
                 banda.Controls.Add(dato);
             }
@@ -184,6 +191,7 @@ namespace CarSale
     {
         public ComboBox modello_cmb;
         public Button stampaBtn;
+        private Label label1;
         private AnagraficaAutoveicoli an;
         private int idMovimento;
         private bool conMovimento;
@@ -198,12 +206,24 @@ namespace CarSale
             an = an1;
             idMovimento = idMovimento1;
             conMovimento = true;
-            modello_cmb = new ComboBox { Name = "modello_cmb", Location = new Point(12, 30), Width = 300, DropDownStyle = ComboBoxStyle.DropDownList };
+            modello_cmb = new ComboBox();
+            modello_cmb.Name = "modello_cmb";
+            modello_cmb.Location = new Point(12, 30);
+            modello_cmb.Width = 300;
+            modello_cmb.DropDownStyle = ComboBoxStyle.DropDownList;
             modello_cmb.Items.AddRange(new object[] { "Registro solo variabili", "Registro con Modello Prestampato", "Registro Vecchio Carsale" });
             modello_cmb.SelectedIndex = 0;
-            stampaBtn = new Button { Name = "stampaBtn", Text = "Stampa", Location = new Point(237, 62), Width = 75 };
-            stampaBtn.Click += stampaBtn_Click;
-            Controls.Add(new Label { Text = "Modello di stampa del registro", Location = new Point(12, 10), AutoSize = true });
+            stampaBtn = new Button();
+            stampaBtn.Name = "stampaBtn";
+            stampaBtn.Text = "Stampa";
+            stampaBtn.Location = new Point(237, 62);
+            stampaBtn.Width = 75;
+            stampaBtn.Click += new EventHandler(this.stampaBtn_Click);
+            label1 = new Label();
+            label1.Text = "Modello di stampa del registro";
+            label1.Location = new Point(12, 10);
+            label1.AutoSize = true;
+            Controls.Add(label1);
             Controls.Add(modello_cmb);
             Controls.Add(stampaBtn);
             AcceptButton = stampaBtn;
@@ -231,14 +251,21 @@ namespace CarSale
     /// <summary>Warning: a certificate cannot have both a company owner and a company agent.</summary>
     public class Attenzione : Form
     {
+        private Button ok;
+        private Label label1;
+
         public Attenzione()
         {
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(180, 70), Width = 75 };
-            Controls.Add(new Label
-            {
-                Text = "Attenzione: non è possibile stampare il certificato di rottamazione con Proprietario Azienda e Incaricato Azienda insieme.",
-                Location = new Point(12, 12), Size = new Size(420, 50)
-            });
+            ok = new Button();
+            ok.Text = "OK";
+            ok.DialogResult = DialogResult.OK;
+            ok.Location = new Point(180, 70);
+            ok.Width = 75;
+            label1 = new Label();
+            label1.Text = "Attenzione: non è possibile stampare il certificato di rottamazione con Proprietario Azienda e Incaricato Azienda insieme.";
+            label1.Location = new Point(12, 12);
+            label1.Size = new Size(420, 50);
+            Controls.Add(label1);
             Controls.Add(ok);
             AcceptButton = ok;
             ClientSize = new Size(440, 105);
