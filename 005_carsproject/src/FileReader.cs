@@ -24,8 +24,8 @@ namespace carsproject
         }
 
         /// <summary>
-        /// Removes quotes, drops everything up to the first "=", upper-cases, then cuts at the
-        /// first ";". Example: Datasource = "srv1"; gives "SRV1". Without "=" the whole upper-cased
+        /// Removes quotes, drops everything up to the first "=", then cuts at the
+        /// first ";". Example: Datasource = "srv1"; gives "srv1". Without "=" the whole
         /// line is kept; without ";" the leading space is not trimmed.
         /// </summary>
         private string extract_content(string line)
@@ -41,7 +41,7 @@ namespace carsproject
                 str = str.Replace("\"", "");
             }
             index = str.IndexOf("=");
-            str = str.ToUpper().Remove(0, index + 1);
+            str = str.Remove(0, index + 1);
             if (str.Contains(";"))
             {
                 str = str.Remove(str.IndexOf(";")).Trim();
