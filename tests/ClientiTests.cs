@@ -89,6 +89,9 @@ namespace Tests
             // the town look-up fills postcode and province too
             Assert.Equal("00118", Ui.Run(() => C<TextEdit>(c, "cap_txt").Text));
             Assert.Equal("RM", Ui.Run(() => C<TextEdit>(c, "pr_txt").Text));
+            // the birth-date picker writes its date into the text box; cleared, it leaves the text
+            Ui.Run(() => { var data = C<DateEdit>(c, "data_n_cb"); data.Text = "1980-03-15"; data.Text = ""; });
+            Assert.Equal("15/3/1980", Ui.Run(() => C<TextEdit>(c, "data_nascita_txt").Text));
 
             Pagina(c, "xtraTabControl1", "xtraTabPage2");
             Cerca("TCLI LANCIA");
@@ -233,6 +236,13 @@ namespace Tests
             Clic(c, "aggiungiPreventivoBtn");
             Ui.OnOpen = null;
             Assert.Equal("tcli_preventivo.txt", Ui.Run(() => C<ListView>(c, "preventivi_listView").Items[0].Text));
+            // the same file again, answered Yes, replaces the listed quote
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Ui.FileRisposta(Testo("tcli_preventivo.txt", "preventivo TC001AA"));
+            Clic(c, "aggiungiPreventivoBtn");
+            Ui.OnOpen = null;
+            Ui.MessageBoxAnswer = DialogResult.OK;
+            Assert.Equal(1, Ui.Run(() => C<ListView>(c, "preventivi_listView").Items.Count));
             Clic(c, "salva");
             Assert.Equal("preventivo TC001AA", System.Text.Encoding.UTF8.GetString((byte[])Db.Scalar("carsproject", "SELECT [Binary] FROM documentiVeicoliInteresse WHERE id_cliente = @p0", id)));
             Assert.Equal("prezzo trattabile", Db.Scalar("carsproject", "SELECT commento FROM documentiVeicoliInteresse WHERE id_cliente = @p0", id));

@@ -263,7 +263,7 @@ namespace carsproject
                         using (FileStream fs = new FileStream(openFile1.FileName, FileMode.Open, FileAccess.ReadWrite))
                         {
                             FileSecurity fSecurity = fs.GetAccessControl();
-                            FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.FullControl, AccessControlType.Allow);
+                            FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
                             fSecurity.AddAccessRule(fsar);
                             File.SetAccessControl(openFile1.FileName, fSecurity);
                         }
@@ -280,7 +280,7 @@ namespace carsproject
                                 {
                                     // Duplicates are detected by file name only, so files of the
                                     // same name in different folders count as the same document.
-                                    if (esisteNellaLista(file.Name))
+                                    if (esisteNellaLista(listView1, file.Name))
                                     {
                                         DialogResult r = DevExpress.XtraEditors.XtraMessageBox.Show("Documento già esistente, sovrascrivere?",
 
@@ -396,10 +396,10 @@ namespace carsproject
             }
         }
 
-        private bool esisteNellaLista(string fileName)
+        private bool esisteNellaLista(ListView lista, string fileName)
         {
             bool esiste = false;
-            foreach (ListViewItem item in listView1.Items)
+            foreach (ListViewItem item in lista.Items)
             {
                 // The comparison is ordinal and case-sensitive, so "Doc.pdf" and "doc.pdf" are
                 // different names. An empty list returns false.

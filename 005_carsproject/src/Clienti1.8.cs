@@ -314,7 +314,7 @@ namespace carsproject
                             FileSecurity fs = fileSteam.GetAccessControl();
                             FileSystemAccessRule rule = new FileSystemAccessRule(
                                 "Everyone",
-                                FileSystemRights.FullControl,
+                                FileSystemRights.Read,
                                 AccessControlType.Allow);
                             fs.AddAccessRule(rule);
                             System.IO.File.SetAccessControl(open_file.FileName, fs);
@@ -324,7 +324,7 @@ namespace carsproject
 
                         try
                         {
-                            if (esisteNellaLista(file.Name))
+                            if (esisteNellaLista(preventiviMoto_listView, file.Name))
                             {
                                 if (DevExpress.XtraEditors.XtraMessageBox.Show("Preventivo già esistente, sovrascrivere?",
                                      "Attenzione", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==

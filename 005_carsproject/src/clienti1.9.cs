@@ -60,7 +60,7 @@ namespace carsproject
                             if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                             {
                             FileSecurity fileSecurity = fs.GetAccessControl();
-                            FileSystemAccessRule accessRule = new FileSystemAccessRule("Everyone", FileSystemRights.FullControl, AccessControlType.Allow);
+                            FileSystemAccessRule accessRule = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
                             fileSecurity.AddAccessRule(accessRule);
                             File.SetAccessControl(loadfile.FileName, fileSecurity);
                             }
@@ -78,12 +78,12 @@ namespace carsproject
                         FileInfo nomefile = new FileInfo(loadfile.FileName);
                         try
                         {
-                            if (esisteNellaLista(nomefile.Name))
+                            if (esisteNellaLista(preventivi_listView, nomefile.Name))
                             {
                                 if ((DevExpress.XtraEditors.XtraMessageBox.Show("Preventivo già esistente, sovrascrivere?", "Attenzione", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes))
                                 {
                                     // RIMOZIONE PREVENTIVO PRECEDENTE DALLA LISTA
-                                    foreach (ListViewItem xy in listView1.Items)
+                                    foreach (ListViewItem xy in preventivi_listView.Items)
                                     {
                                         if (xy.SubItems[0].Text.Equals(nomefile.Name))
                                         {
@@ -615,9 +615,14 @@ namespace carsproject
         
         private void data_n_cb_EditValueChanged(object sender, System.EventArgs e)
         {
-            // The cast throws when EditValue is null, for example after the date is cleared. Day
+            // When EditValue is not a date, for example after the date is cleared, the text is
+            // left as it is. Day
             // and month are not zero-padded, so 5 March 1990 becomes "5/3/1990", not the "gg/mm"
             // pattern that textEdit2_KeyPress builds.
+            if (!(data_n_cb.EditValue is DateTime))
+            {
+                return;
+            }
             DateTime date1 = (DateTime)data_n_cb.EditValue;
             data_nascita_txt.Text = (((((date1.Day + "/") 
                             + (date1.Month + "/")) 
