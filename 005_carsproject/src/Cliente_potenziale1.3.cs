@@ -769,6 +769,10 @@ namespace carsproject
 
         private void data_n_cb_EditValueChanged(object sender, EventArgs e)
         {
+            if (!(data_n_cb.EditValue is DateTime))
+            {
+                return;
+            }
             DateTime dataRif = (DateTime)data_n_cb.EditValue;
             // The date is written as day/month/year with no zero padding, so 5 March 1990 becomes
             // "5/3/1990". inserisci stores this text as the birth date.

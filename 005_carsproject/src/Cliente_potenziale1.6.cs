@@ -43,7 +43,7 @@ namespace carsproject
                         using (FileStream fs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.ReadWrite))
                         {
                             FileSecurity fSecurity = fs.GetAccessControl();
-                            FileSystemAccessRule rule = new FileSystemAccessRule("Everyone", FileSystemRights.FullControl, AccessControlType.Allow);
+                            FileSystemAccessRule rule = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
                             fSecurity.AddAccessRule(rule);
                             File.SetAccessControl(openFileDialog.FileName, fSecurity);
                         }
@@ -60,7 +60,7 @@ namespace carsproject
                             // Duplicates are detected by file name alone, so a file with the same
                             // name from another folder counts as existing and replaces the old
                             // row.
-                            if (esisteNellaLista(file.Name))
+                            if (esisteNellaLista(listView1, file.Name))
                             {
                                 if (XtraMessageBox.Show("Documento già esistente, sovrascrivere?",
                                     "Attenzione", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -180,10 +180,10 @@ namespace carsproject
         /// Case-sensitive match on column 0. An empty list returns false, and the loop stops at the
         /// first match.
         /// </summary>
-        private Boolean esisteNellaLista(String fileName)
+        private Boolean esisteNellaLista(ListView lista, String fileName)
         {
             Boolean exist = false;
-            foreach (ListViewItem lvitem in listView1.Items)
+            foreach (ListViewItem lvitem in lista.Items)
             {
                 if (lvitem.SubItems[0].Text.Equals(fileName))
                 {

@@ -99,7 +99,7 @@ namespace carsproject
                         if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                         using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.ReadWrite)) {
                             FileSecurity finfo = fs.GetAccessControl();
-                            FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.FullControl, AccessControlType.Allow);
+                            FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
                             finfo.AddAccessRule(fsar);
                             File.SetAccessControl(ofd.FileName, finfo);
                         }
@@ -107,14 +107,14 @@ namespace carsproject
                         var file = new FileInfo(ofd.FileName);
 
                         try {
-                            if (esisteNellaLista(file.Name)) {
+                            if (esisteNellaLista(preventivi_listView, file.Name)) {
 
                                 if (DevExpress.XtraEditors.XtraMessageBox.Show("Preventivo già esistente, sovrascrivere?",
                                                                                "Attenzione",
                                                                                System.Windows.Forms.MessageBoxButtons.YesNo,
                                                                                System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
 
-                                    foreach (System.Windows.Forms.ListViewItem item in this.listView1.Items) {
+                                    foreach (System.Windows.Forms.ListViewItem item in this.preventivi_listView.Items) {
                                         if (item.SubItems[0].Text.Equals(file.Name)) {
                                             item.Remove();
                                             var sql_delete = new System.Data.SqlClient.SqlCommand(@"delete from ##docVeicoliInteresse where nomeFile = @nomeFile", conn_GLOBALE);
@@ -213,7 +213,7 @@ namespace carsproject
                         if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                         using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.ReadWrite)) {
                             FileSecurity finfo = fs.GetAccessControl();
-                            FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.FullControl, AccessControlType.Allow);
+                            FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
                             finfo.AddAccessRule(fsar);
                             File.SetAccessControl(ofd.FileName, finfo);
                         }
@@ -221,7 +221,7 @@ namespace carsproject
                         var file = new FileInfo(ofd.FileName);
 
                         try {
-                            if (esisteNellaLista(file.Name)) {
+                            if (esisteNellaLista(preventiviMoto_listView, file.Name)) {
 
                                 if (DevExpress.XtraEditors.XtraMessageBox.Show("Preventivo già esistente, sovrascrivere?",
                                                                                "Attenzione",
