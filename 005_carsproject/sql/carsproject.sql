@@ -67,7 +67,7 @@ CREATE TABLE clienti (
 )
 
 -- Ordinals 29-31 are read by no caller; they hold what inserisci_cliente_pot receives from a web lead.
--- Clienti1.5.cs reads nome..provincia, luogo_n, data_n, sesso, email..fax, km_annui, mod_percorrenza
+-- Clienti1.PersonalDataKeys.cs (Carica_pot_Click) reads nome..provincia, luogo_n, data_n, sesso, email..fax, km_annui, mod_percorrenza
 -- with GetString and no null check, so they are NOT NULL.
 CREATE TABLE cliente_potenziale (
     id int IDENTITY(1,1) PRIMARY KEY,
