@@ -69,7 +69,7 @@ namespace carsproject
                         {
                             if ((fs != null))
                             {
-                                ((System.IDisposable)(fs)).Dispose();
+                                fs.Dispose();
                             }
                         }
                         // Only the bare file name is used from here on for duplicate checks and
@@ -319,9 +319,7 @@ namespace carsproject
                 SqlTransaction transazione = connessione.BeginTransaction();
                 try
                 {
-                    string stringasql = "";
-                    stringasql = "exec modificaEsitoCampagna @stato, @id";
-                    SqlCommand esitocmd = new SqlCommand(stringasql, connessione, transazione);
+                    SqlCommand esitocmd = new SqlCommand("exec modificaEsitoCampagna @stato, @id", connessione, transazione);
                     esitocmd.Parameters.AddWithValue("@stato", stato);
                     esitocmd.Parameters.AddWithValue("@id", selezionato);
                     esitocmd.ExecuteNonQuery();

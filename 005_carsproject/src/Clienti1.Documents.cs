@@ -424,8 +424,7 @@ namespace carsproject
             // The decimal separator follows the current culture.
             if (bytes >= (1024 * 1024))
             {
-                float tmp1 = (bytes / 1024.0f / 1024.0f);
-                tmp = tmp1.ToString("0.00") + " MB";
+                tmp = (bytes / 1024.0f / 1024.0f).ToString("0.00") + " MB";
             }
             else if (bytes >= 1024)
             {
@@ -461,11 +460,9 @@ namespace carsproject
 
         private void apriDocumento()
         {
-            int selectedCell = listView1.SelectedItems.Count;
-
             // Only exactly one selected document is opened. The else branch explains why nothing
             // happened when none, several or no documents at all are in the list.
-            if (selectedCell.Equals(1))
+            if (listView1.SelectedItems.Count.Equals(1))
             {
                 // When carica is false, the document is opened from the path where it was picked;
                 // otherwise its bytes are fetched from the database.
@@ -534,15 +531,13 @@ namespace carsproject
             }
             else
             {
-                int items = listView1.Items.Count;
-                if (items.Equals(0))
+                if (listView1.Items.Count.Equals(0))
                 {
                     MessageBox.Show("Nessun documento presente nella lista sottostante!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
-                    int itemsSelected = listView1.SelectedItems.Count;
-                    if (itemsSelected.Equals(0))
+                    if (listView1.SelectedItems.Count.Equals(0))
                     {
                         MessageBox.Show("Selezionare almeno un documento dalla lista sottostante!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }

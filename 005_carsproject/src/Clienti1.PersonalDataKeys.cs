@@ -169,7 +169,7 @@ namespace carsproject
             if (errori.Count > 0)
             {
                 string str2 = "";
-                for (byte i = 0; i < errori.Count; i = (byte) (i + 1))
+                for (byte i = 0; i < errori.Count; i++)
                 {
                     // Each message is followed by two newlines, so all messages appear in one box
                     // separated by blank lines.
@@ -208,8 +208,7 @@ namespace carsproject
         /// </summary>
         private void cf_txt_Enter(object sender, EventArgs e)
         {
-            bool enabled = this.nome_txt.Enabled;
-            if (enabled.Equals(true))
+            if (this.nome_txt.Enabled.Equals(true))
             {
                 if (this.cognome_txt.Enabled.Equals(true))
                 {
@@ -224,8 +223,7 @@ namespace carsproject
         /// </summary>
         private void cf_txt_MouseClick(object sender, MouseEventArgs e)
         {
-            bool enabled = this.nome_txt.Enabled;
-            if (enabled.Equals(true))
+            if (this.nome_txt.Enabled.Equals(true))
             {
                 if (this.cognome_txt.Enabled.Equals(true))
                 {
@@ -262,8 +260,7 @@ namespace carsproject
         /// </summary>
         private void nome_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     // The Enter chain for personal data runs nome, cognome, luogo_n, then on
@@ -323,8 +320,7 @@ namespace carsproject
 
         private void cognome_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     this.luogo_n_txt.Focus();
@@ -377,8 +373,7 @@ namespace carsproject
 
         private void luogo_n_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     this.data_nascita_txt.Focus();
@@ -431,8 +426,7 @@ namespace carsproject
 
         private void data_n_cb_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     // Enter here moves on to sesso_c.
@@ -486,8 +480,7 @@ namespace carsproject
 
         private void sesso_c_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     // From sesso_c, Enter lands on cf_txt. Its Enter handler recalculates the tax
@@ -542,8 +535,7 @@ namespace carsproject
 
         private void rag_soc_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     // The company chain runs rag_soc, then rap, and joins the personal chain at
@@ -598,8 +590,7 @@ namespace carsproject
 
         private void rap_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     // Reaching cf_txt from rap_txt also triggers its focus handler and the tax
@@ -654,8 +645,7 @@ namespace carsproject
 
         private void cf_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     // Index 1 of tipologiaCliente sends focus to piva_txt. Any other index skips
@@ -716,8 +706,7 @@ namespace carsproject
 
         private void piva_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     // After the VAT number, Enter continues to the address.
@@ -771,8 +760,7 @@ namespace carsproject
 
         private void via_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     // Address order: via, citta, cap, pr.
@@ -826,8 +814,7 @@ namespace carsproject
 
         private void citta_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     this.cap_txt.Focus();
@@ -880,8 +867,7 @@ namespace carsproject
 
         private void cap_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     this.pr_txt.Focus();
@@ -934,8 +920,7 @@ namespace carsproject
 
         private void pr_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     // When studi_cb is disabled, Enter skips it, and prof_cb which follows it, and
@@ -995,8 +980,7 @@ namespace carsproject
 
         private void studi_cb_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyCode = e.KeyCode;
-            switch (keyCode)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     // From studi_cb, Enter moves to prof_cb.

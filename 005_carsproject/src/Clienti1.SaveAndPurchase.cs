@@ -939,8 +939,8 @@ namespace carsproject
             // and column 4 the postal code. With no match, both boxes keep their current text.
             if (dtr1.Read())
             {
-                pr_txt.Text = dtr1.GetString(2).ToString();
-                cap_txt.Text = dtr1.GetString(4).ToString();
+                pr_txt.Text = dtr1.GetString(2);
+                cap_txt.Text = dtr1.GetString(4);
             }
             dtr1.Close();
 
