@@ -27,8 +27,7 @@ namespace carsproject
             // This is read before any selection check, so motoInteresseDatagrid must have a
             // current cell whenever this runs, even when the quote list is empty.
             string Messaggio = this.motoInteresseDatagrid[this.motoInteresseDatagrid.Columns["IDMotoInteresse"].Index, this.motoInteresseDatagrid.CurrentCell.RowIndex].Value.ToString();
-            int num = this.preventiviMoto_listView.SelectedItems.Count;
-            if (num.Equals(1))
+            if (this.preventiviMoto_listView.SelectedItems.Count.Equals(1))
             {
                 if(!this.carica)
                 {
@@ -72,10 +71,10 @@ namespace carsproject
                             // Any earlier copy with the same name in the doc folder is
                             // overwritten. If the folder does not exist, the write throws and ends
                             // in the same save-first message.
-                            File.WriteAllBytes(Application.StartupPath + "\\doc\\" + itemDoc.SubItems[0].Text.ToString(), fileBytes);
+                            File.WriteAllBytes(Application.StartupPath + "\\doc\\" + itemDoc.SubItems[0].Text, fileBytes);
                             try
                             {
-                                Process.Start(Application.StartupPath + "\\doc\\" + itemDoc.SubItems[0].Text.ToString());
+                                Process.Start(Application.StartupPath + "\\doc\\" + itemDoc.SubItems[0].Text);
                             }
                             catch
                             {
@@ -97,15 +96,13 @@ namespace carsproject
             }
             else
             {
-                int num2 = this.preventiviMoto_listView.Items.Count;
-                if (num2.Equals(0))
+                if (this.preventiviMoto_listView.Items.Count.Equals(0))
                 {
                     MessageBox.Show("Nessun preventivo presente nella lista!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
-                    int num3 = this.preventiviMoto_listView.SelectedItems.Count;
-                    if (num3.Equals(0))
+                    if (this.preventiviMoto_listView.SelectedItems.Count.Equals(0))
                     {
                         MessageBox.Show("Selezionare almeno un preventivo!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -231,11 +228,7 @@ namespace carsproject
 
                 try
                 {
-                    String strSql1 = "";
-
-                    strSql1 = "exec modificaEsitoCampagna @esito, @idCampagna";
-
-                    SqlCommand cmd1 = new SqlCommand(strSql1, conn, sqlTran);
+                    SqlCommand cmd1 = new SqlCommand("exec modificaEsitoCampagna @esito, @idCampagna", conn, sqlTran);
                     cmd1.Parameters.AddWithValue("@esito", esito);
                     cmd1.Parameters.AddWithValue("@idCampagna", id_campagna);
                     cmd1.ExecuteNonQuery();
@@ -729,7 +722,7 @@ namespace carsproject
 
         private void eliminaClientePotBtn_Click(object sender, EventArgs e)
         {
-            this.eliminaClientePot((int)this.id_cliente_pot);
+            this.eliminaClientePot(this.id_cliente_pot);
         }
 
         /// <summary>

@@ -48,8 +48,7 @@ namespace carsproject
                             File.SetAccessControl(openFileDialog.FileName, fSecurity);
                         }
                         FileInfo file = new FileInfo(openFileDialog.FileName);
-                        SqlConnection con = new SqlConnection();
-                        con = dati.ConnettiDB();
+                        SqlConnection con = dati.ConnettiDB();
                         con.Open();
                         // The transaction is opened even when carica is false and no command runs.
                         // In that case the commit has nothing to apply.
@@ -227,8 +226,7 @@ namespace carsproject
         /// </summary>
         private void apriDocumento()
         {
-            int selectedItemCount = listView1.SelectedItems.Count;
-            if (selectedItemCount.Equals(1))
+            if (listView1.SelectedItems.Count.Equals(1))
             {
                 if (carica == false)
                 {
@@ -249,8 +247,7 @@ namespace carsproject
                 else
                 {
                     // apro connessione con il database
-                    SqlConnection con = new SqlConnection();
-                    con = dati.ConnettiDB();
+                    SqlConnection con = dati.ConnettiDB();
                     DataTable dt = new DataTable();
                     con.Open();
                     // The transaction wraps reads only. The commit just closes it.
@@ -304,15 +301,13 @@ namespace carsproject
             {
                 // Reached with zero selected or more than one selected. The empty-list case is
                 // reported before the empty-selection case.
-                int totalItemCount = listView1.Items.Count;
-                if (totalItemCount.Equals(0))
+                if (listView1.Items.Count.Equals(0))
                 {
                     MessageBox.Show("Nessun documento presente nella lista sottostante!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                int selectedItemCount2 = listView1.SelectedItems.Count;
-                if (selectedItemCount2.Equals(0))
+                if (listView1.SelectedItems.Count.Equals(0))
                 {
                     MessageBox.Show("Selezionare almeno un documento dalla lista sottostante!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -345,8 +340,7 @@ namespace carsproject
             else
             {
                 // apro connessione con il database
-                SqlConnection con = new SqlConnection();
-                con = dati.ConnettiDB();
+                SqlConnection con = dati.ConnettiDB();
                 DataTable dt = new DataTable();
                 con.Open();
                 SqlTransaction trans = con.BeginTransaction();
