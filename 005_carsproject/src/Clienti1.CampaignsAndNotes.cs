@@ -83,18 +83,18 @@ namespace carsproject
                                 if ((DevExpress.XtraEditors.XtraMessageBox.Show("Preventivo già esistente, sovrascrivere?", "Attenzione", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes))
                                 {
                                     // RIMOZIONE PREVENTIVO PRECEDENTE DALLA LISTA
-                                    foreach (ListViewItem xy in preventivi_listView.Items)
+                                    foreach (ListViewItem item in preventivi_listView.Items)
                                     {
-                                        if (xy.SubItems[0].Text.Equals(nomefile.Name))
+                                        if (item.SubItems[0].Text.Equals(nomefile.Name))
                                         {
-                                            xy.Remove();
+                                            item.Remove();
                                             // Deletes every row in ##docVeicoliInteresse with this
                                             // file name, whatever vehicle it was attached to. A
                                             // "##" name is a SQL Server global temporary table, so
                                             // it lives only while the session that created it
                                             // exists.
                                             SqlCommand secmd = new SqlCommand("delete from ##docVeicoliInteresse where nomeFile = @nomeFile", conn_GLOBALE);
-                                            secmd.Parameters.AddWithValue("@nomeFile", xy.SubItems[0].Text);
+                                            secmd.Parameters.AddWithValue("@nomeFile", item.SubItems[0].Text);
                                             secmd.ExecuteNonQuery();
                                         }
                                     }
@@ -621,10 +621,10 @@ namespace carsproject
             {
                 return;
             }
-            DateTime date1 = (DateTime)data_n_cb.EditValue;
-            data_nascita_txt.Text = (((((date1.Day + "/") 
-                            + (date1.Month + "/")) 
-                            + (date1.Year + ""))));
+            DateTime dataRif = (DateTime)data_n_cb.EditValue;
+            data_nascita_txt.Text = (((((dataRif.Day + "/") 
+                            + (dataRif.Month + "/")) 
+                            + (dataRif.Year + ""))));
         }
         
         /// <summary>
@@ -698,15 +698,15 @@ namespace carsproject
             {
                 case 2:
                     // Ripristina il separatore dopo 2 digit di giorno (gg)
-                    int campo2 = this.data_nascita_txt.SelectionStart;
-                    this.data_nascita_txt.Text = this.data_nascita_txt.Text.Insert(campo2, "/");
-                    this.data_nascita_txt.SelectionStart = (campo2 + this.data_nascita_txt.Text.Length);
+                    int punto = this.data_nascita_txt.SelectionStart;
+                    this.data_nascita_txt.Text = this.data_nascita_txt.Text.Insert(punto, "/");
+                    this.data_nascita_txt.SelectionStart = (punto + this.data_nascita_txt.Text.Length);
                     break;
                 case 5:
                     // Ripristina il separatore dopo 2 digit di mese (mm)
-                    campo2 = this.data_nascita_txt.SelectionStart;
-                    this.data_nascita_txt.Text = this.data_nascita_txt.Text.Insert(campo2, "/");
-                    this.data_nascita_txt.SelectionStart = (campo2 + this.data_nascita_txt.Text.Length);
+                    punto = this.data_nascita_txt.SelectionStart;
+                    this.data_nascita_txt.Text = this.data_nascita_txt.Text.Insert(punto, "/");
+                    this.data_nascita_txt.SelectionStart = (punto + this.data_nascita_txt.Text.Length);
                     break;
             }
         }

@@ -776,13 +776,13 @@ namespace carsproject
 					{
 						// A separate connection carries the transaction. The temp-table deletes
 						// below use conn_GLOBALE and so are not part of it.
-						SqlConnection strCon=dati.ConnettiDB();
+						SqlConnection conn=dati.ConnettiDB();
 
 						DataTable listiniDT = new DataTable();
 
-						strCon.Open();
+						conn.Open();
 						// Start a local transaction
-						SqlTransaction sqlTran = strCon.BeginTransaction();
+						SqlTransaction sqlTran = conn.BeginTransaction();
 
 						try
 						{
@@ -797,7 +797,7 @@ namespace carsproject
 								}
 							}
 
-							SqlCommand deleteMotoInt = new SqlCommand("delete from motocicli_interesse where id_cliente = @id_cliente and id = @id",strCon,sqlTran);
+							SqlCommand deleteMotoInt = new SqlCommand("delete from motocicli_interesse where id_cliente = @id_cliente and id = @id",conn,sqlTran);
 							deleteMotoInt.Parameters.AddWithValue("@id_cliente", this.id_cliente);
 							deleteMotoInt.Parameters.AddWithValue("@id", val);
 							deleteMotoInt.ExecuteNonQuery(); 
@@ -812,7 +812,7 @@ namespace carsproject
 						}
 
 						// Reached on both paths, since the catch does not rethrow.
-						strCon.Close();
+						conn.Close();
 
 					}
 					this.motoInteresseDatagrid.Rows.RemoveAt(this.motoInteresseDatagrid.CurrentCell.RowIndex);

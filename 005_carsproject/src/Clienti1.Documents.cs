@@ -92,24 +92,24 @@ namespace carsproject
             {
                 SqlConnection conn = dati.ConnettiDB();
                 conn.Open();
-                SqlTransaction sqlobj;
-                sqlobj = conn.BeginTransaction();
+                SqlTransaction sqlTran;
+                sqlTran = conn.BeginTransaction();
 
                 try
                 {
                     // id is an int, so the concatenated text can hold only digits and a minus
                     // sign.
-                    SqlCommand cmdNonCliente = new SqlCommand("exec deleteCliente " + id, conn, sqlobj);
+                    SqlCommand cmdNonCliente = new SqlCommand("exec deleteCliente " + id, conn, sqlTran);
                     cmdNonCliente.ExecuteNonQuery();
 
-                    sqlobj.Commit();
+                    sqlTran.Commit();
                     MessageBox.Show("Cliente eliminato definitivamente!", "Operazione avvenuta con successo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     azzera();
                 }
                 catch (Exception ex)
                 {
                     // On failure the delete is rolled back and the form keeps the customer's data.
-                    sqlobj.Rollback();
+                    sqlTran.Rollback();
                     MessageBox.Show(ex.ToString());
                 }
                 conn.Close();
@@ -272,9 +272,9 @@ namespace carsproject
                         {
                             SqlConnection conn = dati.ConnettiDB();
                             conn.Open();
-                            SqlTransaction sqlobj;
+                            SqlTransaction sqlTran;
                             {
-                                sqlobj = conn.BeginTransaction();
+                                sqlTran = conn.BeginTransaction();
 
                                 try
                                 {
@@ -332,7 +332,7 @@ namespace carsproject
                                                     }
                                                 }
 
-                                                SqlCommand cmd = new SqlCommand(insert, conn, sqlobj);
+                                                SqlCommand cmd = new SqlCommand(insert, conn, sqlTran);
                                                 cmd.Parameters.AddWithValue("@documenti", documenti);
                                                 cmd.Parameters.AddWithValue("@id_cliente", id_cliente);
 
@@ -369,17 +369,17 @@ namespace carsproject
                                             }
                                         }
 
-                                        SqlCommand cmd = new SqlCommand(insert, conn, sqlobj);
+                                        SqlCommand cmd = new SqlCommand(insert, conn, sqlTran);
                                         cmd.Parameters.AddWithValue("@documenti", documenti);
                                         cmd.Parameters.AddWithValue("@id_cliente", id_cliente);
                                         cmd.ExecuteNonQuery();
 
                                     }
-                                    sqlobj.Commit();
+                                    sqlTran.Commit();
                                 }
                                 catch (Exception ex)
                                 {
-                                    sqlobj.Rollback();
+                                    sqlTran.Rollback();
                                     MessageBox.Show(ex.ToString());
                                 }
                                 conn.Close();
@@ -485,8 +485,8 @@ namespace carsproject
                     DataTable myDataTable = new DataTable();
 
                     conn.Open();
-                    SqlTransaction sqlobj;
-                    sqlobj = conn.BeginTransaction();
+                    SqlTransaction sqlTran;
+                    sqlTran = conn.BeginTransaction();
 
                     try
                     {
@@ -496,7 +496,7 @@ namespace carsproject
                             // Rows are matched on the file name in the first list column alone, so
                             // the name shown in the list must equal the stored [File] value
                             // exactly.
-                            SqlCommand cmdDoc = new SqlCommand("SELECT [Binary] FROM [documenti_cliente] where [File] = @file", conn, sqlobj);
+                            SqlCommand cmdDoc = new SqlCommand("SELECT [Binary] FROM [documenti_cliente] where [File] = @file", conn, sqlTran);
                             cmdDoc.Parameters.AddWithValue("@file", item.SubItems[0].Text);
                             SqlDataReader myReader = cmdDoc.ExecuteReader();
                             myDataTable.Load(myReader);
@@ -519,11 +519,11 @@ namespace carsproject
 
                         }
 
-                        sqlobj.Commit();
+                        sqlTran.Commit();
                     }
                     catch (Exception ex)
                     {
-                        sqlobj.Rollback();
+                        sqlTran.Rollback();
                         MessageBox.Show(ex.Message);
                     }
                     conn.Close();
@@ -574,8 +574,8 @@ namespace carsproject
                 DataTable myDataTable = new DataTable();
 
                 conn.Open();
-                SqlTransaction sqlobj;
-                sqlobj = conn.BeginTransaction();
+                SqlTransaction sqlTran;
+                sqlTran = conn.BeginTransaction();
 
                 try
                 {
@@ -588,7 +588,7 @@ namespace carsproject
                     {
                         foreach (ListViewItem item in listView1.SelectedItems)
                         {
-                            SqlCommand cmdDel = new SqlCommand("delete from documenti_cliente where id_cliente = @id_cliente and [File] = @file", conn, sqlobj);
+                            SqlCommand cmdDel = new SqlCommand("delete from documenti_cliente where id_cliente = @id_cliente and [File] = @file", conn, sqlTran);
                             cmdDel.Parameters.AddWithValue("@id_cliente", id_cliente);
                             cmdDel.Parameters.AddWithValue("@file", item.SubItems[0].Text);
                             cmdDel.ExecuteNonQuery();
@@ -597,11 +597,11 @@ namespace carsproject
                         }
                     }
                     else return;
-                    sqlobj.Commit();
+                    sqlTran.Commit();
                 }
                 catch (Exception)
                 {
-                    sqlobj.Rollback();
+                    sqlTran.Rollback();
                 }
                 conn.Close();
             }
@@ -658,16 +658,16 @@ namespace carsproject
 
                     SqlConnection conn = dati.ConnettiDB();
                     conn.Open();
-                    SqlTransaction sqlobj;
+                    SqlTransaction sqlTran;
                     {
-                        sqlobj = conn.BeginTransaction();
+                        sqlTran = conn.BeginTransaction();
 
                         try
                         {
                             // The ## prefix makes this a SQL Server global temporary table. It
                             // must already exist, created by another session that is still open,
                             // or the query throws and the catch shows the error.
-                            SqlCommand comm = new SqlCommand("SELECT * from ##docVeicoliInteresse where id_veicInteresse = @idVeicInteresse", conn, sqlobj);
+                            SqlCommand comm = new SqlCommand("SELECT * from ##docVeicoliInteresse where id_veicInteresse = @idVeicInteresse", conn, sqlTran);
                             comm.Parameters.AddWithValue("@idVeicInteresse", idVeicInteresse);
                             SqlDataReader R = comm.ExecuteReader();
 
@@ -707,11 +707,11 @@ namespace carsproject
                             }
 
                             R.Close();
-                            sqlobj.Commit();
+                            sqlTran.Commit();
                         }
                         catch (Exception ex)
                         {
-                            sqlobj.Rollback();
+                            sqlTran.Rollback();
                             MessageBox.Show(ex.ToString());
                         }
                         conn.Close();
@@ -841,10 +841,10 @@ namespace carsproject
 
 
                 // The default button is No, so pressing Enter at the prompt keeps the row.
-                DialogResult Show = MessageBox.Show("Siete sicuri di eliminare il Motore selezionato?", "Attenzione", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                DialogResult Rispo = MessageBox.Show("Siete sicuri di eliminare il Motore selezionato?", "Attenzione", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 
 
-                if (Show == DialogResult.Yes)
+                if (Rispo == DialogResult.Yes)
                 {
                     // The row removed is the one holding the current cell, which is what the
                     // selection check above relies on.

@@ -165,23 +165,23 @@ namespace carsproject
             // Text[0] takes the first character of the chosen sex. An empty sesso_c throws
             // IndexOutOfRangeException here, so a sex must be selected before the code can be
             // worked out.
-            string stringa = this.cls.CalcolaCF(this.nome_txt.Text, this.cognome_txt.Text, this.sesso_c.Text[0], this.data_nascita_txt.Text, this.luogo_n_txt.Text, this.pr_txt.Text, errori);
+            string cf = this.cls.CalcolaCF(this.nome_txt.Text, this.cognome_txt.Text, this.sesso_c.Text[0], this.data_nascita_txt.Text, this.luogo_n_txt.Text, this.pr_txt.Text, errori);
             if (errori.Count > 0)
             {
-                string str2 = "";
+                string output = "";
                 for (byte i = 0; i < errori.Count; i++)
                 {
                     // Each message is followed by two newlines, so all messages appear in one box
                     // separated by blank lines.
-                    str2 = str2 + errori[i].ToString() + "\n\n";
+                    output = output + errori[i].ToString() + "\n\n";
                 }
-                MessageBox.Show(str2, "Errore.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(output, "Errore.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // The list is emptied once the messages have been shown.
                 errori.Clear();
             }
             // The result is returned even after errors, so the caller writes whatever CalcolaCF
             // produced into cf_txt.
-            return stringa;
+            return cf;
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e)
@@ -244,11 +244,11 @@ namespace carsproject
             // form closes. Subfolders and their contents stay. GetFiles throws if the folder does
             // not exist. Delete throws on a file still in use, which ends the loop and leaves the
             // remaining files in place.
-            DirectoryInfo info = new DirectoryInfo(System.Windows.Forms.Application.StartupPath + @"\doc");
-            FileInfo[] files = info.GetFiles();
-            foreach (FileInfo info2 in files)
+            DirectoryInfo directory = new DirectoryInfo(System.Windows.Forms.Application.StartupPath + @"\doc");
+            FileInfo[] files = directory.GetFiles();
+            foreach (FileInfo file in files)
             {
-                info2.Delete();
+                file.Delete();
             }
         }
 

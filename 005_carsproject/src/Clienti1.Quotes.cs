@@ -309,15 +309,15 @@ namespace carsproject
                     if (((open_file.ShowDialog()) == DialogResult.OK) && (open_file.FileName != "") )
                     {
                         if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
-                        using (FileStream fileSteam = new FileStream(open_file.FileName, FileMode.Open, FileAccess.ReadWrite))
+                        using (FileStream fileStream = new FileStream(open_file.FileName, FileMode.Open, FileAccess.ReadWrite))
                         {
-                            FileSecurity fs = fileSteam.GetAccessControl();
+                            FileSecurity fSecurity = fileStream.GetAccessControl();
                             FileSystemAccessRule rule = new FileSystemAccessRule(
                                 "Everyone",
                                 FileSystemRights.Read,
                                 AccessControlType.Allow);
-                            fs.AddAccessRule(rule);
-                            System.IO.File.SetAccessControl(open_file.FileName, fs);
+                            fSecurity.AddAccessRule(rule);
+                            System.IO.File.SetAccessControl(open_file.FileName, fSecurity);
                         }
 
                         FileInfo file = new FileInfo(open_file.FileName);

@@ -522,17 +522,17 @@ namespace carsproject
 
                 SqlDataReader sql_d_a = sql_a.ExecuteReader();
 
-                string tipologiaDati = "";
+                string path = "";
                 string sql_preventivo = "";
                 while (sql_d_a.Read())
                 {
-                    // Column 5 holds the document text, and each gets a ";" terminator. One EXEC
+                    // Column 5 holds the document path, and each gets a ";" terminator. One EXEC
                     // runs per staged row, and all of them share the comment and date typed on the
                     // form.
-                    tipologiaDati = sql_d_a.GetString(5);
+                    path = sql_d_a.GetString(5);
                     sql_preventivo = "EXEC dbo.salvaDocumentiVeicInter @documenti, @id_veic_inter, @commento, @data_prev, @id_cliente , NULL";
                     SqlCommand comm = new SqlCommand(sql_preventivo, connessione, transazione);
-                    comm.Parameters.AddWithValue("@documenti", tipologiaDati + ";");
+                    comm.Parameters.AddWithValue("@documenti", path + ";");
                     comm.Parameters.AddWithValue("@id_veic_inter", valore_id_veic_inter);
                     comm.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
                     comm.Parameters.AddWithValue("@data_prev", dataPreventivo_txt.Text);
@@ -599,14 +599,14 @@ namespace carsproject
 
                     SqlDataReader sql_d_m = sql_mi.ExecuteReader();
 
-                    string tipologiaDati_m = "";
+                    string path_moto = "";
                     string sql_preventivo_moto = "";
                     while (sql_d_m.Read())
                     {
-                        tipologiaDati_m = sql_d_m.GetString(5);
+                        path_moto = sql_d_m.GetString(5);
                         sql_preventivo_moto = "EXEC dbo.salvaDocumentiMotoInter @documenti, @id_moto_inter, @commento, @data_prev, @id_cliente , NULL";
                         SqlCommand comm = new SqlCommand(sql_preventivo_moto, connessione, transazione);
-                        comm.Parameters.AddWithValue("@documenti", tipologiaDati_m + ";");
+                        comm.Parameters.AddWithValue("@documenti", path_moto + ";");
                         comm.Parameters.AddWithValue("@id_moto_inter", valore_id_moto_inter);
                         comm.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
                         comm.Parameters.AddWithValue("@data_prev", dataPreventivo_txt.Text);
@@ -643,9 +643,9 @@ namespace carsproject
                 MessageBox.Show("Cliente Modificato Correttamente!","Complimenti",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
                 azzera();
             }
-            catch (Exception exStr1)
+            catch (Exception ex)
             {
-                MessageBox.Show(exStr1.ToString());
+                MessageBox.Show(ex.ToString());
                 transazione.Rollback();
             }
 
