@@ -26,7 +26,7 @@ namespace carsproject
         {
             // This is read before any selection check, so motoInteresseDatagrid must have a
             // current cell whenever this runs, even when the quote list is empty.
-            string Messaggio = this.motoInteresseDatagrid[this.motoInteresseDatagrid.Columns["IDMotoInteresse"].Index, this.motoInteresseDatagrid.CurrentCell.RowIndex].Value.ToString();
+            string idMotoInteresse = this.motoInteresseDatagrid[this.motoInteresseDatagrid.Columns["IDMotoInteresse"].Index, this.motoInteresseDatagrid.CurrentCell.RowIndex].Value.ToString();
             if (this.preventiviMoto_listView.SelectedItems.Count.Equals(1))
             {
                 if(!this.carica)
@@ -59,7 +59,7 @@ namespace carsproject
                         {
                             SqlCommand mySqlCommand = new SqlCommand("SELECT [Binary] FROM [documentiMotoInteresse] where [File] = @file and id_moto_interesse = @idMotoInteresse and id_cliente_pot = " + this.id_cliente_pot, connection, sqlTran);
                             mySqlCommand.Parameters.AddWithValue("@file", itemDoc.SubItems[0].Text);
-                            mySqlCommand.Parameters.AddWithValue("@idMotoInteresse", Messaggio);
+                            mySqlCommand.Parameters.AddWithValue("@idMotoInteresse", idMotoInteresse);
                             dataReader = mySqlCommand.ExecuteReader();
                             // The outer check allows only one selected item, so the loop body runs
                             // once and Rows[0] is that file's row. With no matching row, Rows[0]
@@ -160,7 +160,7 @@ namespace carsproject
         /// </summary>
         private void eliminaCampagnaBtn_Click(object sender, EventArgs e)
         {
-            String Messaggio = "";
+            String idCampagna = "";
 
             if (!this.campagneDataGridView.SelectedRows.Count.Equals(0))
             {
@@ -168,7 +168,7 @@ namespace carsproject
                 diaRes = MessageBox.Show("Siete sicuri di eliminare la Campagna selezionata?", "Attenzione", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
                 if (diaRes == DialogResult.Yes)
                 {
-                    Messaggio = this.campagneDataGridView[this.campagneDataGridView.Columns["IdCampagna"].Index, this.campagneDataGridView.CurrentCell.RowIndex].Value.ToString();
+                    idCampagna = this.campagneDataGridView[this.campagneDataGridView.Columns["IdCampagna"].Index, this.campagneDataGridView.CurrentCell.RowIndex].Value.ToString();
 
                     SqlConnection connection = this.dati.ConnettiDB();
                     SqlCommand myCommand;
@@ -178,7 +178,7 @@ namespace carsproject
                     try
                     {
                         myCommand = new SqlCommand("DELETE FROM [adesioni_campagne] WHERE id = @id", connection, sqlTran);
-                        myCommand.Parameters.AddWithValue("@id", Messaggio);
+                        myCommand.Parameters.AddWithValue("@id", idCampagna);
                         myCommand.ExecuteNonQuery();
 
                         // The grid row is removed only after the DELETE succeeds; a failed DELETE

@@ -98,10 +98,10 @@ namespace carsproject
 
                         if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                         using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.ReadWrite)) {
-                            FileSecurity finfo = fs.GetAccessControl();
+                            FileSecurity fSecurity = fs.GetAccessControl();
                             FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
-                            finfo.AddAccessRule(fsar);
-                            File.SetAccessControl(ofd.FileName, finfo);
+                            fSecurity.AddAccessRule(fsar);
+                            File.SetAccessControl(ofd.FileName, fSecurity);
                         }
 
                         var file = new FileInfo(ofd.FileName);
@@ -212,10 +212,10 @@ namespace carsproject
 
                         if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                         using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.ReadWrite)) {
-                            FileSecurity finfo = fs.GetAccessControl();
+                            FileSecurity fSecurity = fs.GetAccessControl();
                             FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
-                            finfo.AddAccessRule(fsar);
-                            File.SetAccessControl(ofd.FileName, finfo);
+                            fSecurity.AddAccessRule(fsar);
+                            File.SetAccessControl(ofd.FileName, fSecurity);
                         }
 
                         var file = new FileInfo(ofd.FileName);
@@ -519,7 +519,7 @@ namespace carsproject
 
         private void popolaPreventiviMoto() {
 
-            string iD_veicInteresse;
+            string iD_motoInteresse;
 
             if (associaPreventivoMotoBtn.Enabled.Equals(true)) {
 
@@ -528,7 +528,7 @@ namespace carsproject
 
                 foreach (System.Windows.Forms.DataGridViewRow row in motoInteresseDatagrid.SelectedRows) {
 
-                    iD_veicInteresse = row.Cells["IDMotoInteresse"].Value.ToString();
+                    iD_motoInteresse = row.Cells["IDMotoInteresse"].Value.ToString();
 
                     var conn = this.dati.ConnettiDB();
 
@@ -540,7 +540,7 @@ namespace carsproject
                         System.Windows.Forms.ListViewItem listitem;
 
                         var sql_select_doc = new System.Data.SqlClient.SqlCommand(@"SELECT * from ##docMotoInteresse where id_motoInteresse = @id_motoInteresse", conn, trans);
-                        sql_select_doc.Parameters.AddWithValue("@id_motoInteresse", iD_veicInteresse);
+                        sql_select_doc.Parameters.AddWithValue("@id_motoInteresse", iD_motoInteresse);
 
                         var reader_doc = sql_select_doc.ExecuteReader();
 

@@ -29,14 +29,14 @@ namespace carsproject
             string cap = cap_txt.Text;
             string citta = citta_txt.Text.Replace("'", "`");
             string provincia = pr_txt.Text;
-            string coloreCat = "";
+            string categoria = "";
             // The category is saved only when one is chosen and the client type is at index 1;
             // otherwise it is an empty string.
             if (!categoria_txt.Text.Equals("Seleziona..."))
             {
                 if (tipologiaCliente.SelectedIndex.Equals(1))
                 {
-                    coloreCat = categoria_txt.Text.Trim();
+                    categoria = categoria_txt.Text.Trim();
                 }
             }
 
@@ -173,7 +173,7 @@ namespace carsproject
                 cmd1.Parameters.AddWithValue("@TC", TC);
                 cmd1.Parameters.AddWithValue("@lat", lat ?? "");
                 cmd1.Parameters.AddWithValue("@lng", lng ?? "");
-                cmd1.Parameters.AddWithValue("@coloreCat", coloreCat);
+                cmd1.Parameters.AddWithValue("@coloreCat", categoria);
 
                 cmd1.ExecuteNonQuery();
 
@@ -218,17 +218,17 @@ namespace carsproject
                 }
 
 
-                string queryInsVeicInteresse = "";
+                string queryDelVeicInteresse = "";
                 foreach (DataGridViewRow row in veicoliInteresseDatagrid.Rows)
                 {
                     //tolgo quelli che poi riverò
-                    queryInsVeicInteresse = "if exists (SELECT id from veicoli_interesse where id = @id and id_cliente_pot = " + id_cliente_pot + ") delete from veicoli_interesse where id = @id and id_cliente_pot = " + id_cliente_pot;
+                    queryDelVeicInteresse = "if exists (SELECT id from veicoli_interesse where id = @id and id_cliente_pot = " + id_cliente_pot + ") delete from veicoli_interesse where id = @id and id_cliente_pot = " + id_cliente_pot;
                     // Deletes only the row whose id equals cell 0 and that belongs to this client,
                     // then a fresh row is inserted below. This client's rows that are not in the
                     // grid are left untouched.
-                    SqlCommand cmdinserimentoVeicInteresse = new SqlCommand(queryInsVeicInteresse, conn, transaction);
-                    cmdinserimentoVeicInteresse.Parameters.AddWithValue("@id", row.Cells[0].Value.ToString());
-                    cmdinserimentoVeicInteresse.ExecuteNonQuery();
+                    SqlCommand cmdEliminaVeicInteresse = new SqlCommand(queryDelVeicInteresse, conn, transaction);
+                    cmdEliminaVeicInteresse.Parameters.AddWithValue("@id", row.Cells[0].Value.ToString());
+                    cmdEliminaVeicInteresse.ExecuteNonQuery();
 
                     // Errors from this insert are shown and then swallowed, so the loop still goes
                     // on to the max(id) lookup and the document step for this row.
@@ -311,14 +311,14 @@ namespace carsproject
                 }
 
                 //motocicli
-                string queryInsMotoInteresse = "";
+                string queryDelMotoInteresse = "";
                 foreach (DataGridViewRow row in motoInteresseDatagrid.Rows)
                 {
                     //tolgo quelli che poi riverò
-                    queryInsMotoInteresse = "if exists (SELECT id from motocicli_interesse where id = @id and id_cliente_pot = " + id_cliente_pot + ") delete from motocicli_interesse where id = @id and id_cliente_pot = " + id_cliente_pot;
-                    SqlCommand cmdinserimentoMotoInteresse = new SqlCommand(queryInsMotoInteresse, conn, transaction);
-                    cmdinserimentoMotoInteresse.Parameters.AddWithValue("@id", row.Cells[0].Value.ToString());
-                    cmdinserimentoMotoInteresse.ExecuteNonQuery();
+                    queryDelMotoInteresse = "if exists (SELECT id from motocicli_interesse where id = @id and id_cliente_pot = " + id_cliente_pot + ") delete from motocicli_interesse where id = @id and id_cliente_pot = " + id_cliente_pot;
+                    SqlCommand cmdEliminaMotoInteresse = new SqlCommand(queryDelMotoInteresse, conn, transaction);
+                    cmdEliminaMotoInteresse.Parameters.AddWithValue("@id", row.Cells[0].Value.ToString());
+                    cmdEliminaMotoInteresse.ExecuteNonQuery();
 
                     SqlCommand cmdInsMotoInteresse = new SqlCommand("insert into motocicli_interesse (id_cliente_pot, " +
                             "data, id_agente, prev_caricato,id_modello, id_tipol, prezzo, alimentazione, cavalli, cilindrata, tempi, cambio, " +
@@ -402,9 +402,9 @@ namespace carsproject
                         }
                     }
                     string queryDocumenti = "EXEC dbo.salvaDocumentiClientePot @documenti, " + id_cliente_pot.ToString();
-                    SqlCommand cmdVeicoliInteresseClientePot = new SqlCommand(queryDocumenti, conn, transaction);
-                    cmdVeicoliInteresseClientePot.Parameters.AddWithValue("@documenti", documenti);
-                    cmdVeicoliInteresseClientePot.ExecuteNonQuery();
+                    SqlCommand cmdDocumentiClientePot = new SqlCommand(queryDocumenti, conn, transaction);
+                    cmdDocumentiClientePot.Parameters.AddWithValue("@documenti", documenti);
+                    cmdDocumentiClientePot.ExecuteNonQuery();
                 }
                 // The success message only appears after the commit has succeeded.
                 transaction.Commit();

@@ -68,13 +68,13 @@ namespace carsproject
         {
             if (luogo_n_txt.ContainsFocus)
             {
-                CercaComune form3 = new CercaComune(this, server, "luogo_n_txt");
-                form3.Show();
+                CercaComune cercaComune = new CercaComune(this, server, "luogo_n_txt");
+                cercaComune.Show();
             }
             else if (citta_txt.ContainsFocus)
             {
-                CercaComune form3 = new CercaComune(this, server, "citta_txt");
-                form3.Show();
+                CercaComune cercaComune = new CercaComune(this, server, "citta_txt");
+                cercaComune.Show();
             }
             else
             {
@@ -97,10 +97,10 @@ namespace carsproject
 
                 // The dialog opens only when flagNonTrovati is false, so a search with no results
                 // shows nothing here.
-                CercaClientiPot form = new CercaClientiPot(this,server);
-                if (!form.flagNonTrovati)
+                CercaClientiPot ricerca = new CercaClientiPot(this,server);
+                if (!ricerca.flagNonTrovati)
                 {
-                    form.ShowDialog();
+                    ricerca.ShowDialog();
                 }
             }
         }
