@@ -148,7 +148,7 @@ CREATE TABLE concessionario (
     regione nvarchar(50) NOT NULL DEFAULT ''
 )
 
--- Order of the typed DataSet, which 005 (Veicoli1.Save.cs, motocicli.2.cs) reads by ordinal: 2 via, 3 cap,
+-- Order of the typed DataSet, which 005 (Veicoli1.Save.cs, motocicli.Save.cs) reads by ordinal: 2 via, 3 cap,
 -- 4 citta, 5 provincia, 6 regione. 002 Main.cs reads ordinals 2-11 with other meanings; only the types
 -- (non-null text) can be kept for it.
 CREATE TABLE sedi_concessionario (
