@@ -223,7 +223,7 @@ namespace carsproject
                     inserimento.Parameters.AddWithValue("@portescorrevoli", _checkporte);
                     inserimento.Parameters.AddWithValue("@targa", targa);
                     inserimento.Parameters.AddWithValue("@categoria", cat);
-                    inserimento.Parameters.AddWithValue("@app", (object)xapp ?? "");
+                    inserimento.Parameters.AddWithValue("@app", xapp ?? "");
                     inserimento.Parameters.AddWithValue("@descrizione", desc);
                     inserimento.Parameters.AddWithValue("@veicolo_nuovo", nuovo);
                     inserimento.ExecuteNonQuery();
@@ -586,14 +586,14 @@ namespace carsproject
                     modifica.Parameters.AddWithValue("@stato", stato);
                     modifica.Parameters.AddWithValue("@pubblico", pubblico);
                     modifica.Parameters.AddWithValue("@immatricolazione", data_immatr);
-                    modifica.Parameters.AddWithValue("@c_vendita", (object)contovendita ?? "");
+                    modifica.Parameters.AddWithValue("@c_vendita", contovendita ?? "");
                     modifica.Parameters.AddWithValue("@prezzo_pattuito", prezzo_propr);
                     modifica.Parameters.AddWithValue("@data_acquisizione", data_acq.ToShortDateString());
                     modifica.Parameters.AddWithValue("@data_sosp_bollo", data_sosp.ToShortDateString());
                     modifica.Parameters.AddWithValue("@id_veicolo", id_veicolo);
                     modifica.Parameters.AddWithValue("@portescorrevoli", _checkporte);
                     modifica.Parameters.AddWithValue("@categoria", cat);
-                    modifica.Parameters.AddWithValue("@app", (object)xapp ?? "");
+                    modifica.Parameters.AddWithValue("@app", xapp ?? "");
                     modifica.Parameters.AddWithValue("@descrizione", desc);
                     modifica.Parameters.AddWithValue("@nuovo", nuovo.ToString());
                     modifica.Parameters.AddWithValue("@targa", t);

@@ -986,7 +986,7 @@ namespace carsproject
         /// </summary>
         public Image ResizeImage(Bitmap imgToResize, int nWidth, int nHeight)
         {
-            Image img = (Image)(new Bitmap(nWidth, nHeight));
+            Image img = new Bitmap(nWidth, nHeight);
             using (Graphics gfx = Graphics.FromImage(img))
             {
                 gfx.DrawImage(imgToResize, 0, 0, nWidth, nHeight);
@@ -998,8 +998,8 @@ namespace carsproject
         /// </summary>
         public Bitmap ResizeBitmap(Bitmap imgToResize, int nWidth, int nHeight)
         {
-            Bitmap imgResize = (Bitmap)(new Bitmap(nWidth, nHeight));
-            using (Graphics gfx = Graphics.FromImage((Image)imgResize))
+            Bitmap imgResize = new Bitmap(nWidth, nHeight);
+            using (Graphics gfx = Graphics.FromImage(imgResize))
             {
                 gfx.DrawImage(imgToResize, 0, 0, nWidth, nHeight);
             }

@@ -825,7 +825,7 @@ namespace carsproject
             {
                 Bitmap loadedBmp = (Bitmap)pictureBox1.Image;
                 CaricaFoto = new carica_foto();
-                CaricaFoto.pictureBox1.Image = (Image)RiResizeBitmap(loadedBmp, 600, 400);
+                CaricaFoto.pictureBox1.Image = RiResizeBitmap(loadedBmp, 600, 400);
                 CaricaFoto.Show();
             }
             catch
@@ -883,7 +883,7 @@ namespace carsproject
             {
                 Bitmap loadedBmp = (Bitmap)pictureBox2.Image;
                 CaricaFoto = new carica_foto();
-                CaricaFoto.pictureBox1.Image = (Image)RiResizeBitmap(loadedBmp, 600, 400);
+                CaricaFoto.pictureBox1.Image = RiResizeBitmap(loadedBmp, 600, 400);
                 CaricaFoto.Show();
             }
             catch
@@ -897,7 +897,7 @@ namespace carsproject
             {
                 Bitmap loadedBmp = (Bitmap)pictureBox3.Image;
                 CaricaFoto = new carica_foto();
-                CaricaFoto.pictureBox1.Image = (Image)RiResizeBitmap(loadedBmp, 600, 400);
+                CaricaFoto.pictureBox1.Image = RiResizeBitmap(loadedBmp, 600, 400);
                 CaricaFoto.Show();
             }
             catch

@@ -830,7 +830,7 @@ namespace carsproject
         {
             Bitmap result = new Bitmap(nWidth, nHeight);
 
-            using (Graphics g = Graphics.FromImage((Image)result))
+            using (Graphics g = Graphics.FromImage(result))
                 g.DrawImage(bitm, 0, 0, nWidth, nHeight);
 
             return result;
@@ -857,7 +857,7 @@ namespace carsproject
 
             Bitmap result = new Bitmap(nWidth, nHeight);
 
-            using (Graphics g = Graphics.FromImage((Image)result))
+            using (Graphics g = Graphics.FromImage(result))
                 g.DrawImage(bitm, 0, 0, nWidth, nHeight);
             return result;
          }
