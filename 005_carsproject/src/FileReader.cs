@@ -117,9 +117,8 @@ namespace carsproject
                     {
                         if (str.ToUpper().Equals("[DATABASE]"))
                         {
-                            string str2;
-                            str = str2 = reader.ReadLine();
-                            if ((str2 != null) && str.ToUpper().Contains("DATASOURCE"))
+                            str = reader.ReadLine();
+                            if ((str != null) && str.ToUpper().Contains("DATASOURCE"))
                             {
                                 this.db_datasource = this.extract_content(str);
                             }
@@ -153,9 +152,8 @@ namespace carsproject
                     {
                         if (str.ToUpper().Equals("[PASSWORD]"))
                         {
-                            string str2;
-                            str = str2 = reader.ReadLine();
-                            if ((str2 != null) && str.ToUpper().Contains("PASSWORD"))
+                            str = reader.ReadLine();
+                            if ((str != null) && str.ToUpper().Contains("PASSWORD"))
                             {
                                 this.pw = this.extract_content(str);
                             }
@@ -179,9 +177,8 @@ namespace carsproject
                     {
                         if (str.ToUpper().Equals("[UTENTE]"))
                         {
-                            string str2;
-                            str = str2 = reader.ReadLine();
-                            if ((str2 != null) && str.ToUpper().Contains("USER"))
+                            str = reader.ReadLine();
+                            if ((str != null) && str.ToUpper().Contains("USER"))
                             {
                                 this.utente = this.extract_content(str);
                             }
