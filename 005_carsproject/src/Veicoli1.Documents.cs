@@ -70,8 +70,7 @@ namespace carsproject
         /// </summary>
         private void pr_txt_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-        Keys keyCode = e.KeyCode;
-        switch (keyCode)
+        switch (e.KeyCode)
         {
             case Keys.Return:
             this.reg_txt.Focus();
@@ -117,8 +116,7 @@ namespace carsproject
 
         private void reg_txt_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-        Keys keyCode = e.KeyCode;
-        switch (keyCode)
+        switch (e.KeyCode)
         {
             case Keys.Return:
             this.desc_txt.Focus();
@@ -164,8 +162,7 @@ namespace carsproject
 
         private void desc_txt_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-        Keys keyCode = e.KeyCode;
-        switch (keyCode)
+        switch (e.KeyCode)
         {
             case Keys.Return:
             this.stato_txt.Focus();
@@ -211,8 +208,7 @@ namespace carsproject
 
         private void categoria_cb_KeyDown_1(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-        Keys keyCode = e.KeyCode;
-        switch (keyCode)
+        switch (e.KeyCode)
         {
             case Keys.Return:
             this.tipol_txt.Focus();
@@ -507,18 +503,14 @@ namespace carsproject
                         ListViewItem item2 = new ListViewItem(info.Name);
                         item2.SubItems.Add(ConvertBytesToMegabytes(info.Length));
                         item2.SubItems.Add(dialog.FileName);
-                        ListView.ListViewItemCollection items = this.listView1.Items;
-                        ListViewItem[] values = new ListViewItem[] { item2 };
-                        items.AddRange(values);
+                        this.listView1.Items.AddRange(new ListViewItem[] { item2 });
                     }
                     else
                     {
                         ListViewItem item3 = new ListViewItem(info.Name);
                         item3.SubItems.Add(ConvertBytesToMegabytes(info.Length));
                         item3.SubItems.Add(dialog.FileName);
-                        ListView.ListViewItemCollection items2 = this.listView1.Items;
-                        ListViewItem[] itemArray2 = new ListViewItem[] { item3 };
-                        items2.AddRange(itemArray2);
+                        this.listView1.Items.AddRange(new ListViewItem[] { item3 });
                         // The procedure receives every listed path that still exists on disk, each
                         // followed by ';', for example "C:\a.pdf;C:\b.jpg;". Entries whose path is
                         // not a local file are left out of this string.
@@ -542,18 +534,14 @@ namespace carsproject
                     ListViewItem item5 = new ListViewItem(info.Name);
                     item5.SubItems.Add(ConvertBytesToMegabytes(info.Length));
                     item5.SubItems.Add(dialog.FileName);
-                    ListView.ListViewItemCollection items3 = this.listView1.Items;
-                    ListViewItem[] itemArray3 = new ListViewItem[] { item5 };
-                    items3.AddRange(itemArray3);
+                    this.listView1.Items.AddRange(new ListViewItem[] { item5 });
                 }
                 else
                 {
                     ListViewItem item6 = new ListViewItem(info.Name);
                     item6.SubItems.Add(ConvertBytesToMegabytes(info.Length));
                     item6.SubItems.Add(dialog.FileName);
-                    ListView.ListViewItemCollection items4 = this.listView1.Items;
-                    ListViewItem[] itemArray4 = new ListViewItem[] { item6 };
-                    items4.AddRange(itemArray4);
+                    this.listView1.Items.AddRange(new ListViewItem[] { item6 });
                     string documenti2 = "";
                     foreach (ListViewItem item7 in this.listView1.Items)
                     {
@@ -634,8 +622,7 @@ namespace carsproject
         /// </summary>
         private void apriDocumento()
         {
-        int count = this.listView1.SelectedItems.Count;
-        if (count == 1)
+        if (this.listView1.SelectedItems.Count == 1)
         {
             // Without a loaded record, the entry's source path is handed to the shell. Launch
             // errors are ignored.
@@ -696,15 +683,13 @@ namespace carsproject
         }
         else
         {
-            int num2 = this.listView1.Items.Count;
-            if (num2.Equals(0))
+            if (this.listView1.Items.Count.Equals(0))
             {
                 MessageBox.Show("Nessun documento presente nella lista sottostante!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
-                int num3 = this.listView1.SelectedItems.Count;
-                if (num3.Equals(0))
+                if (this.listView1.SelectedItems.Count.Equals(0))
                 {
                     MessageBox.Show("Selezionare almeno un documento dalla lista sottostante!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -814,8 +799,7 @@ namespace carsproject
         /// </summary>
         private void newopt_txt_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-        Keys keyCode = e.KeyCode;
-        switch (keyCode)
+        switch (e.KeyCode)
         {
             case Keys.Return:
             this.caricaOptional();

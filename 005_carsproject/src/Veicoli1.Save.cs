@@ -863,11 +863,9 @@ namespace carsproject
             // Any exception ends the method silently and no error reaches the caller.
             try
             {
-                dati dati = this.dati;
-
                 // Single quotes in the description are doubled so that the text stays a single
                 // string literal.
-                SqlDataReader reader = dati.seleziona("select documento from documenti_veicolo where descrizione ='" + (descrizione ?? "").Replace("'", "''") + "' and id_veicolo=" + id_veicolo);
+                SqlDataReader reader = this.dati.seleziona("select documento from documenti_veicolo where descrizione ='" + (descrizione ?? "").Replace("'", "''") + "' and id_veicolo=" + id_veicolo);
                 if (reader.Read())
                 {
                     byte[] pdf = ((byte[])reader["documento"]);
