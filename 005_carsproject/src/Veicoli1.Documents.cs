@@ -335,20 +335,20 @@ namespace carsproject
         /// </summary>
         private void stampa_btn_Click(object sender, EventArgs e)
         {
-        int num = 0;
-        int num2 = 0;
-        int num3 = 0;
-        int num4 = 0;
-        int num5 = 0;
-        string testo = "'%%'";
-        string text2 = "'%%'";
-        string text3 = "'%%'";
-        string text4 = "'%%'";
+        int idfattura = 0;
+        int idmoto = 0;
+        int da_cercare = 0;
+        int da_data = 0;
+        int a_data = 0;
+        string like = "'%%'";
+        string targa = "'%%'";
+        string telaio = "'%%'";
+        string matricola = "'%%'";
         if (this.id_veicolo != 0)
         {
-            num3 = this.id_veicolo;
+            da_cercare = this.id_veicolo;
         }
-        new modelli_stampa.ApridocEsterno("Elenco Veicoli", 0, 0, 0, num3, num2, num, testo, text2, num4, num5, text3, text4).Show();
+        new modelli_stampa.ApridocEsterno("Elenco Veicoli", 0, 0, 0, da_cercare, idmoto, idfattura, like, targa, da_data, a_data, telaio, matricola).Show();
         }
 
         /// <summary>
@@ -356,20 +356,20 @@ namespace carsproject
         /// </summary>
         private void stampaDocumentiBtn_Click(object sender, EventArgs e)
         {
-        int num = 0;
-        int num2 = 0;
-        int num3 = 0;
-        int num4 = 0;
-        int num5 = 0;
-        string testo = "'%%'";
-        string text2 = "'%%'";
-        string text3 = "'%%'";
-        string text4 = "'%%'";
+        int idfattura = 0;
+        int idmoto = 0;
+        int da_cercare = 0;
+        int da_data = 0;
+        int a_data = 0;
+        string like = "'%%'";
+        string targa = "'%%'";
+        string telaio = "'%%'";
+        string matricola = "'%%'";
         if (this.id_veicolo != 0)
         {
-            num3 = this.id_veicolo;
+            da_cercare = this.id_veicolo;
         }
-        new modelli_stampa.ApridocEsterno("Contratti", 0, 0, 0, num3, num2, num, testo, text2, num4, num5, text3, text4).Show();
+        new modelli_stampa.ApridocEsterno("Contratti", 0, 0, 0, da_cercare, idmoto, idfattura, like, targa, da_data, a_data, telaio, matricola).Show();
         }
 
         private void xtraTabPage5_Enter(object sender, EventArgs e)
@@ -447,9 +447,9 @@ namespace carsproject
 
         private void allegaBtn_Click(object sender, EventArgs e)
         {
-        int num = 0;
-        num = this.listView1.Items.Count;
-        num++;
+        int count = 0;
+        count = this.listView1.Items.Count;
+        count++;
         try
         {
             OpenFileDialog dialog = new OpenFileDialog();
@@ -575,16 +575,16 @@ namespace carsproject
 
         private bool esisteNellaLista(string fileName)
         {
-        bool flag = false;
+        bool esiste = false;
         foreach (ListViewItem item in this.listView1.Items)
         {
             if (item.SubItems[0].Text.Equals(fileName))
             {
-                flag = true;
+                esiste = true;
                 break;
             }
         }
-        return flag;
+        return esiste;
         }
 
         /// <summary>
@@ -594,21 +594,21 @@ namespace carsproject
         /// </summary>
         private static string ConvertBytesToMegabytes(long bytes)
         {
-        string str = "";
+        string risultato = "";
         if (bytes >= 0x100000L)
         {
-            float num = bytes / 1024f / 1024f;
-            str = num.ToString("0.00") + " MB";
+            float mb = bytes / 1024f / 1024f;
+            risultato = mb.ToString("0.00") + " MB";
         }
         else if (bytes >= 0x400L)
         {
-            str = (bytes / 1024f).ToString("0") + " KB";
+            risultato = (bytes / 1024f).ToString("0") + " KB";
         }
         else
         {
-            str = bytes.ToString() + " byte";
+            risultato = bytes.ToString() + " byte";
         }
-        return str;
+        return risultato;
         }
 
         private void apriDocumentoBtn_Click(object sender, EventArgs e)
@@ -771,20 +771,20 @@ namespace carsproject
         /// </summary>
         private void selezionaTuttoCk_Click(object sender, EventArgs e)
         {
-        int num2;
-        int num;
+        int j;
+        int i;
         if (this.selezionaTuttoCk.Checked.Equals(true))
         {
-            for (num = 0; num <= (this.ListOptionals.Items.Count - 1); num++)
+            for (i = 0; i <= (this.ListOptionals.Items.Count - 1); i++)
             {
-                this.ListOptionals.SetItemChecked(num, true);
+                this.ListOptionals.SetItemChecked(i, true);
             }
         }
         else
         {
-            for (num2 = 0; num2 <= (this.ListOptionals.Items.Count - 1); num2++)
+            for (j = 0; j <= (this.ListOptionals.Items.Count - 1); j++)
             {
-                this.ListOptionals.SetItemChecked(num2, false);
+                this.ListOptionals.SetItemChecked(j, false);
             }
         }
         }
@@ -946,10 +946,10 @@ namespace carsproject
         /// </summary>
         public void ottieniPrimoCodiceTargaLibero()
         {
-        int num = 0;
+        int codice = 0;
         try
         {
-            int num2 = this.dati.maxcodVeicoli();
+            int massimo = this.dati.maxcodVeicoli();
             SqlConnection connection = this.dati.ConnettiDB();
             connection.Open();
             // The cast covers every plate starting with '$', so the text after the '$' must
@@ -960,13 +960,13 @@ namespace carsproject
             {
                 // Each row must be exactly one more than the last code accepted. If the first row
                 // is not 1, the result is 1.
-                if (reader.GetInt32(0) == (num + 1))
+                if (reader.GetInt32(0) == (codice + 1))
                 {
-                    num = reader.GetInt32(0);
+                    codice = reader.GetInt32(0);
                 }
                 else
                 {
-                    num++;
+                    codice++;
                     break;
                 }
             }
@@ -974,16 +974,16 @@ namespace carsproject
             connection.Close();
             // If every row was contiguous and the last one equals the value from maxcodVeicoli, no
             // gap was found, so the next number after it is used.
-            if (num == num2)
+            if (codice == massimo)
             {
-                num++;
+                codice++;
             }
             // A zero here means the query returned no '$' plates at all.
-            if (num == 0)
+            if (codice == 0)
             {
-                num = num2 + 1;
+                codice = massimo + 1;
             }
-            this.targa_txt.Text = "$" + num.ToString();
+            this.targa_txt.Text = "$" + codice.ToString();
             this.targa_txt.Enabled = false;
         }
         catch (SqlException)

@@ -280,18 +280,18 @@ namespace carsproject
 		/// </summary>
 		protected string Lista2(string str, string tab)
 		{
-            string str1 = "0";
+            string codice = "0";
 			Lista2_1 l= new Lista2_1(str,tab,server);
 			try
 			{
 			l.ShowDialog(this);
-				str1 = l.CodiceRitorno;
+				codice = l.CodiceRitorno;
 			}
 			catch(Exception)
 			{
 			}
 			this.Refresh();
-			return str1;
+			return codice;
 		}
 
 		/// <summary>
@@ -524,7 +524,7 @@ namespace carsproject
 			// Set before any field is filled and cleared again if a SqlException occurs.
 			carica=true;
 
-            string str1 = "0";
+            string sincronizzato = "0";
 			SqlConnection conn;
 			SqlDataReader dr;
 			conn=dati.ConnettiDB();
@@ -642,7 +642,7 @@ namespace carsproject
                     if (!dr.IsDBNull(24))
                         descrizione_txt.Text = dr.GetString(24);
                     if (!dr.IsDBNull(25))
-                        str1 = dr.GetString(25);
+                        sincronizzato = dr.GetString(25);
                     if (!dr.IsDBNull(26))
                     {
                         id_modello = dr.GetInt32(26);
@@ -667,7 +667,7 @@ namespace carsproject
                 dr.Close();
 
                 // The panel is shown only when the vehicle is published and column 25 is "1".
-                if (pubblico_cb.Checked && str1 == "1")
+                if (pubblico_cb.Checked && sincronizzato == "1")
                     panel1.Visible = true;
 				// A non-empty xapp ticks app_cb; nothing here unticks it, so the reset methods
 				// must run first.
