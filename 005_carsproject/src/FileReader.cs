@@ -112,15 +112,15 @@ namespace carsproject
             {
                 using (StreamReader reader = new StreamReader(this.filename))
                 {
-                    string str;
-                    while ((str = reader.ReadLine()) != null)
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
                     {
-                        if (str.ToUpper().Equals("[DATABASE]"))
+                        if (line.ToUpper().Equals("[DATABASE]"))
                         {
-                            str = reader.ReadLine();
-                            if ((str != null) && str.ToUpper().Contains("DATASOURCE"))
+                            line = reader.ReadLine();
+                            if ((line != null) && line.ToUpper().Contains("DATASOURCE"))
                             {
-                                this.db_datasource = this.extract_content(str);
+                                this.db_datasource = this.extract_content(line);
                             }
                         }
                     }
@@ -147,15 +147,15 @@ namespace carsproject
             {
                 using (StreamReader reader = new StreamReader(this.filename))
                 {
-                    string str;
-                    while ((str = reader.ReadLine()) != null)
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
                     {
-                        if (str.ToUpper().Equals("[PASSWORD]"))
+                        if (line.ToUpper().Equals("[PASSWORD]"))
                         {
-                            str = reader.ReadLine();
-                            if ((str != null) && str.ToUpper().Contains("PASSWORD"))
+                            line = reader.ReadLine();
+                            if ((line != null) && line.ToUpper().Contains("PASSWORD"))
                             {
-                                this.pw = this.extract_content(str);
+                                this.pw = this.extract_content(line);
                             }
                         }
                     }
@@ -172,15 +172,15 @@ namespace carsproject
             {
                 using (StreamReader reader = new StreamReader(this.filename))
                 {
-                    string str;
-                    while ((str = reader.ReadLine()) != null)
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
                     {
-                        if (str.ToUpper().Equals("[UTENTE]"))
+                        if (line.ToUpper().Equals("[UTENTE]"))
                         {
-                            str = reader.ReadLine();
-                            if ((str != null) && str.ToUpper().Contains("USER"))
+                            line = reader.ReadLine();
+                            if ((line != null) && line.ToUpper().Contains("USER"))
                             {
-                                this.utente = this.extract_content(str);
+                                this.utente = this.extract_content(line);
                             }
                         }
                     }
