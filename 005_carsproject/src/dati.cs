@@ -473,12 +473,12 @@ namespace carsproject
                 conn_DB = ConnettiDB();
                 conn_DB.Open();
                 SqlCommand comando = new SqlCommand("SELECT max(CAST(SUBSTRING(targa, 2, LEN([targa])) AS INT)) FROM veicoli WHERE targa like '$%'", conn_DB);
-                SqlDataReader num = comando.ExecuteReader();
-                if (num.Read() == true)
+                SqlDataReader leggi = comando.ExecuteReader();
+                if (leggi.Read() == true)
                 {
-                    ret = num.GetInt32(0);
+                    ret = leggi.GetInt32(0);
                 }
-                num.Close();
+                leggi.Close();
                 conn_DB.Close();  
                 return ret;
             }
