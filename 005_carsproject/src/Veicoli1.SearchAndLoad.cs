@@ -704,34 +704,34 @@ namespace carsproject
                 // dealership; only otherwise are the address fields and da_prop_cb filled.
                 dr = new SqlCommand("select * from ubicazione_veicolo where id=" + id_ub + "", conn, sqlTran).ExecuteReader();
 
-				string s1="0";
-				bool a=false;
-                string s2 = "", s3 = "", s4 = "", s5 = "", s6 = "";
+				string insede="0";
+				bool dacliente=false;
+                string descrizione_ub = "", via = "", cap = "", citta = "", provincia = "";
 					
 					if (dr.Read())
 					{
-						s2=dr.GetString(1);
-						s3 = dr.GetString(2);
-						s4 = dr.GetString(3);
-						s5 = dr.GetString(4);
-						s6 = dr.GetString(5);
-						s1 = dr.GetString(6);
-						a = Convert.ToBoolean(dr["dacliente"]);		
+						descrizione_ub=dr.GetString(1);
+						via = dr.GetString(2);
+						cap = dr.GetString(3);
+						citta = dr.GetString(4);
+						provincia = dr.GetString(5);
+						insede = dr.GetString(6);
+						dacliente = Convert.ToBoolean(dr["dacliente"]);		
 
-						if(s1 == "1")
+						if(insede == "1")
 						{
 							insede_cb.Checked=true;
 						}
 						else
 						{
 							insede_cb.Checked=false;
-							da_prop_cb.Checked=a;
+							da_prop_cb.Checked=dacliente;
 							
-							desc_txt.Text=s2;
-							via_txt.Text=s3;
-							cap_txt.Text=s4;
-							citta_txt.Text=s5;
-							pr_txt.Text=s6;
+							desc_txt.Text=descrizione_ub;
+							via_txt.Text=via;
+							cap_txt.Text=cap;
+							citta_txt.Text=citta;
+							pr_txt.Text=provincia;
 						}
 					}
                 dr.Close();

@@ -543,38 +543,38 @@ namespace carsproject
                     rd2.Close();
                 }
 
-                string id_veicolotmp = "0";
-                bool id_daproprietario = false;
-                string des = "";
-                string des1 = "";
-                string des2 = "";
-                string des3 = "";
-                string des4 = "";
+                string insede = "0";
+                bool dacliente = false;
+                string descrizione_ub = "";
+                string via = "";
+                string cap = "";
+                string citta = "";
+                string provincia = "";
                 SqlDataReader rd3 = new SqlCommand("select * from ubicazione_veicolo where id=" + id_ub, conn, trans).ExecuteReader();
                 if (rd3.Read())
                 {
-                    des = rd3.GetString(1);
-                    des1 = rd3.GetString(2);
-                    des2 = rd3.GetString(3);
-                    des3 = rd3.GetString(4);
-                    des4 = rd3.GetString(5);
-                    id_veicolotmp = rd3.GetString(6);
-                    id_daproprietario = Convert.ToBoolean(rd3["dacliente"]);
+                    descrizione_ub = rd3.GetString(1);
+                    via = rd3.GetString(2);
+                    cap = rd3.GetString(3);
+                    citta = rd3.GetString(4);
+                    provincia = rd3.GetString(5);
+                    insede = rd3.GetString(6);
+                    dacliente = Convert.ToBoolean(rd3["dacliente"]);
                     // Column 6 equal to "1" means the vehicle is at the dealership. Only otherwise
                     // are the storage address and the from-owner flag copied into the form.
-                    if (id_veicolotmp == "1")
+                    if (insede == "1")
                     {
                         insede_cb.Checked = true;
                     }
                     else
                     {
                         this.insede_cb.Checked = false;
-                        da_prop_cb.Checked = id_daproprietario;
-                        this.desc_txt.Text = des;
-                        this.via_txt.Text = des1;                           
-                        this.cap_txt.Text = des2;
-                        this.citta_txt.Text = des3;
-                        this.pr_txt.Text = des4;
+                        da_prop_cb.Checked = dacliente;
+                        this.desc_txt.Text = descrizione_ub;
+                        this.via_txt.Text = via;                           
+                        this.cap_txt.Text = cap;
+                        this.citta_txt.Text = citta;
+                        this.pr_txt.Text = provincia;
                        
                     }
                 }
