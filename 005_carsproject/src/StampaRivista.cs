@@ -48,16 +48,16 @@ namespace carsproject
 
 
         /// <summary>
-        /// The connection string is kept in conx and used to build the dati helper that runs every
+        /// The server name is kept in server and used to build the dati helper that runs every
         /// query on this form.
         /// </summary>
-        public StampaRivista(string conx1)
+        public StampaRivista(string server1)
         {
             InitializeComponent();
 
-            conx = conx1;
+            server = server1;
             // carico il dataset
-            dati = new dati(conx);
+            dati = new dati(server);
         }
 
         private void StampaRivista_Load(object sender, EventArgs e)

@@ -29,11 +29,11 @@ namespace carsproject
             this.connDb = this.dati.ConnettiDB();
             this.connDb.Open();
             SqlDataReader myReader;
-            string myInsert = "";
+            string myQuery = "";
 
             // id_cliente is an int, so the appended text is a plain number.
-            myInsert = "EXEC getDatiClientiPotenzialiWord " + this.id_cliente.ToString();
-            SqlCommand mySqlCommand = new SqlCommand(myInsert, this.connDb);
+            myQuery = "EXEC getDatiClientiPotenzialiWord " + this.id_cliente.ToString();
+            SqlCommand mySqlCommand = new SqlCommand(myQuery, this.connDb);
             myReader = mySqlCommand.ExecuteReader();
 
             while (myReader.Read())
