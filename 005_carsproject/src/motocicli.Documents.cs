@@ -58,11 +58,11 @@ namespace carsproject
                             // Only one item is selected here, so Rows[0] is that file's row. If no
                             // row matches the name, this throws, and the catch below rolls back
                             // and shows the message.
-                            byte[] test = (byte[])dataTable1.Rows[0][0];
+                            byte[] contenuto = (byte[])dataTable1.Rows[0][0];
                             // The copy goes into the doc folder under the startup path, named
                             // after the list entry. An existing copy with the same name is
                             // overwritten. The folder is emptied when the screen closes.
-                            File.WriteAllBytes(Application.StartupPath + @"\doc\" + item.SubItems[0].Text, test);
+                            File.WriteAllBytes(Application.StartupPath + @"\doc\" + item.SubItems[0].Text, contenuto);
                             try
                             {
                                 Process.Start(Application.StartupPath + @"\doc\" + item.SubItems[0].Text);
@@ -129,10 +129,10 @@ namespace carsproject
                         {
                             // Matching on both id_moto and the file name leaves a file with the
                             // same name on another motorcycle untouched.
-                            SqlCommand sqlSelectCommand1 = new SqlCommand("delete from documenti_motociclo where id_moto = @id_moto and [File] = @file", connection, transaction);
-                            sqlSelectCommand1.Parameters.AddWithValue("@id_moto", id_moto);
-                            sqlSelectCommand1.Parameters.AddWithValue("@file", item.SubItems[0].Text);
-                            sqlSelectCommand1.ExecuteNonQuery();
+                            SqlCommand sqlDeleteCommand = new SqlCommand("delete from documenti_motociclo where id_moto = @id_moto and [File] = @file", connection, transaction);
+                            sqlDeleteCommand.Parameters.AddWithValue("@id_moto", id_moto);
+                            sqlDeleteCommand.Parameters.AddWithValue("@file", item.SubItems[0].Text);
+                            sqlDeleteCommand.ExecuteNonQuery();
                             item.Remove();
                         }
                     }
@@ -213,8 +213,8 @@ namespace carsproject
                 {
                     // Removal is done by the deleteMotociclo procedure and committed as a single
                     // transaction.
-                    SqlCommand sqlSelectCommand1 = new SqlCommand("exec deleteMotociclo " + id, connection, transaction);
-                    sqlSelectCommand1.ExecuteNonQuery();
+                    SqlCommand sqlDeleteCommand = new SqlCommand("exec deleteMotociclo " + id, connection, transaction);
+                    sqlDeleteCommand.ExecuteNonQuery();
                     transaction.Commit();
                     MessageBox.Show("Motociclo eliminato definitivamente!", "Operazione avvenuta con successo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // After a successful delete, the screen is reset the same way as the New

@@ -410,9 +410,9 @@ namespace carsproject
 
                 if (tempDir.Exists)
                 {
-                    FileInfo[] test = tempDir.GetFiles();
-                    if (!test.Length.Equals(0))
-                        foreach (System.IO.FileInfo file in test)
+                    FileInfo[] listaFile = tempDir.GetFiles();
+                    if (!listaFile.Length.Equals(0))
+                        foreach (System.IO.FileInfo file in listaFile)
                         {
                             // If one file cannot be deleted, the exception ends the loop and later
                             // files stay in place.
@@ -1016,8 +1016,8 @@ namespace carsproject
                                     // left out without notice.
                                     foreach (ListViewItem itemx in listView1.Items)
                                     {
-                                        FileInfo aslAttivo = new FileInfo(itemx.SubItems[2].Text);
-                                        if (aslAttivo.Exists)
+                                        FileInfo fileDocumento = new FileInfo(itemx.SubItems[2].Text);
+                                        if (fileDocumento.Exists)
                                         {
                                             // Each path is followed by ';', so two files give
                                             // "C:\a.pdf;C:\b.doc;". An empty list, or one whose
@@ -1065,8 +1065,8 @@ namespace carsproject
                             // followed by ';'.
                             foreach (ListViewItem itemx in listView1.Items)
                             {
-                                FileInfo aslAttivo = new FileInfo(itemx.SubItems[2].Text);
-                                if (aslAttivo.Exists)
+                                FileInfo fileDocumento = new FileInfo(itemx.SubItems[2].Text);
+                                if (fileDocumento.Exists)
                                 {
                                     subItems = subItems + itemx.SubItems[2].Text + ";";
                                 }
