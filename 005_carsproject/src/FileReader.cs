@@ -112,16 +112,15 @@ namespace carsproject
             {
                 using (StreamReader reader = new StreamReader(this.filename))
                 {
-                    string str;
-                    while ((str = reader.ReadLine()) != null)
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
                     {
-                        if (str.ToUpper().Equals("[DATABASE]"))
+                        if (line.ToUpper().Equals("[DATABASE]"))
                         {
-                            string str2;
-                            str = str2 = reader.ReadLine();
-                            if ((str2 != null) && str.ToUpper().Contains("DATASOURCE"))
+                            line = reader.ReadLine();
+                            if ((line != null) && line.ToUpper().Contains("DATASOURCE"))
                             {
-                                this.db_datasource = this.extract_content(str);
+                                this.db_datasource = this.extract_content(line);
                             }
                         }
                     }
@@ -148,16 +147,15 @@ namespace carsproject
             {
                 using (StreamReader reader = new StreamReader(this.filename))
                 {
-                    string str;
-                    while ((str = reader.ReadLine()) != null)
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
                     {
-                        if (str.ToUpper().Equals("[PASSWORD]"))
+                        if (line.ToUpper().Equals("[PASSWORD]"))
                         {
-                            string str2;
-                            str = str2 = reader.ReadLine();
-                            if ((str2 != null) && str.ToUpper().Contains("PASSWORD"))
+                            line = reader.ReadLine();
+                            if ((line != null) && line.ToUpper().Contains("PASSWORD"))
                             {
-                                this.pw = this.extract_content(str);
+                                this.pw = this.extract_content(line);
                             }
                         }
                     }
@@ -174,16 +172,15 @@ namespace carsproject
             {
                 using (StreamReader reader = new StreamReader(this.filename))
                 {
-                    string str;
-                    while ((str = reader.ReadLine()) != null)
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
                     {
-                        if (str.ToUpper().Equals("[UTENTE]"))
+                        if (line.ToUpper().Equals("[UTENTE]"))
                         {
-                            string str2;
-                            str = str2 = reader.ReadLine();
-                            if ((str2 != null) && str.ToUpper().Contains("USER"))
+                            line = reader.ReadLine();
+                            if ((line != null) && line.ToUpper().Contains("USER"))
                             {
-                                this.utente = this.extract_content(str);
+                                this.utente = this.extract_content(line);
                             }
                         }
                     }

@@ -70,8 +70,7 @@ namespace carsproject
         /// </summary>
         private void pr_txt_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-        Keys keyCode = e.KeyCode;
-        switch (keyCode)
+        switch (e.KeyCode)
         {
             case Keys.Return:
             this.reg_txt.Focus();
@@ -117,8 +116,7 @@ namespace carsproject
 
         private void reg_txt_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-        Keys keyCode = e.KeyCode;
-        switch (keyCode)
+        switch (e.KeyCode)
         {
             case Keys.Return:
             this.desc_txt.Focus();
@@ -164,8 +162,7 @@ namespace carsproject
 
         private void desc_txt_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-        Keys keyCode = e.KeyCode;
-        switch (keyCode)
+        switch (e.KeyCode)
         {
             case Keys.Return:
             this.stato_txt.Focus();
@@ -211,8 +208,7 @@ namespace carsproject
 
         private void categoria_cb_KeyDown_1(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-        Keys keyCode = e.KeyCode;
-        switch (keyCode)
+        switch (e.KeyCode)
         {
             case Keys.Return:
             this.tipol_txt.Focus();
@@ -339,20 +335,20 @@ namespace carsproject
         /// </summary>
         private void stampa_btn_Click(object sender, EventArgs e)
         {
-        int num = 0;
-        int num2 = 0;
-        int num3 = 0;
-        int num4 = 0;
-        int num5 = 0;
-        string testo = "'%%'";
-        string text2 = "'%%'";
-        string text3 = "'%%'";
-        string text4 = "'%%'";
+        int idfattura = 0;
+        int idmoto = 0;
+        int da_cercare = 0;
+        int da_data = 0;
+        int a_data = 0;
+        string like = "'%%'";
+        string targa = "'%%'";
+        string telaio = "'%%'";
+        string matricola = "'%%'";
         if (this.id_veicolo != 0)
         {
-            num3 = this.id_veicolo;
+            da_cercare = this.id_veicolo;
         }
-        new modelli_stampa.ApridocEsterno("Elenco Veicoli", 0, 0, 0, num3, num2, num, testo, text2, num4, num5, text3, text4).Show();
+        new modelli_stampa.ApridocEsterno("Elenco Veicoli", 0, 0, 0, da_cercare, idmoto, idfattura, like, targa, da_data, a_data, telaio, matricola).Show();
         }
 
         /// <summary>
@@ -360,20 +356,20 @@ namespace carsproject
         /// </summary>
         private void stampaDocumentiBtn_Click(object sender, EventArgs e)
         {
-        int num = 0;
-        int num2 = 0;
-        int num3 = 0;
-        int num4 = 0;
-        int num5 = 0;
-        string testo = "'%%'";
-        string text2 = "'%%'";
-        string text3 = "'%%'";
-        string text4 = "'%%'";
+        int idfattura = 0;
+        int idmoto = 0;
+        int da_cercare = 0;
+        int da_data = 0;
+        int a_data = 0;
+        string like = "'%%'";
+        string targa = "'%%'";
+        string telaio = "'%%'";
+        string matricola = "'%%'";
         if (this.id_veicolo != 0)
         {
-            num3 = this.id_veicolo;
+            da_cercare = this.id_veicolo;
         }
-        new modelli_stampa.ApridocEsterno("Contratti", 0, 0, 0, num3, num2, num, testo, text2, num4, num5, text3, text4).Show();
+        new modelli_stampa.ApridocEsterno("Contratti", 0, 0, 0, da_cercare, idmoto, idfattura, like, targa, da_data, a_data, telaio, matricola).Show();
         }
 
         private void xtraTabPage5_Enter(object sender, EventArgs e)
@@ -451,9 +447,9 @@ namespace carsproject
 
         private void allegaBtn_Click(object sender, EventArgs e)
         {
-        int num = 0;
-        num = this.listView1.Items.Count;
-        num++;
+        int count = 0;
+        count = this.listView1.Items.Count;
+        count++;
         try
         {
             OpenFileDialog dialog = new OpenFileDialog();
@@ -507,18 +503,14 @@ namespace carsproject
                         ListViewItem item2 = new ListViewItem(info.Name);
                         item2.SubItems.Add(ConvertBytesToMegabytes(info.Length));
                         item2.SubItems.Add(dialog.FileName);
-                        ListView.ListViewItemCollection items = this.listView1.Items;
-                        ListViewItem[] values = new ListViewItem[] { item2 };
-                        items.AddRange(values);
+                        this.listView1.Items.AddRange(new ListViewItem[] { item2 });
                     }
                     else
                     {
                         ListViewItem item3 = new ListViewItem(info.Name);
                         item3.SubItems.Add(ConvertBytesToMegabytes(info.Length));
                         item3.SubItems.Add(dialog.FileName);
-                        ListView.ListViewItemCollection items2 = this.listView1.Items;
-                        ListViewItem[] itemArray2 = new ListViewItem[] { item3 };
-                        items2.AddRange(itemArray2);
+                        this.listView1.Items.AddRange(new ListViewItem[] { item3 });
                         // The procedure receives every listed path that still exists on disk, each
                         // followed by ';', for example "C:\a.pdf;C:\b.jpg;". Entries whose path is
                         // not a local file are left out of this string.
@@ -542,18 +534,14 @@ namespace carsproject
                     ListViewItem item5 = new ListViewItem(info.Name);
                     item5.SubItems.Add(ConvertBytesToMegabytes(info.Length));
                     item5.SubItems.Add(dialog.FileName);
-                    ListView.ListViewItemCollection items3 = this.listView1.Items;
-                    ListViewItem[] itemArray3 = new ListViewItem[] { item5 };
-                    items3.AddRange(itemArray3);
+                    this.listView1.Items.AddRange(new ListViewItem[] { item5 });
                 }
                 else
                 {
                     ListViewItem item6 = new ListViewItem(info.Name);
                     item6.SubItems.Add(ConvertBytesToMegabytes(info.Length));
                     item6.SubItems.Add(dialog.FileName);
-                    ListView.ListViewItemCollection items4 = this.listView1.Items;
-                    ListViewItem[] itemArray4 = new ListViewItem[] { item6 };
-                    items4.AddRange(itemArray4);
+                    this.listView1.Items.AddRange(new ListViewItem[] { item6 });
                     string documenti2 = "";
                     foreach (ListViewItem item7 in this.listView1.Items)
                     {
@@ -587,16 +575,16 @@ namespace carsproject
 
         private bool esisteNellaLista(string fileName)
         {
-        bool flag = false;
+        bool esiste = false;
         foreach (ListViewItem item in this.listView1.Items)
         {
             if (item.SubItems[0].Text.Equals(fileName))
             {
-                flag = true;
+                esiste = true;
                 break;
             }
         }
-        return flag;
+        return esiste;
         }
 
         /// <summary>
@@ -606,21 +594,21 @@ namespace carsproject
         /// </summary>
         private static string ConvertBytesToMegabytes(long bytes)
         {
-        string str = "";
+        string risultato = "";
         if (bytes >= 0x100000L)
         {
-            float num = bytes / 1024f / 1024f;
-            str = num.ToString("0.00") + " MB";
+            float mb = bytes / 1024f / 1024f;
+            risultato = mb.ToString("0.00") + " MB";
         }
         else if (bytes >= 0x400L)
         {
-            str = (bytes / 1024f).ToString("0") + " KB";
+            risultato = (bytes / 1024f).ToString("0") + " KB";
         }
         else
         {
-            str = bytes.ToString() + " byte";
+            risultato = bytes.ToString() + " byte";
         }
-        return str;
+        return risultato;
         }
 
         private void apriDocumentoBtn_Click(object sender, EventArgs e)
@@ -634,8 +622,7 @@ namespace carsproject
         /// </summary>
         private void apriDocumento()
         {
-        int count = this.listView1.SelectedItems.Count;
-        if (count == 1)
+        if (this.listView1.SelectedItems.Count == 1)
         {
             // Without a loaded record, the entry's source path is handed to the shell. Launch
             // errors are ignored.
@@ -696,15 +683,13 @@ namespace carsproject
         }
         else
         {
-            int num2 = this.listView1.Items.Count;
-            if (num2.Equals(0))
+            if (this.listView1.Items.Count.Equals(0))
             {
                 MessageBox.Show("Nessun documento presente nella lista sottostante!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
-                int num3 = this.listView1.SelectedItems.Count;
-                if (num3.Equals(0))
+                if (this.listView1.SelectedItems.Count.Equals(0))
                 {
                     MessageBox.Show("Selezionare almeno un documento dalla lista sottostante!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -786,20 +771,20 @@ namespace carsproject
         /// </summary>
         private void selezionaTuttoCk_Click(object sender, EventArgs e)
         {
-        int num2;
-        int num;
+        int j;
+        int i;
         if (this.selezionaTuttoCk.Checked.Equals(true))
         {
-            for (num = 0; num <= (this.ListOptionals.Items.Count - 1); num++)
+            for (i = 0; i <= (this.ListOptionals.Items.Count - 1); i++)
             {
-                this.ListOptionals.SetItemChecked(num, true);
+                this.ListOptionals.SetItemChecked(i, true);
             }
         }
         else
         {
-            for (num2 = 0; num2 <= (this.ListOptionals.Items.Count - 1); num2++)
+            for (j = 0; j <= (this.ListOptionals.Items.Count - 1); j++)
             {
-                this.ListOptionals.SetItemChecked(num2, false);
+                this.ListOptionals.SetItemChecked(j, false);
             }
         }
         }
@@ -814,8 +799,7 @@ namespace carsproject
         /// </summary>
         private void newopt_txt_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-        Keys keyCode = e.KeyCode;
-        switch (keyCode)
+        switch (e.KeyCode)
         {
             case Keys.Return:
             this.caricaOptional();
@@ -962,10 +946,10 @@ namespace carsproject
         /// </summary>
         public void ottieniPrimoCodiceTargaLibero()
         {
-        int num = 0;
+        int codice = 0;
         try
         {
-            int num2 = this.dati.maxcodVeicoli();
+            int massimo = this.dati.maxcodVeicoli();
             SqlConnection connection = this.dati.ConnettiDB();
             connection.Open();
             // The cast covers every plate starting with '$', so the text after the '$' must
@@ -976,13 +960,13 @@ namespace carsproject
             {
                 // Each row must be exactly one more than the last code accepted. If the first row
                 // is not 1, the result is 1.
-                if (reader.GetInt32(0) == (num + 1))
+                if (reader.GetInt32(0) == (codice + 1))
                 {
-                    num = reader.GetInt32(0);
+                    codice = reader.GetInt32(0);
                 }
                 else
                 {
-                    num++;
+                    codice++;
                     break;
                 }
             }
@@ -990,16 +974,16 @@ namespace carsproject
             connection.Close();
             // If every row was contiguous and the last one equals the value from maxcodVeicoli, no
             // gap was found, so the next number after it is used.
-            if (num == num2)
+            if (codice == massimo)
             {
-                num++;
+                codice++;
             }
             // A zero here means the query returned no '$' plates at all.
-            if (num == 0)
+            if (codice == 0)
             {
-                num = num2 + 1;
+                codice = massimo + 1;
             }
-            this.targa_txt.Text = "$" + num.ToString();
+            this.targa_txt.Text = "$" + codice.ToString();
             this.targa_txt.Enabled = false;
         }
         catch (SqlException)

@@ -280,18 +280,18 @@ namespace carsproject
 		/// </summary>
 		protected string Lista2(string str, string tab)
 		{
-            string str1 = "0";
+            string codice = "0";
 			Lista2_1 l= new Lista2_1(str,tab,server);
 			try
 			{
 			l.ShowDialog(this);
-				str1 = l.CodiceRitorno;
+				codice = l.CodiceRitorno;
 			}
 			catch(Exception)
 			{
 			}
 			this.Refresh();
-			return str1;
+			return codice;
 		}
 
 		/// <summary>
@@ -524,7 +524,7 @@ namespace carsproject
 			// Set before any field is filled and cleared again if a SqlException occurs.
 			carica=true;
 
-            string str1 = "0";
+            string sincronizzato = "0";
 			SqlConnection conn;
 			SqlDataReader dr;
 			conn=dati.ConnettiDB();
@@ -642,7 +642,7 @@ namespace carsproject
                     if (!dr.IsDBNull(24))
                         descrizione_txt.Text = dr.GetString(24);
                     if (!dr.IsDBNull(25))
-                        str1 = dr.GetString(25);
+                        sincronizzato = dr.GetString(25);
                     if (!dr.IsDBNull(26))
                     {
                         id_modello = dr.GetInt32(26);
@@ -667,7 +667,7 @@ namespace carsproject
                 dr.Close();
 
                 // The panel is shown only when the vehicle is published and column 25 is "1".
-                if (pubblico_cb.Checked && str1 == "1")
+                if (pubblico_cb.Checked && sincronizzato == "1")
                     panel1.Visible = true;
 				// A non-empty xapp ticks app_cb; nothing here unticks it, so the reset methods
 				// must run first.
@@ -704,34 +704,34 @@ namespace carsproject
                 // dealership; only otherwise are the address fields and da_prop_cb filled.
                 dr = new SqlCommand("select * from ubicazione_veicolo where id=" + id_ub + "", conn, sqlTran).ExecuteReader();
 
-				string s1="0";
-				bool a=false;
-                string s2 = "", s3 = "", s4 = "", s5 = "", s6 = "";
+				string insede="0";
+				bool dacliente=false;
+                string descrizione_ub = "", via = "", cap = "", citta = "", provincia = "";
 					
 					if (dr.Read())
 					{
-						s2=dr.GetString(1);
-						s3 = dr.GetString(2);
-						s4 = dr.GetString(3);
-						s5 = dr.GetString(4);
-						s6 = dr.GetString(5);
-						s1 = dr.GetString(6);
-						a = Convert.ToBoolean(dr["dacliente"]);		
+						descrizione_ub=dr.GetString(1);
+						via = dr.GetString(2);
+						cap = dr.GetString(3);
+						citta = dr.GetString(4);
+						provincia = dr.GetString(5);
+						insede = dr.GetString(6);
+						dacliente = Convert.ToBoolean(dr["dacliente"]);		
 
-						if(s1 == "1")
+						if(insede == "1")
 						{
 							insede_cb.Checked=true;
 						}
 						else
 						{
 							insede_cb.Checked=false;
-							da_prop_cb.Checked=a;
+							da_prop_cb.Checked=dacliente;
 							
-							desc_txt.Text=s2;
-							via_txt.Text=s3;
-							cap_txt.Text=s4;
-							citta_txt.Text=s5;
-							pr_txt.Text=s6;
+							desc_txt.Text=descrizione_ub;
+							via_txt.Text=via;
+							cap_txt.Text=cap;
+							citta_txt.Text=citta;
+							pr_txt.Text=provincia;
 						}
 					}
                 dr.Close();
@@ -986,7 +986,7 @@ namespace carsproject
         /// </summary>
         public Image ResizeImage(Bitmap imgToResize, int nWidth, int nHeight)
         {
-            Image img = (Image)(new Bitmap(nWidth, nHeight));
+            Image img = new Bitmap(nWidth, nHeight);
             using (Graphics gfx = Graphics.FromImage(img))
             {
                 gfx.DrawImage(imgToResize, 0, 0, nWidth, nHeight);
@@ -998,8 +998,8 @@ namespace carsproject
         /// </summary>
         public Bitmap ResizeBitmap(Bitmap imgToResize, int nWidth, int nHeight)
         {
-            Bitmap imgResize = (Bitmap)(new Bitmap(nWidth, nHeight));
-            using (Graphics gfx = Graphics.FromImage((Image)imgResize))
+            Bitmap imgResize = new Bitmap(nWidth, nHeight);
+            using (Graphics gfx = Graphics.FromImage(imgResize))
             {
                 gfx.DrawImage(imgToResize, 0, 0, nWidth, nHeight);
             }
