@@ -321,8 +321,7 @@ namespace CarSale
 
         private void txt_dataRadiaz_KeyDown_1(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     importo_txt.Focus();
@@ -374,8 +373,7 @@ namespace CarSale
 
         private void txt_dataConsPra_KeyDown_1(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     ricevPra_txt.Focus();
@@ -449,8 +447,7 @@ namespace CarSale
 
         private void txt_peso_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     fabbricVeicolo_txt.Focus();
@@ -502,8 +499,7 @@ namespace CarSale
 
         private void marcaVeicolo_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     modelloVeicolo_txt.Focus();
@@ -555,8 +551,7 @@ namespace CarSale
 
         private void modelloVeicolo_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     classeVeicolo_txt.Focus();
@@ -608,8 +603,7 @@ namespace CarSale
 
         private void statoV_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     raccoglitore_txt.Focus();
@@ -661,8 +655,7 @@ namespace CarSale
 
         private void classeVeicolo_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     statoV_txt.Focus();
@@ -714,8 +707,7 @@ namespace CarSale
 
         private void docCons_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     dataInterv_txt.Focus();
@@ -829,8 +821,7 @@ namespace CarSale
 
         private void txt_dataCarico_KeyDown_1(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Escape:
                     Dispose();
@@ -879,8 +870,7 @@ namespace CarSale
 
         private void txt_dataInterv_KeyDown_1(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     dataConsPra_txt.Focus();

@@ -968,10 +968,9 @@ namespace CarSale
 
         private void txt_ragSocPC_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
             // e.Handled is never set, so the text box still gets every key after the shortcut
             // runs.
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Escape:
                     // Escape disposes the form, unlike End, which only hides it. After Escape this
@@ -1000,8 +999,7 @@ namespace CarSale
 
         private void txt_cfPC_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 // Same shortcut set as the company name field. A change to a shortcut must be
                 // repeated in every KeyDown handler that lists it.
