@@ -833,15 +833,13 @@ namespace CarSale
                     this.salvaGlobale();
                     break;
                 case Keys.F5:
-                    Boolean b = this.btnReg.Visible;
-                    if (b.Equals(true))
+                    if (this.btnReg.Visible.Equals(true))
                     {
                         this.stampaRegistro();
                     }
                     break;
                 case Keys.F6:
-                    Boolean c = this.btnCert.Visible;
-                    if (c.Equals(true))
+                    if (this.btnCert.Visible.Equals(true))
                     {
                         this.stampaCertRottamazione();
                     }
@@ -850,8 +848,7 @@ namespace CarSale
                     this.cerca();
                     break;
                 case Keys.F8:
-                    Boolean e1 = nuovoBtn.Visible;
-                    if (e1.Equals(true))
+                    if (nuovoBtn.Visible.Equals(true))
                     {
                         this.resetta1();
                     }
@@ -890,15 +887,13 @@ namespace CarSale
                     this.salvaGlobale();
                     break;
                 case Keys.F5:
-                    Boolean b = btnReg.Visible;
-                    if (b.Equals(true))
+                    if (btnReg.Visible.Equals(true))
                     {
                         this.stampaRegistro();
                     }
                     break;
                 case Keys.F6:
-                    Boolean c = btnCert.Visible;
-                    if (c.Equals(true))
+                    if (btnCert.Visible.Equals(true))
                     {
                         this.stampaCertRottamazione();
                     }
@@ -907,8 +902,7 @@ namespace CarSale
                     this.cerca();
                     break;
                 case Keys.F8:
-                    Boolean e1 = nuovoBtn.Visible;
-                    if (e1.Equals(true))
+                    if (nuovoBtn.Visible.Equals(true))
                     {
                         this.resetta1();
                     }
@@ -942,15 +936,13 @@ namespace CarSale
                     this.salvaGlobale();
                     break;
                 case Keys.F5:
-                    Boolean b = btnReg.Visible;
-                    if (b.Equals(true))
+                    if (btnReg.Visible.Equals(true))
                     {
                         this.stampaRegistro();
                     }
                     break;
                 case Keys.F6:
-                    Boolean c = btnCert.Visible;
-                    if (c.Equals(true))
+                    if (btnCert.Visible.Equals(true))
                     {
                         this.stampaCertRottamazione();
                     }
@@ -959,8 +951,7 @@ namespace CarSale
                     this.cerca();
                     break;
                 case Keys.F8:
-                    Boolean e1 = nuovoBtn.Visible;
-                    if (e1.Equals(true))
+                    if (nuovoBtn.Visible.Equals(true))
                     {
                         this.resetta1();
                     }

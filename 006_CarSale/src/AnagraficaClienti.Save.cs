@@ -653,8 +653,7 @@ namespace CarSale
                         case DialogResult.OK:
                             string update2 = "update cliente set rag_soc = '" + rag_socIA + "', cf = '" + txt_cfIA.Text + "', pi = '" + piIA + "', via = '" + viaIA + "', cap = '" + capIA + "', citta = '" + cittaIA + "', provincia = '" + provinciaIA + "', tel = '" + telIA + "', fax = '" + faxIA + "' where cliente.id = " + idInc + "";
                             update(update2);
-                            bool c = radioBtnFiliale.Checked;
-                            if (c.Equals(true))
+                            if (radioBtnFiliale.Checked.Equals(true))
                             {
                                 if (idSediConc7 != 0)
                                 {
