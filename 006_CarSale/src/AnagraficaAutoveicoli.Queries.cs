@@ -196,13 +196,11 @@ namespace CarSale
         {
             Connect co = new Connect( main );
             SqlConnection conDB;
-            string queryUp = "";
             try
             {
                 conDB = co.ConnettiDB();
-                queryUp = queryUpdate;
                 conDB.Open();
-                SqlCommand comm = new SqlCommand(queryUp, conDB);
+                SqlCommand comm = new SqlCommand(queryUpdate, conDB);
                 comm.Parameters.AddRange(parametri);
                 comm.ExecuteNonQuery();
                 conDB.Close();
@@ -240,7 +238,6 @@ namespace CarSale
         {
             Connect co = new Connect( main );
             SqlConnection conDB;
-            int paramStr = 0;
             try
             {
                 conDB = co.ConnettiDB();
@@ -260,7 +257,7 @@ namespace CarSale
             }
             catch (SqlException)
             {
-                return paramStr;
+                return 0;
             }         
         }
 

@@ -414,16 +414,13 @@ namespace CarSale
 		{
 			Connect c = new Connect(this.main);
 			SqlConnection con;
-			string query = "";
 
 			try
 			{
 				con = c.ConnettiDB();
 
-				query = queryUpdate;
-
 				con.Open();
-				SqlCommand com = new SqlCommand(query, con);
+				SqlCommand com = new SqlCommand(queryUpdate, con);
 				com.Parameters.AddRange(parametri);
 				com.ExecuteNonQuery();
 				con.Close();
@@ -443,17 +440,13 @@ namespace CarSale
 
 			Connect c = new Connect(this.main);
 			SqlConnection con;
-			//inizializzo la variabile delle stringhe
-			string scriptOra = "";
 
 			try
 			{
 				con = c.ConnettiDB();
 
-				scriptOra = queryIns;
-
 				con.Open();
-				SqlCommand insert = new SqlCommand(scriptOra, con);
+				SqlCommand insert = new SqlCommand(queryIns, con);
 				insert.ExecuteNonQuery();
 				con.Close();
 			}

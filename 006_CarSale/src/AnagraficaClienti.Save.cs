@@ -664,8 +664,7 @@ namespace CarSale
                                 else
                                 {
                                     string insert = "insert into sedi_concessionario(descrizione, via, citta, cap, prov, tel, fax, email, id_cliente) values('" + descrFil + "' ,'" + viaFil + "' ,'" + cittaFil + "' ,'" + capFil + "' ,'" + provFil + "' ,'" + telFil + "' ,'" + faxFil + "' ,'" + emailFil + "' ," + idInc + ")";
-                                    insert1 = insert;
-                                    this.insert(insert1);
+                                    this.insert(insert);
                                 }
                                 string sql9 = "select sedi_concessionario.id from sedi_concessionario where id_cliente = " + idInc + "";
                                 idSede = getUltimoId(sql9);
@@ -715,8 +714,7 @@ namespace CarSale
                     if (radioBtnFiliale.Checked)
                     {
                         string insert = "insert into sedi_concessionario(descrizione, via, citta, cap, prov, tel, fax, email, id_cliente) values('" + descrFil + "' ,'" + viaFil + "' ,'" + cittaFil + "' ,'" + capFil + "' ,'" + provFil + "' ,'" + telFil + "' ,'" + faxFil + "' ,'" + emailFil + "' ," + idClienteIA + ")";
-                        insert1 = insert;
-                        this.insert(insert1);
+                        this.insert(insert);
                         string sql9 = "select sedi_concessionario.id from sedi_concessionario where id_cliente = " + idClienteIA + "";
                         idSede = getUltimoId(sql9);
                         an.idSedeConcessionario = idSede;
