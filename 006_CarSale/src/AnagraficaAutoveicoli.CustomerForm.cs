@@ -184,14 +184,14 @@ namespace CarSale
         void salvaGlobale()
         {
                     
-            int a = 0, b = 0;
+            int idTarga = 0, idTelaio = 0;
            
             if (senzaTarga_checkBox.Checked == false && this.Salvato.Equals(true))
             {
                 String queryTarga = "select veicoli.id from veicoli inner join movimenti on movimenti.id_veicolo=veicoli.id where veicoli.targa = '" + targa_txt.Text.Trim() +
                     "' and movimenti.id <> " + numMovimento_txt.Text;
-                a = checkIfPresenti(queryTarga);
-                if (a != 0)
+                idTarga = checkIfPresenti(queryTarga);
+                if (idTarga != 0)
                 {
                     MessageBox.Show("NUMERO DI TARGA GIA' PRESENTE IN ARCHIVIO, IMPOSSIBILE CONTINUARE!!!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -200,8 +200,8 @@ namespace CarSale
             else if (senzaTarga_checkBox.Checked == false && this.Salvato.Equals(false))
             {
                 String queryTarga = "select id from veicoli where targa = '" + targa_txt.Text.Trim() + "'";
-                a = checkIfPresenti(queryTarga);
-                if (a != 0)
+                idTarga = checkIfPresenti(queryTarga);
+                if (idTarga != 0)
                 {
                     MessageBox.Show("NUMERO DI TARGA GIA' PRESENTE IN ARCHIVIO, IMPOSSIBILE CONTINUARE!!!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -211,8 +211,8 @@ namespace CarSale
             {
                 String queryTelaio = "select veicoli.id from veicoli inner join movimenti on movimenti.id_veicolo=veicoli.id where veicoli.telaio = '" + numTelaio_txt.Text.Trim() +
                     "' and movimenti.id <> " + numMovimento_txt.Text;
-                b = checkIfPresenti(queryTelaio);
-                if (b != 0)
+                idTelaio = checkIfPresenti(queryTelaio);
+                if (idTelaio != 0)
                 {
                     MessageBox.Show("NUMERO DI TELAIO GIA' PRESENTE IN ARCHIVIO, IMPOSSIBILE CONTINUARE!!!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -221,8 +221,8 @@ namespace CarSale
             else if (senzaTelaio_checkBox.Checked == false && numMovimento_txt.Text == "")
             {
                 String queryTelaio = "select id from veicoli where telaio = '" + numTelaio_txt.Text + "'";
-                b = checkIfPresenti(queryTelaio);
-                if (b != 0)
+                idTelaio = checkIfPresenti(queryTelaio);
+                if (idTelaio != 0)
                 {
                     MessageBox.Show("NUMERO DI TELAIO GIA' PRESENTE IN ARCHIVIO, IMPOSSIBILE CONTINUARE!!!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

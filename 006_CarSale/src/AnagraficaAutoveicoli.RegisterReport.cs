@@ -20,23 +20,23 @@ namespace CarSale
         public void visualizzaReport(int idMovimento)
         {
 
-            int myVar = 0;
+            int numMov = 0;
             setVariabiliReport();
 
             if (numMovimento_txt.Text != "")
             {
-                myVar = Convert.ToInt32(numMovimento_txt.Text);
+                numMov = Convert.ToInt32(numMovimento_txt.Text);
             }
             else
             {
-                myVar = idMovimento;
+                numMov = idMovimento;
             }
 
             if (modelloDaStampare.Equals("Registro solo variabili"))
             {
                 //Se la modello da stampare è quello solo variabili devo caricare la form XtraReport1SoloVariabili
                 XtraReport1SoloVariabili rep = new XtraReport1SoloVariabili(rag_socTimbro,indirizzoTimbro,cittaTimbro,pivaTimbro);
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
 
                 if (ricevPra_txt.Text != controlTxt_ricPra || pra_txt.Text != controlTxt_pra || nrRicPra_txt.Text != controlTxt_nrRicPra || importo_txt.Text != controlTxt_importo || notaPra_txt.Text != controlTxt_notePra)
@@ -81,7 +81,7 @@ namespace CarSale
             {
                 //Se la modello da stampare è quello con modello prestampato devo caricare la form XtraReport1
                 XtraReport1 rep = new XtraReport1(rag_socTimbro, indirizzoTimbro, cittaTimbro, pivaTimbro);
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
                 rep.ShowPreview();
                 modelloDaStampare = "";
@@ -90,7 +90,7 @@ namespace CarSale
             if (modelloDaStampare.Equals("Registro Vecchio Carsale"))
             {
                 XtraReportVecchioCarsale rep = new XtraReportVecchioCarsale();
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
                 rep.ShowPreview();
                 modelloDaStampare = "";
@@ -102,12 +102,12 @@ namespace CarSale
         public void visualizzaReport()
         {
 
-            int myVar = 0;
+            int numMov = 0;
             setVariabiliReport();
 
             if (numMovimento_txt.Text != "")
             {
-                myVar = Convert.ToInt32(numMovimento_txt.Text);
+                numMov = Convert.ToInt32(numMovimento_txt.Text);
             }
             else
             {
@@ -119,7 +119,7 @@ namespace CarSale
             {
                 //Se la modello da stampare è quello solo variabili devo caricare la form XtraReport1SoloVariabili
                 XtraReport1SoloVariabili rep = new XtraReport1SoloVariabili(rag_socTimbro, indirizzoTimbro, cittaTimbro, pivaTimbro);
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
                 if (numMovimento_txt.Text != "")
                 {
@@ -139,7 +139,7 @@ namespace CarSale
             {
                 //Se la modello da stampare è quello con modello prestampato devo caricare la form XtraReport1
                 XtraReport1 rep = new XtraReport1(rag_socTimbro, indirizzoTimbro, cittaTimbro, pivaTimbro);
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
                 if (numMovimento_txt.Text != "")
                 {
@@ -155,7 +155,7 @@ namespace CarSale
             if (modelloDaStampare.Equals("Registro Vecchio Carsale"))
             {
                 XtraReportVecchioCarsale rep = new XtraReportVecchioCarsale();
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
                 if (numMovimento_txt.Text != "")
                 {

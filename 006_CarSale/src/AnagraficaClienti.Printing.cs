@@ -383,7 +383,7 @@ namespace CarSale
 
 		private void stampaCertRottamazione()
 		{
-			int num = 0;
+			int numMov = 0;
 			// When both PA and IA are chosen and a company name is filled in, printing is blocked.
 			// The modal warning is shown and no certificate is built.
 			if(radioBtnPA.Checked.Equals(true) && radioBtnIA.Checked.Equals(true) && !txt_ragSocIA.Text.Equals(""))
@@ -393,12 +393,12 @@ namespace CarSale
 			}
 			else
 			{
-				// An empty movement number leaves num at 0. Non-numeric text makes int.Parse throw
+				// An empty movement number leaves numMov at 0. Non-numeric text makes int.Parse throw
 				// FormatException.
 				if(an.numMovimento_txt.Text != "")
-					num = int.Parse (an.numMovimento_txt.Text);
+					numMov = int.Parse (an.numMovimento_txt.Text);
 			
-				// For an unsaved movement, num is replaced by idMovimento. The save button is
+				// For an unsaved movement, numMov is replaced by idMovimento. The save button is
 				// disabled even when salva was not called.
 				if(an.Salvato == false )
 				{
@@ -409,7 +409,7 @@ namespace CarSale
 
 					salvaBtn.Enabled = false;
 
-					num = idMovimento;
+					numMov = idMovimento;
 				}
 
 				// Branch order decides the template. All three names filled gives the full report.
@@ -429,8 +429,8 @@ namespace CarSale
 						an.pivaTimbro,an.intestaz2riga,an.intestaz3riga,an.intestaz4riga,an.incentivo,an.flagIncentivo,
 						an.claus1,an.claus2,an.claus3,an.claus4,an.claus5,an.rag_socConc,an.indirizzoConc,an.cittaConc);
 				
-					// num is an int, so its part of the query text is always a plain number.
-					cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + num + "," + an.idAzienda + ")") ;
+					// numMov is an int, so its part of the query text is always a plain number.
+					cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + numMov + "," + an.idAzienda + ")") ;
 
 					cert.ShowPreview();
 				}
@@ -446,7 +446,7 @@ namespace CarSale
 							an.pivaTimbro,an.intestaz2riga,an.intestaz3riga,an.intestaz4riga,an.incentivo,an.flagIncentivo,
 							an.claus1,an.claus2,an.claus3,an.claus4,an.claus5,an.rag_socConc,an.indirizzoConc,an.cittaConc);
 				
-						cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + num + "," + an.idAzienda + ")") ;
+						cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + numMov + "," + an.idAzienda + ")") ;
 
 						cert.ShowPreview();
 					}
@@ -463,7 +463,7 @@ namespace CarSale
 								an.claus1,an.claus2,an.claus3,an.claus4,an.claus5,an.rag_socConc,an.indirizzoConc,an.cittaConc);
 					
 
-							cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + num + "," + an.idAzienda + ")");
+							cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + numMov + "," + an.idAzienda + ")");
 
 							cert.ShowPreview();
 						}
@@ -478,7 +478,7 @@ namespace CarSale
 								an.claus1,an.claus2,an.claus3,an.claus4,an.claus5,an.rag_socConc,an.indirizzoConc,an.cittaConc);
 					
 
-							cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + num + "," + an.idAzienda + ")");
+							cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + numMov + "," + an.idAzienda + ")");
 
 							cert.ShowPreview();
 						}
