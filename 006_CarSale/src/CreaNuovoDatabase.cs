@@ -210,28 +210,28 @@ namespace CarSale
            // The list is first saved as it is. If the new year is missing, it is added, shown as
            // the current text, and the whole list is saved again with the new entry. The duplicate
            // check is an exact string match.
-           string[] str = new String[main.annoMainForm.Items.Count];
+           string[] anni = new String[main.annoMainForm.Items.Count];
            bool esisteElemento = false;
            for (int i = 0; i < main.annoMainForm.Items.Count; i++)
            {
-               str[i] = main.annoMainForm.Items[i].ToString();
-            if (str[i].Equals(anno2))
+               anni[i] = main.annoMainForm.Items[i].ToString();
+            if (anni[i].Equals(anno2))
             {
                 esisteElemento = true;
             }
            }
-           fr.saveFile(str);
+           fr.saveFile(anni);
 
            if (!esisteElemento)
            {
                main.annoMainForm.Items.Add(anno2);
                main.annoMainForm.Text = anno2;
-               str = new String[main.annoMainForm.Items.Count];
+               anni = new String[main.annoMainForm.Items.Count];
                for (int i = 0; i < main.annoMainForm.Items.Count; i++)
                {
-                   str[i] = main.annoMainForm.Items[i].ToString();
+                   anni[i] = main.annoMainForm.Items[i].ToString();
                }
-               fr.saveFile(str);
+               fr.saveFile(anni);
            }
        }
 
@@ -320,13 +320,13 @@ namespace CarSale
             // Convert.ToInt32 throws FormatException when anno is not a number. This includes the
             // empty string left by the parameterless constructor. anno2 exists only after this
             // handler, so creaDB depends on Load having run.
-            int i = Convert.ToInt32(anno);
-            i++;
-            anno2 = (i).ToString();
+            int annoNuovo = Convert.ToInt32(anno);
+            annoNuovo++;
+            anno2 = (annoNuovo).ToString();
             
             textBox2.Text = nomeAzienda;
             nomeDBcorrente = "CARSALE001" + anno;
-            button1.Text = "Crea Anno di Lavoro " + i.ToString();
+            button1.Text = "Crea Anno di Lavoro " + annoNuovo.ToString();
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e)
@@ -358,7 +358,7 @@ namespace CarSale
             
             // Copies raccoglitore from the current year. Rows are inserted in reader order, so
             // their ids follow the reseed value rather than being copied.
-            int i = 0;
+            int idMin = 0;
             int nRec = 0;
 
             string descrizione = "";
@@ -374,7 +374,7 @@ namespace CarSale
                 conn_db_d.Open();
                 //seleziono record min
                 string sqlStr = "select min(id) from raccoglitore";
-                i = get(sqlStr);
+                idMin = get(sqlStr);
 
                 //seleziono record max
                 string sqlStrMax = "select max(id) from raccoglitore";
@@ -389,7 +389,7 @@ namespace CarSale
                 SqlDataReader dr_o = com.ExecuteReader();
 
                 //imposto reseed to id min
-                string resetID = "DBCC CHECKIDENT (\"raccoglitore\", RESEED, " + i + ");";
+                string resetID = "DBCC CHECKIDENT (\"raccoglitore\", RESEED, " + idMin + ");";
                 // The destination table is new and has never held a row, so after RESEED the first
                 // insert takes the seed value itself. Example: origin ids 10 to 14 give seed 10,
                 // and the copied rows get 10 to 14 if the reader returns them in id order. The
@@ -401,7 +401,7 @@ namespace CarSale
                 // This loop runs max minus min plus one times, and each pass copies at most one
                 // row. With origin ids 10, 11 and 14 it runs 5 times, copies 3 rows, and the last
                 // two Read calls return false.
-                for (int j = i; j <= nRec; j++)
+                for (int j = idMin; j <= nRec; j++)
                 {
                     if (dr_o.Read())
                     {
@@ -436,7 +436,7 @@ namespace CarSale
             
             // Copies movimenti column by column, in the same way as raccoglitore. Column positions
             // 0 to 16 must match the origin table's layout, because the select uses *.
-            int i = 0;
+            int idMin = 0;
             int nRec = 0;
 
             int id_prop = 0;
@@ -468,7 +468,7 @@ namespace CarSale
                 conn_db_d.Open();
                 //seleziono record min
                 string sqlStr = "select min(id) from movimenti";
-                i = get(sqlStr);
+                idMin = get(sqlStr);
 
                 //seleziono record max
                 string sqlStrMax = "select max(id) from movimenti";
@@ -483,12 +483,12 @@ namespace CarSale
                 SqlDataReader dr_o = com.ExecuteReader();
 
                 //imposto reseed to id min
-                string resetID = "DBCC CHECKIDENT (\"movimenti\", RESEED, " + i + ");";
+                string resetID = "DBCC CHECKIDENT (\"movimenti\", RESEED, " + idMin + ");";
                 SqlCommand comReseed = new SqlCommand(resetID, conn_db_d);
                 comReseed.ExecuteNonQuery();
 
                 string str = "";
-                for (int j = i; j <= nRec; j++)
+                for (int j = idMin; j <= nRec; j++)
                 {
                     if (dr_o.Read())
                     {
