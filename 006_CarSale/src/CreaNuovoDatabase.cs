@@ -1012,7 +1012,7 @@ namespace CarSale
                 SqlDataReader dr_o = com.ExecuteReader();
                 if (dr_o.Read() && !dr_o.IsDBNull(0))
                 {
-                    int i = dr_o.GetInt32(0); id_utentiG = i.ToString();
+                    id_utentiG = dr_o.GetInt32(0).ToString();
 
                 }
                 conn_db_o.Close();
