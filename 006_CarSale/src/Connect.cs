@@ -166,18 +166,18 @@ namespace CarSale {
                 conn_DB.Open();
                 SqlCommand cmd = new SqlCommand(strSql, conn_DB);
                 SqlDataAdapter sqlAdap = new SqlDataAdapter(cmd);
-                DataSet dr = new DataSet();
+                DataSet ds = new DataSet();
 
-                sqlAdap.Fill(dr);
+                sqlAdap.Fill(ds);
 
                 // Null means either that no table came back or that the first table has no rows.
                 // It also means a SqlException, so callers cannot tell empty results from failure.
-                if (dr.Tables.Count == 0)
+                if (ds.Tables.Count == 0)
                     return null;
-                if (dr.Tables[0].Rows.Count == 0)
+                if (ds.Tables[0].Rows.Count == 0)
                     return null;
 
-                return dr;
+                return ds;
             } catch (SqlException) {
                 return null;
             }
@@ -188,16 +188,16 @@ namespace CarSale {
                 conn_DB.Open();
                 SqlCommand cmd = new SqlCommand(strSql, conn_DB);
                 SqlDataAdapter sqlAdap = new SqlDataAdapter(cmd);
-                DataSet dr = new DataSet();
+                DataSet ds = new DataSet();
 
-                sqlAdap.Fill(dr);
+                sqlAdap.Fill(ds);
 
-                if (dr.Tables.Count == 0)
+                if (ds.Tables.Count == 0)
                     return null;
-                if (dr.Tables[0].Rows.Count == 0)
+                if (ds.Tables[0].Rows.Count == 0)
                     return null;
 
-                return dr;
+                return ds;
             } catch (SqlException) {
                 return null;
             }

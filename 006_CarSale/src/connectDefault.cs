@@ -113,14 +113,14 @@ namespace CarSale
                conn_DB.Open();
 
                // Creo l'istanza per lo SqlDataAdapter 
-               SqlCommand strCom = new SqlCommand(strSql,conn_DB);
-               SqlDataAdapter daVeicoli = new SqlDataAdapter(strCom);
+               SqlCommand cmd = new SqlCommand(strSql,conn_DB);
+               SqlDataAdapter sda = new SqlDataAdapter(cmd);
 
                /* Creo un'istanza di un DataSet */
                DataSet dsDati = new DataSet(); 
                /* Eseguo il metodo fill dello SqlDataAdapter in modo che esegua
                 * la query e generi un DataSet. */
-               daVeicoli.Fill(dsDati);
+               sda.Fill(dsDati);
 
                if (dsDati.Tables.Count == 0) { return null; }
                if (dsDati.Tables[0].Rows.Count == 0) { return null; }
@@ -142,8 +142,8 @@ namespace CarSale
                 conn_DB.Open();
 
                 // Creo l'istanza per lo SqlDataAdapter 
-                SqlCommand strCom = new SqlCommand("select * from fun_veicoli()", conn_DB);
-                SqlDataAdapter sda = new SqlDataAdapter(strCom);
+                SqlCommand cmd = new SqlCommand("select * from fun_veicoli()", conn_DB);
+                SqlDataAdapter sda = new SqlDataAdapter(cmd);
 
                 return sda;
             }
@@ -159,8 +159,8 @@ namespace CarSale
                conn_DB.Open();
 
                // Creo l'istanza per lo SqlDataAdapter 
-               SqlCommand strCom = new SqlCommand("SELECT id, nome,cognome FROM cliente", conn_DB);
-               SqlDataAdapter sda = new SqlDataAdapter(strCom);
+               SqlCommand cmd = new SqlCommand("SELECT id, nome,cognome FROM cliente", conn_DB);
+               SqlDataAdapter sda = new SqlDataAdapter(cmd);
 
                return sda;
            } catch (SqlException e) { return null; }
