@@ -727,9 +727,9 @@ namespace CarSale
         {
             // At most four characters, a year such as 1998.
             annoImmatr_txt.MaxLength = 4;
-            // Only digits and Backspace (char 8) get through. Any other key is swallowed by
-            // setting Handled.
-            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != 8)
+            // Only digits and Backspace get through. Any other key is swallowed by setting
+            // Handled.
+            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -753,7 +753,7 @@ namespace CarSale
         {
             // At most five digits, so the weight tops out at 99999.
             peso_txt.MaxLength = 5;
-            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != 8)
+            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }

@@ -596,9 +596,9 @@ namespace CarSale
 		private void txt_partIvaPC_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_partIvaPC.MaxLength = 11;
-			// (char)8 is Backspace, let through so the user can still delete. Every other
-			// non-digit key is swallowed.
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			// Backspace is let through so the user can still delete. Every other non-digit key
+			// is swallowed.
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -608,7 +608,7 @@ namespace CarSale
 		{
 			txt_telPC.MaxLength = 30;
 			// Phone and fax fields accept digits only, so '+', spaces and dashes cannot be typed.
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -617,7 +617,7 @@ namespace CarSale
 		private void txt_faxPC_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_faxPC.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -631,7 +631,7 @@ namespace CarSale
 		{
 			// A CAP is limited to five digits, for example 00184.
 			txt_CapResidenzaPP.MaxLength = 5;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -646,7 +646,7 @@ namespace CarSale
 		private void txt_telefonoPP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_telefonoPP.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -655,7 +655,7 @@ namespace CarSale
 		private void txt_CellPP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_CellPP.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -669,7 +669,7 @@ namespace CarSale
 		private void txt_telIP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_telIP.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -678,7 +678,7 @@ namespace CarSale
 		private void txt_cellIP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_cellIP.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -692,7 +692,7 @@ namespace CarSale
 		private void txt_partIvaIA_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_partIvaIA.MaxLength = 11;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -701,7 +701,7 @@ namespace CarSale
 		private void txt_telIA_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_telIA.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -710,7 +710,7 @@ namespace CarSale
 		private void txt_faxIA_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_faxIA.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -719,7 +719,7 @@ namespace CarSale
 		private void txt_telFilialeIA_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_telFilialeIA.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -729,7 +729,7 @@ namespace CarSale
 		{
 			txt_faxFilialeIA.MaxLength = 30;
 
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -739,7 +739,7 @@ namespace CarSale
 		private void txt_capIA_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_capIA.MaxLength = 5;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -862,7 +862,7 @@ namespace CarSale
 		private void txt_capPC_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_capPC.MaxLength = 5;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
