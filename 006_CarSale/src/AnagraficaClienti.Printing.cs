@@ -383,7 +383,7 @@ namespace CarSale
 
 		private void stampaCertRottamazione()
 		{
-			int num = 0;
+			int numMov = 0;
 			// When both PA and IA are chosen and a company name is filled in, printing is blocked.
 			// The modal warning is shown and no certificate is built.
 			if(radioBtnPA.Checked.Equals(true) && radioBtnIA.Checked.Equals(true) && !txt_ragSocIA.Text.Equals(""))
@@ -393,12 +393,12 @@ namespace CarSale
 			}
 			else
 			{
-				// An empty movement number leaves num at 0. Non-numeric text makes int.Parse throw
+				// An empty movement number leaves numMov at 0. Non-numeric text makes int.Parse throw
 				// FormatException.
 				if(an.numMovimento_txt.Text != "")
-					num = int.Parse (an.numMovimento_txt.Text);
+					numMov = int.Parse (an.numMovimento_txt.Text);
 			
-				// For an unsaved movement, num is replaced by idMovimento. The save button is
+				// For an unsaved movement, numMov is replaced by idMovimento. The save button is
 				// disabled even when salva was not called.
 				if(an.Salvato == false )
 				{
@@ -409,7 +409,7 @@ namespace CarSale
 
 					salvaBtn.Enabled = false;
 
-					num = idMovimento;
+					numMov = idMovimento;
 				}
 
 				// Branch order decides the template. All three names filled gives the full report.
@@ -429,8 +429,8 @@ namespace CarSale
 						an.pivaTimbro,an.intestaz2riga,an.intestaz3riga,an.intestaz4riga,an.incentivo,an.flagIncentivo,
 						an.claus1,an.claus2,an.claus3,an.claus4,an.claus5,an.rag_socConc,an.indirizzoConc,an.cittaConc);
 				
-					// num is an int, so its part of the query text is always a plain number.
-					cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + num + "," + an.idAzienda + ")") ;
+					// numMov is an int, so its part of the query text is always a plain number.
+					cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + numMov + "," + an.idAzienda + ")") ;
 
 					cert.ShowPreview();
 				}
@@ -446,7 +446,7 @@ namespace CarSale
 							an.pivaTimbro,an.intestaz2riga,an.intestaz3riga,an.intestaz4riga,an.incentivo,an.flagIncentivo,
 							an.claus1,an.claus2,an.claus3,an.claus4,an.claus5,an.rag_socConc,an.indirizzoConc,an.cittaConc);
 				
-						cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + num + "," + an.idAzienda + ")") ;
+						cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + numMov + "," + an.idAzienda + ")") ;
 
 						cert.ShowPreview();
 					}
@@ -463,7 +463,7 @@ namespace CarSale
 								an.claus1,an.claus2,an.claus3,an.claus4,an.claus5,an.rag_socConc,an.indirizzoConc,an.cittaConc);
 					
 
-							cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + num + "," + an.idAzienda + ")");
+							cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + numMov + "," + an.idAzienda + ")");
 
 							cert.ShowPreview();
 						}
@@ -478,7 +478,7 @@ namespace CarSale
 								an.claus1,an.claus2,an.claus3,an.claus4,an.claus5,an.rag_socConc,an.indirizzoConc,an.cittaConc);
 					
 
-							cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + num + "," + an.idAzienda + ")");
+							cert.DataSource = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento1(" + numMov + "," + an.idAzienda + ")");
 
 							cert.ShowPreview();
 						}
@@ -596,9 +596,9 @@ namespace CarSale
 		private void txt_partIvaPC_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_partIvaPC.MaxLength = 11;
-			// (char)8 is Backspace, let through so the user can still delete. Every other
-			// non-digit key is swallowed.
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			// Backspace is let through so the user can still delete. Every other non-digit key
+			// is swallowed.
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -608,7 +608,7 @@ namespace CarSale
 		{
 			txt_telPC.MaxLength = 30;
 			// Phone and fax fields accept digits only, so '+', spaces and dashes cannot be typed.
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -617,7 +617,7 @@ namespace CarSale
 		private void txt_faxPC_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_faxPC.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -631,7 +631,7 @@ namespace CarSale
 		{
 			// A CAP is limited to five digits, for example 00184.
 			txt_CapResidenzaPP.MaxLength = 5;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -646,7 +646,7 @@ namespace CarSale
 		private void txt_telefonoPP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_telefonoPP.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -655,7 +655,7 @@ namespace CarSale
 		private void txt_CellPP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_CellPP.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -669,7 +669,7 @@ namespace CarSale
 		private void txt_telIP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_telIP.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -678,7 +678,7 @@ namespace CarSale
 		private void txt_cellIP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_cellIP.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -692,7 +692,7 @@ namespace CarSale
 		private void txt_partIvaIA_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_partIvaIA.MaxLength = 11;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -701,7 +701,7 @@ namespace CarSale
 		private void txt_telIA_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_telIA.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -710,7 +710,7 @@ namespace CarSale
 		private void txt_faxIA_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_faxIA.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -719,7 +719,7 @@ namespace CarSale
 		private void txt_telFilialeIA_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_telFilialeIA.MaxLength = 30;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -729,7 +729,7 @@ namespace CarSale
 		{
 			txt_faxFilialeIA.MaxLength = 30;
 
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -739,7 +739,7 @@ namespace CarSale
 		private void txt_capIA_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_capIA.MaxLength = 5;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}
@@ -862,7 +862,7 @@ namespace CarSale
 		private void txt_capPC_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			txt_capPC.MaxLength = 5;
-			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)8 )
+			if(!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back )
 			{
 				e.Handled = true;
 			}

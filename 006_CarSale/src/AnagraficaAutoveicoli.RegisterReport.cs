@@ -20,23 +20,23 @@ namespace CarSale
         public void visualizzaReport(int idMovimento)
         {
 
-            int myVar = 0;
+            int numMov = 0;
             setVariabiliReport();
 
             if (numMovimento_txt.Text != "")
             {
-                myVar = Convert.ToInt32(numMovimento_txt.Text);
+                numMov = Convert.ToInt32(numMovimento_txt.Text);
             }
             else
             {
-                myVar = idMovimento;
+                numMov = idMovimento;
             }
 
             if (modelloDaStampare.Equals("Registro solo variabili"))
             {
                 //Se la modello da stampare è quello solo variabili devo caricare la form XtraReport1SoloVariabili
                 XtraReport1SoloVariabili rep = new XtraReport1SoloVariabili(rag_socTimbro,indirizzoTimbro,cittaTimbro,pivaTimbro);
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
 
                 if (ricevPra_txt.Text != controlTxt_ricPra || pra_txt.Text != controlTxt_pra || nrRicPra_txt.Text != controlTxt_nrRicPra || importo_txt.Text != controlTxt_importo || notaPra_txt.Text != controlTxt_notePra)
@@ -81,7 +81,7 @@ namespace CarSale
             {
                 //Se la modello da stampare è quello con modello prestampato devo caricare la form XtraReport1
                 XtraReport1 rep = new XtraReport1(rag_socTimbro, indirizzoTimbro, cittaTimbro, pivaTimbro);
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
                 rep.ShowPreview();
                 modelloDaStampare = "";
@@ -90,7 +90,7 @@ namespace CarSale
             if (modelloDaStampare.Equals("Registro Vecchio Carsale"))
             {
                 XtraReportVecchioCarsale rep = new XtraReportVecchioCarsale();
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
                 rep.ShowPreview();
                 modelloDaStampare = "";
@@ -102,12 +102,12 @@ namespace CarSale
         public void visualizzaReport()
         {
 
-            int myVar = 0;
+            int numMov = 0;
             setVariabiliReport();
 
             if (numMovimento_txt.Text != "")
             {
-                myVar = Convert.ToInt32(numMovimento_txt.Text);
+                numMov = Convert.ToInt32(numMovimento_txt.Text);
             }
             else
             {
@@ -119,7 +119,7 @@ namespace CarSale
             {
                 //Se la modello da stampare è quello solo variabili devo caricare la form XtraReport1SoloVariabili
                 XtraReport1SoloVariabili rep = new XtraReport1SoloVariabili(rag_socTimbro, indirizzoTimbro, cittaTimbro, pivaTimbro);
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
                 if (numMovimento_txt.Text != "")
                 {
@@ -139,7 +139,7 @@ namespace CarSale
             {
                 //Se la modello da stampare è quello con modello prestampato devo caricare la form XtraReport1
                 XtraReport1 rep = new XtraReport1(rag_socTimbro, indirizzoTimbro, cittaTimbro, pivaTimbro);
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
                 if (numMovimento_txt.Text != "")
                 {
@@ -155,7 +155,7 @@ namespace CarSale
             if (modelloDaStampare.Equals("Registro Vecchio Carsale"))
             {
                 XtraReportVecchioCarsale rep = new XtraReportVecchioCarsale();
-                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + myVar + "," + myVar + ")");
+                System.Data.DataSet myGenericDataSet = connect.DataSetLeggiQuery("SELECT * FROM dati_movimento(" + numMov + "," + numMov + ")");
                 rep.DataSource = myGenericDataSet;
                 if (numMovimento_txt.Text != "")
                 {
@@ -321,8 +321,7 @@ namespace CarSale
 
         private void txt_dataRadiaz_KeyDown_1(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     importo_txt.Focus();
@@ -374,8 +373,7 @@ namespace CarSale
 
         private void txt_dataConsPra_KeyDown_1(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     ricevPra_txt.Focus();
@@ -449,8 +447,7 @@ namespace CarSale
 
         private void txt_peso_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     fabbricVeicolo_txt.Focus();
@@ -502,8 +499,7 @@ namespace CarSale
 
         private void marcaVeicolo_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     modelloVeicolo_txt.Focus();
@@ -555,8 +551,7 @@ namespace CarSale
 
         private void modelloVeicolo_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     classeVeicolo_txt.Focus();
@@ -608,8 +603,7 @@ namespace CarSale
 
         private void statoV_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     raccoglitore_txt.Focus();
@@ -661,8 +655,7 @@ namespace CarSale
 
         private void classeVeicolo_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     statoV_txt.Focus();
@@ -714,8 +707,7 @@ namespace CarSale
 
         private void docCons_txt_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     dataInterv_txt.Focus();
@@ -829,8 +821,7 @@ namespace CarSale
 
         private void txt_dataCarico_KeyDown_1(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Escape:
                     Dispose();
@@ -879,8 +870,7 @@ namespace CarSale
 
         private void txt_dataInterv_KeyDown_1(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
                     dataConsPra_txt.Focus();

@@ -196,13 +196,11 @@ namespace CarSale
         {
             Connect co = new Connect( main );
             SqlConnection conDB;
-            string queryUp = "";
             try
             {
                 conDB = co.ConnettiDB();
-                queryUp = queryUpdate;
                 conDB.Open();
-                SqlCommand comm = new SqlCommand(queryUp, conDB);
+                SqlCommand comm = new SqlCommand(queryUpdate, conDB);
                 comm.Parameters.AddRange(parametri);
                 comm.ExecuteNonQuery();
                 conDB.Close();
@@ -240,7 +238,6 @@ namespace CarSale
         {
             Connect co = new Connect( main );
             SqlConnection conDB;
-            int paramStr = 0;
             try
             {
                 conDB = co.ConnettiDB();
@@ -260,7 +257,7 @@ namespace CarSale
             }
             catch (SqlException)
             {
-                return paramStr;
+                return 0;
             }         
         }
 
@@ -833,15 +830,13 @@ namespace CarSale
                     this.salvaGlobale();
                     break;
                 case Keys.F5:
-                    Boolean b = this.btnReg.Visible;
-                    if (b.Equals(true))
+                    if (this.btnReg.Visible.Equals(true))
                     {
                         this.stampaRegistro();
                     }
                     break;
                 case Keys.F6:
-                    Boolean c = this.btnCert.Visible;
-                    if (c.Equals(true))
+                    if (this.btnCert.Visible.Equals(true))
                     {
                         this.stampaCertRottamazione();
                     }
@@ -850,8 +845,7 @@ namespace CarSale
                     this.cerca();
                     break;
                 case Keys.F8:
-                    Boolean e1 = nuovoBtn.Visible;
-                    if (e1.Equals(true))
+                    if (nuovoBtn.Visible.Equals(true))
                     {
                         this.resetta1();
                     }
@@ -890,15 +884,13 @@ namespace CarSale
                     this.salvaGlobale();
                     break;
                 case Keys.F5:
-                    Boolean b = btnReg.Visible;
-                    if (b.Equals(true))
+                    if (btnReg.Visible.Equals(true))
                     {
                         this.stampaRegistro();
                     }
                     break;
                 case Keys.F6:
-                    Boolean c = btnCert.Visible;
-                    if (c.Equals(true))
+                    if (btnCert.Visible.Equals(true))
                     {
                         this.stampaCertRottamazione();
                     }
@@ -907,8 +899,7 @@ namespace CarSale
                     this.cerca();
                     break;
                 case Keys.F8:
-                    Boolean e1 = nuovoBtn.Visible;
-                    if (e1.Equals(true))
+                    if (nuovoBtn.Visible.Equals(true))
                     {
                         this.resetta1();
                     }
@@ -942,15 +933,13 @@ namespace CarSale
                     this.salvaGlobale();
                     break;
                 case Keys.F5:
-                    Boolean b = btnReg.Visible;
-                    if (b.Equals(true))
+                    if (btnReg.Visible.Equals(true))
                     {
                         this.stampaRegistro();
                     }
                     break;
                 case Keys.F6:
-                    Boolean c = btnCert.Visible;
-                    if (c.Equals(true))
+                    if (btnCert.Visible.Equals(true))
                     {
                         this.stampaCertRottamazione();
                     }
@@ -959,8 +948,7 @@ namespace CarSale
                     this.cerca();
                     break;
                 case Keys.F8:
-                    Boolean e1 = nuovoBtn.Visible;
-                    if (e1.Equals(true))
+                    if (nuovoBtn.Visible.Equals(true))
                     {
                         this.resetta1();
                     }
