@@ -190,8 +190,6 @@ namespace AggiornamentoServer
                 serversocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 serversocket.Blocking = true;
                 IPHostEntry iphe =Dns.Resolve(server);
-                string [] aliases = iphe.Aliases;
-                IPAddress []addr = iphe.AddressList;
                 // All interfaces: where the host name resolves to a loopback address (Linux), the
                 // clients of the LAN still reach the server.
                 IPEndPoint iep = new IPEndPoint(IPAddress.Any,8090);
@@ -333,8 +331,7 @@ namespace AggiornamentoServer
             }
             catch (Exception behit)
             {
-                string msg = (behit.Message);
-                Console.WriteLine(msg);
+                Console.WriteLine(behit.Message);
             }
             finally
             {

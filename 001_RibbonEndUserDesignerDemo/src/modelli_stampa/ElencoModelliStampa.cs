@@ -128,9 +128,7 @@ namespace modelli_stampa
             {
                 string file = "modelli.ini";
                 fr = new FileReader(file);
-                int num = fr.getNumLines();
-                string[] lines = new string[num];
-                lines = fr.getBufDocCons();
+                string[] lines = fr.getBufDocCons();
 
                 // Owner-draw with a fixed 20 px item height matches the 20 px LinkLabels. The list
                 // box only positions them and paints no text itself.
@@ -343,7 +341,7 @@ namespace modelli_stampa
                 // Created on demand because both exit handlers delete the whole folder.
                 if (!System.IO.Directory.Exists(path))
                 {
-                    System.IO.DirectoryInfo path_modelli = System.IO.Directory.CreateDirectory(path);
+                    System.IO.Directory.CreateDirectory(path);
                 }
 
                 Byte[] b = null;
