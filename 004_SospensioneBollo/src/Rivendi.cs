@@ -1117,10 +1117,10 @@ namespace SospensioneBollo
         }
         #endregion
         /// <summary>
-        /// flag is true at the start of each run. Any populate call that gets no data sets it
+        /// datiTrovati is true at the start of each run. Any populate call that gets no data sets it
         /// false, and the remaining totals are skipped.
         /// </summary>
-        private bool flag = true;
+        private bool datiTrovati = true;
         /// <summary>
         /// Holds the last header line built for export.
         /// </summary>
@@ -1266,7 +1266,7 @@ namespace SospensioneBollo
         {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             Connect connect = new Connect(this);
-            flag = true;
+            datiTrovati = true;
             // Both the quietanza and the payment date are required because the header embeds them.
             if (numQuietanzaVers_txt.Text != "" && dataVersamento_txt.Text != "")
             {
@@ -1386,8 +1386,8 @@ namespace SospensioneBollo
 
         private void elabora_btn_Click(object sender, EventArgs e)
         {
-            // flag is reset so an earlier empty run does not suppress these totals.
-            flag = true;
+            // datiTrovati is reset so an earlier empty run does not suppress these totals.
+            datiTrovati = true;
             if (primoQuad_btn.Checked == false)
             {
                 if (secondoQuad_btn.Checked == false)
@@ -1401,7 +1401,7 @@ namespace SospensioneBollo
             }
 
             // Tutti runs first. When it finds no data it clears every grid and total and clears
-            // flag, and the later calls then skip their totals.
+            // datiTrovati, and the later calls then skip their totals.
             elaboraTutti();
             elaboraAcquisiti();
             elaboraRottamati();
@@ -1435,9 +1435,9 @@ namespace SospensioneBollo
                 popolaTuttiVeicoli(script);
 
             }
-            // flag is false when popolaTuttiVeicoli found no data. The totals then stay as that
+            // datiTrovati is false when popolaTuttiVeicoli found no data. The totals then stay as that
             // method cleared them.
-            if (flag)
+            if (datiTrovati)
             {
 
                 // These counts run over the whole sospensioni_bollo table with no date filter. The
@@ -1499,9 +1499,9 @@ namespace SospensioneBollo
                 popolaAcquisiti(script);
 
             }
-            // flag is shared across the run. No data in any earlier populate call of this run also
+            // datiTrovati is shared across the run. No data in any earlier populate call of this run also
             // suppresses these totals.
-            if (flag)
+            if (datiTrovati)
             {
 
                 String query_tutti_a = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'A'";
@@ -1543,7 +1543,7 @@ namespace SospensioneBollo
                 popolaRottamati(script);
 
             }
-            if (flag)
+            if (datiTrovati)
             {
 
                 String query_tutti_r = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'R'";
@@ -1579,7 +1579,7 @@ namespace SospensioneBollo
                 popolaVenduti(script);
 
             }
-            if (flag)
+            if (datiTrovati)
             {
 
                 String query_tutti_v = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'V'";
@@ -2295,7 +2295,7 @@ namespace SospensioneBollo
         private void popolaTuttiVeicoli(String script)
         {
             Connect conn_db = new Connect(this);
-            // Any exception inside this try is discarded without a message and leaves flag
+            // Any exception inside this try is discarded without a message and leaves datiTrovati
             // unchanged.
             try
             {
@@ -2305,7 +2305,7 @@ namespace SospensioneBollo
 
                 #endregion
                 // A null DataSet is taken as no data. All four grids and every total are cleared,
-                // a message is shown, and flag is set false for the rest of this run.
+                // a message is shown, and datiTrovati is set false for the rest of this run.
                 if (ds != null)
                 {
                     #region preparazione della tabella tenendo conto delle righe restituite dalla query
@@ -2349,7 +2349,7 @@ namespace SospensioneBollo
                     totaleRottamati1_txt.Text = "";
                     totaleVenduti1_txt.Text = "";
                     MessageBox.Show("Non Trovati dati Utili", "Messaggio", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    flag = false;
+                    datiTrovati = false;
                     return;
                 }
                 
@@ -2398,8 +2398,8 @@ namespace SospensioneBollo
                 }
                 else
                 {
-                    // Only flag is cleared here; the grid keeps the data of the previous run.
-                    flag = false;
+                    // Only datiTrovati is cleared here; the grid keeps the data of the previous run.
+                    datiTrovati = false;
                     return;
                 }
             }
@@ -2446,7 +2446,7 @@ namespace SospensioneBollo
                 }
                 else
                 {
-                    flag = false;
+                    datiTrovati = false;
                     return;
                 }
             }
@@ -2493,7 +2493,7 @@ namespace SospensioneBollo
                 }
                 else
                 {
-                    flag = false;
+                    datiTrovati = false;
                     return;
                 }
             }
@@ -2544,7 +2544,7 @@ namespace SospensioneBollo
         // anteprima di stampa dell'elenco dei veicoli del quadrimestre scelto
         private void stampaReport()
         {
-            flag = true;
+            datiTrovati = true;
             try
             {
                 // The same fields are required as for the export; the report receives the
@@ -2614,8 +2614,8 @@ namespace SospensioneBollo
         // pulsante elabora della barra
         private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // flag is reset so an earlier empty run does not suppress these totals.
-            flag = true;
+            // datiTrovati is reset so an earlier empty run does not suppress these totals.
+            datiTrovati = true;
             if (primoQuad_btn.Checked == false)
             {
                 if (secondoQuad_btn.Checked == false)
