@@ -37,11 +37,10 @@ namespace SospensioneBollo
                     {
                         if (line.ToUpper().Equals("[DATABASE]"))
                         {
-                            string line2;
                             // Only the single line after the header is checked, so a blank line
                             // there leaves the datasource unset.
-                            line = line2 = sr.ReadLine();
-                            if (line2 != null && line.ToUpper().Contains("DATASOURCE"))
+                            line = sr.ReadLine();
+                            if (line != null && line.ToUpper().Contains("DATASOURCE"))
                             {
                                 this.db_datasource = extract_content(line);
                             }
