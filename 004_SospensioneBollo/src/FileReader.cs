@@ -113,12 +113,12 @@ namespace SospensioneBollo
 
                 if(File.Exists(fileName))
                 {
-                    StreamWriter sr = new StreamWriter(fileName);
+                    StreamWriter sw = new StreamWriter(fileName);
 
-                    sr.WriteLine("[DATABASE]");
-                    sr.WriteLine("Datasource = " + dbname + ";");
+                    sw.WriteLine("[DATABASE]");
+                    sw.WriteLine("Datasource = " + dbname + ";");
 
-                    sr.Close();
+                    sw.Close();
                 }
             }
             catch (IOException e)

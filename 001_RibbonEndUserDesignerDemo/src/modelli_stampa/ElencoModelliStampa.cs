@@ -366,13 +366,13 @@ namespace modelli_stampa
                 {
                     System.IO.File.Delete(path + "\\TempReport" + i + ".repx");
                 }
-                FileStream str = System.IO.File.Create(path + "\\TempReport" + i + ".repx");
-                str.Write(b, 0, count);
-                while (str.Length != count)
+                FileStream fs = System.IO.File.Create(path + "\\TempReport" + i + ".repx");
+                fs.Write(b, 0, count);
+                while (fs.Length != count)
                 {
                 }
-                str.Dispose();
-                str.Close();
+                fs.Dispose();
+                fs.Close();
                 // This form is hidden, not closed, and MainForm receives it together with i, the
                 // type and the model name.
                 this.Visible = false;

@@ -30,11 +30,11 @@ namespace modelli_stampa
             using (SqlConnection conn = ConnettiDB(""))
             {
                 conn.Open();
-                DataSet dr = new DataSet();
-                new SqlDataAdapter(new SqlCommand(strSql, conn)).Fill(dr);
-                if (dr.Tables.Count == 0 || dr.Tables[0].Rows.Count == 0)
+                DataSet ds = new DataSet();
+                new SqlDataAdapter(new SqlCommand(strSql, conn)).Fill(ds);
+                if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
                     return null;
-                return dr;
+                return ds;
             }
         }
     }
