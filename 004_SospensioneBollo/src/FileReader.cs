@@ -37,11 +37,10 @@ namespace SospensioneBollo
                     {
                         if (line.ToUpper().Equals("[DATABASE]"))
                         {
-                            string line2;
                             // Only the single line after the header is checked, so a blank line
                             // there leaves the datasource unset.
-                            line = line2 = sr.ReadLine();
-                            if (line2 != null && line.ToUpper().Contains("DATASOURCE"))
+                            line = sr.ReadLine();
+                            if (line != null && line.ToUpper().Contains("DATASOURCE"))
                             {
                                 this.db_datasource = extract_content(line);
                             }
@@ -114,12 +113,12 @@ namespace SospensioneBollo
 
                 if(File.Exists(fileName))
                 {
-                    StreamWriter sr = new StreamWriter(fileName);
+                    StreamWriter sw = new StreamWriter(fileName);
 
-                    sr.WriteLine("[DATABASE]");
-                    sr.WriteLine("Datasource = " + dbname + ";");
+                    sw.WriteLine("[DATABASE]");
+                    sw.WriteLine("Datasource = " + dbname + ";");
 
-                    sr.Close();
+                    sw.Close();
                 }
             }
             catch (IOException e)

@@ -128,9 +128,7 @@ namespace modelli_stampa
             {
                 string file = "modelli.ini";
                 fr = new FileReader(file);
-                int num = fr.getNumLines();
-                string[] lines = new string[num];
-                lines = fr.getBufDocCons();
+                string[] lines = fr.getBufDocCons();
 
                 // Owner-draw with a fixed 20 px item height matches the 20 px LinkLabels. The list
                 // box only positions them and paints no text itself.
@@ -343,7 +341,7 @@ namespace modelli_stampa
                 // Created on demand because both exit handlers delete the whole folder.
                 if (!System.IO.Directory.Exists(path))
                 {
-                    System.IO.DirectoryInfo path_modelli = System.IO.Directory.CreateDirectory(path);
+                    System.IO.Directory.CreateDirectory(path);
                 }
 
                 Byte[] b = null;
@@ -368,13 +366,13 @@ namespace modelli_stampa
                 {
                     System.IO.File.Delete(path + "\\TempReport" + i + ".repx");
                 }
-                FileStream str = System.IO.File.Create(path + "\\TempReport" + i + ".repx");
-                str.Write(b, 0, count);
-                while (str.Length != count)
+                FileStream fs = System.IO.File.Create(path + "\\TempReport" + i + ".repx");
+                fs.Write(b, 0, count);
+                while (fs.Length != count)
                 {
                 }
-                str.Dispose();
-                str.Close();
+                fs.Dispose();
+                fs.Close();
                 // This form is hidden, not closed, and MainForm receives it together with i, the
                 // type and the model name.
                 this.Visible = false;
