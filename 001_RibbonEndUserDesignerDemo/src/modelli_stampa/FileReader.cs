@@ -16,11 +16,6 @@ namespace modelli_stampa
             bufDocCons = File.ReadAllText(file).Replace("\r\n", "\n").Split('\n');
         }
 
-        public int getNumLines()
-        {
-            return bufDocCons.Length;
-        }
-
         public string[] getBufDocCons()
         {
             return bufDocCons;
