@@ -14,20 +14,10 @@ namespace Tests
     {
         const string Anno = "2026", Db2026 = "CARSALE0012026";
 
-        /// <summary>The first working year as the README's setup makes it (if the run's setup did not), with a company and its user.</summary>
+        /// <summary>The first working year as the README's setup makes it, with a company and its user.</summary>
         static CarSaleTests()
         {
             Db.Ensure();
-            bool nuovo = true;
-            try { Db.Execute("master", "CREATE DATABASE " + Db2026); }
-            catch (System.Data.SqlClient.SqlException) { nuovo = false; }
-            if (nuovo)
-            {
-                foreach (string f in new[] { "generaTabelle", "generaDaDataCaricoA", "getIdComune", "getIntestazione", "inserisciClausole", "generaPesoParziale",
-                    "reportCertRottamazione", "reportRegistroQuestura", "generaStampaRegistro", "generaDatiMovimento", "generaDatiMovimento1", "generaPagine",
-                    "generaCercaMovimenti", "datiIniziali" })
-                    Db.Execute(Db2026, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f + ".sql")));
-            }
             if ((int)Db.Scalar(Db2026, "select count(*) from utenti where login = 'admin'") == 0)
             {
                 Db.Execute(Db2026, "insert into azienda (rag_soc, PI, CF, via, cap, citta, provincia, capitale) values (@p0, @p1, @p1, @p2, '00100', 'ROMA', 'RM', '10000')",
