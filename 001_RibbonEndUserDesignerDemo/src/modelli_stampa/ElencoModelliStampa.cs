@@ -892,7 +892,7 @@ namespace modelli_stampa
                             cmd.Parameters.AddWithValue("@nome", doc1);
                             cmd.Parameters.AddWithValue("@doc2", doc2);
                             // The fourth line of each group must be an integer. int.Parse throws
-                            // FormatException otherwise, and only SqlException is caught here.
+                            // FormatException or ArgumentNullException otherwise, shown below.
                             cmd.Parameters.AddWithValue("@size", int.Parse(count));
                             cmd.ExecuteNonQuery();
 
@@ -951,6 +951,18 @@ namespace modelli_stampa
                 }
                 catch (System.Data.SqlClient.SqlException exc)
                 {
+                    System.Windows.Forms.MessageBox.Show(exc.Message);
+                }
+                catch (FormatException exc)
+                {
+                    if (conn != null)
+                        conn.Close();
+                    System.Windows.Forms.MessageBox.Show(exc.Message);
+                }
+                catch (ArgumentNullException exc)
+                {
+                    if (conn != null)
+                        conn.Close();
                     System.Windows.Forms.MessageBox.Show(exc.Message);
                 }
             }
