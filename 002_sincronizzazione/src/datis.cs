@@ -164,11 +164,11 @@ namespace sincronizzazione
             conn_DB_web = ConnettiDBWeb();
             conn_DB_web.Open();
             SqlDataReader reader;
-            // max(id) always returns one row, but it is NULL on an empty table, and GetInt32 then
-            // throws because nothing here catches it.
+            // max(id) always returns one row, but it is NULL on an empty table, and then 0 is
+            // returned.
             SqlCommand comando = new SqlCommand("SELECT max(id) from " + tabella, conn_DB_web);
             reader = comando.ExecuteReader();
-            if (reader.Read())
+            if (reader.Read() && !reader.IsDBNull(0))
             {
                 id = reader.GetInt32(0);
             }
@@ -183,10 +183,10 @@ namespace sincronizzazione
             int id2 = 0;
             SqlDataReader reader;
             // The caller's connection must be open. When no vehicle has this id_sede, max(id) is
-            // NULL and GetInt32 throws.
+            // NULL and 0 is returned.
             SqlCommand comando = new SqlCommand("SELECT max(id) from " + tabella + " where id_sede=" + id, conn_DB_web);
             reader = comando.ExecuteReader();
-            if (reader.Read())
+            if (reader.Read() && !reader.IsDBNull(0))
             {
                 id2 = reader.GetInt32(0);
             }
@@ -518,9 +518,7 @@ namespace sincronizzazione
             {
                 SqlDataReader dsTabella;
                 SqlCommand cmd = new SqlCommand("select opt from optionals where id_veicolo="+id_veicolo, conn_DB);
-                dsTabella = cmd.ExecuteReader();
-                if (conn_DB.State == ConnectionState.Open)        
-                    conn_DB.Close();
+                dsTabella = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 
                 return (dsTabella);
             }
