@@ -106,6 +106,9 @@ namespace sincronizzazione
                     descr = rdr.GetString(14);
                     marce = rdr.GetInt32(15);
                     
+                    foto1_byte = null;
+                    foto2_byte = null;
+                    foto3_byte = null;
                     if (rdr["foto1"].ToString() != "")
                     {
                         foto1_byte = (byte[])rdr["foto1"];
@@ -174,9 +177,9 @@ namespace sincronizzazione
                         connDbWeb = dt.ConnettiDBWeb();
                         connDbWeb.Open();
 
-                        optw = "insert into optionals_moto(opt, id_moto) values ('" + opt + "'," + id_motoweb + ")";
+                        optw = "insert into optionals_moto(opt, id_moto) values (@p0, @p1)";
 
-                        dt.eseguiproceduraremoto(optw, connDbWeb);
+                        esegui_locale(optw, connDbWeb, opt, id_motoweb);
                         connDbWeb.Close();
                     
                     ///////////////////////////////////////////
@@ -185,9 +188,9 @@ namespace sincronizzazione
 
                     SqlCommand cmd1 = new SqlCommand("insert into foto_moto (id_moto, foto1, foto2, foto3) values (@id_moto, @foto1, @foto2, @foto3)", connDbWeb);
                     cmd1.Parameters.Add("@id_moto", id_motoweb);
-                    cmd1.Parameters.Add("@foto1", foto1_byte);
-                    cmd1.Parameters.Add("@foto2", foto2_byte);
-                    cmd1.Parameters.Add("@foto3", foto3_byte);
+                    cmd1.Parameters.Add("@foto1", SqlDbType.VarBinary).Value = (object)foto1_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto2", SqlDbType.VarBinary).Value = (object)foto2_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto3", SqlDbType.VarBinary).Value = (object)foto3_byte ?? DBNull.Value;
 
                     
                         cmd1.ExecuteNonQuery();
@@ -223,10 +226,13 @@ namespace sincronizzazione
                 connDb = dt.ConnettiDB();
                 connDb.Open();
                 rdr = dt.seleziona("select id_moto_old from motocicli_venduti where pubblico='true'", connDb);
+                connDbWeb = dt.ConnettiDBWeb();
+                connDbWeb.Open();
                 while (rdr.Read())
                 {
                     dt.eseguiproceduraremoto("update motocicli set venduto='1' where id_client=" + rdr.GetInt32(0) + " and id_sede=" + id_conc, connDbWeb);
                 }
+                connDbWeb.Close();
                 rdr.Close();
                 connDb.Close();
 
@@ -582,10 +588,13 @@ namespace sincronizzazione
                 connDb = dt.ConnettiDB();
                 connDb.Open();
                 rdr = dt.seleziona("select id_veicolo_old from veicoli_venduti where pubblico='true'", connDb);
+                connDbWeb = dt.ConnettiDBWeb();
+                connDbWeb.Open();
                 while (rdr.Read())
                 {
                     dt.eseguiproceduraremoto("update veicoli set venduto='1' where id_client=" + rdr.GetInt32(0) + " and id_sede=" + id_conc, connDbWeb);
                 }
+                connDbWeb.Close();
                 rdr.Close();
                 connDb.Close();
 
@@ -810,7 +819,7 @@ namespace sincronizzazione
                 connDbWeb = dt.ConnettiDBWeb();
                 connDbWeb.Open();
 
-                dt.eseguiproceduraremoto("exec inserisci_concessionario '" + tel_conc + "','" + via + "','" + PI + "','" + civico + "','" + citta + "','" + cap + "','" + fax + "','" + provincia + "','" + email + "','" + responsabile + "','" + password + "','" + ip + "','" + rag_soc + "','" + piva + "'", connDbWeb);
+                esegui_locale("exec inserisci_concessionario @p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13", connDbWeb, tel_conc, via, PI, civico, citta, cap, fax, provincia, email, responsabile, password, ip, rag_soc, piva);
 
                 connDbWeb.Close();
 
@@ -879,7 +888,7 @@ namespace sincronizzazione
                     connDbWeb = dt.ConnettiDBWeb();
                     connDbWeb.Open();
 
-                    dt.eseguiproceduraremoto("exec insert_agente '" + username + "','" + pwd + "','" + nome + "','" + cognome + "'," + id_conc_web + ","+id_utenteweb, connDbWeb);
+                    esegui_locale("exec insert_agente @p0, @p1, @p2, @p3, @p4, @p5", connDbWeb, username, pwd, nome, cognome, id_conc_web, id_utente);
 
                     connDbWeb.Close();
                 }
@@ -905,6 +914,7 @@ namespace sincronizzazione
             }
             catch (SqlException ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -1207,6 +1217,7 @@ namespace sincronizzazione
             }
             catch (SqlException ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
         
