@@ -1195,6 +1195,17 @@ namespace SospensioneBollo
             return valore.Replace("'", "''");
         }
 
+        // condizione SQL sul quadrimestre scelto: A e R per data di carico, V per data di vendita
+        private String condizionePeriodo()
+        {
+            String inizio = "01/09/";
+            String fine = "31/12/";
+            if (primoQuad_btn.Checked) { inizio = "01/01/"; fine = "30/04/"; }
+            else if (secondoQuad_btn.Checked) { inizio = "01/05/"; fine = "31/08/"; }
+            String daCarico = "convert(datetime, dataCarico)>=convert(datetime, '" + inizio + annoCorrente + "') AND convert(datetime, dataCarico)<=convert(datetime, '" + fine + annoCorrente + "')";
+            return "((tipo_comunicazione <> 'V' AND " + daCarico + ") OR (tipo_comunicazione = 'V' AND " + daCarico.Replace("dataCarico", "dataScarico") + "))";
+        }
+
         // pulsante esporta / escraccia SOSPTAC0.ssp (non attivo)
         private void simpleButton3_Click(object sender, EventArgs e)
         {
@@ -1440,19 +1451,18 @@ namespace SospensioneBollo
             if (datiTrovati)
             {
 
-                // These counts run over the whole sospensioni_bollo table with no date filter. The
-                // totals and the amount therefore reflect every staged row, whatever the grids
-                // show for the chosen period.
-                String query_tutti_a = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'A'";
+                // These counts cover only the rows of the chosen period: A and R by load date, V
+                // by sale date.
+                String query_tutti_a = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'A' AND " + condizionePeriodo();
                 int numView_a = conn_db.get(query_tutti_a);
 
-                String query_tutti = "select count(*) from sospensioni_bollo";
+                String query_tutti = "select count(*) from sospensioni_bollo where " + condizionePeriodo();
                 int numView = conn_db.get(query_tutti);
 
-                String query_tutti_r = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'R'";
+                String query_tutti_r = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'R' AND " + condizionePeriodo();
                 int numView_r = conn_db.get(query_tutti_r);
 
-                String query_tutti_v = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'V'";
+                String query_tutti_v = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'V' AND " + condizionePeriodo();
                 int numView_v = conn_db.get(query_tutti_v);
 
                 // The fee is 1.55 euro per acquired (A) vehicle. For example, 12 vehicles give
@@ -1478,8 +1488,8 @@ namespace SospensioneBollo
             {
                 // convert(datetime, ...) parses both the stored dataCarico text and these
                 // day-first literals under the session's date settings. A value that does not
-                // convert makes the whole query fail. Rows are chosen by load date for every type,
-                // including R and V.
+                // convert makes the whole query fail. Rows are chosen by load date, except sold (V)
+                // rows, which elaboraVenduti chooses by sale date.
                 script = "select * from sospensioni_bollo where convert(datetime, sospensioni_bollo.dataCarico)>=convert(datetime, '01/01/" + annoCorrente + "') AND convert(datetime, sospensioni_bollo.dataCarico)<=convert(datetime, '30/04/" + annoCorrente + "') AND sospensioni_bollo.tipo_comunicazione = 'A'";
 
                 popolaAcquisiti(script);
@@ -1560,14 +1570,14 @@ namespace SospensioneBollo
             string script = "";
             if (primoQuad_btn.Checked == true)
             {
-                script = "select * from sospensioni_bollo where convert(datetime, sospensioni_bollo.dataCarico)>=convert(datetime, '01/01/" + annoCorrente + "') AND convert(datetime, sospensioni_bollo.dataCarico)<=convert(datetime, '30/04/" + annoCorrente + "') AND sospensioni_bollo.tipo_comunicazione = 'V'";
+                script = "select * from sospensioni_bollo where convert(datetime, sospensioni_bollo.dataScarico)>=convert(datetime, '01/01/" + annoCorrente + "') AND convert(datetime, sospensioni_bollo.dataScarico)<=convert(datetime, '30/04/" + annoCorrente + "') AND sospensioni_bollo.tipo_comunicazione = 'V'";
 
                 popolaVenduti(script);
             }
             else if (secondoQuad_btn.Checked == true)
             {
 
-                script = "select * from sospensioni_bollo where convert(datetime, sospensioni_bollo.dataCarico)>=convert(datetime, '01/05/" + annoCorrente + "') AND convert(datetime, sospensioni_bollo.dataCarico)<=convert(datetime, '31/08/" + annoCorrente + "') AND sospensioni_bollo.tipo_comunicazione = 'V'";
+                script = "select * from sospensioni_bollo where convert(datetime, sospensioni_bollo.dataScarico)>=convert(datetime, '01/05/" + annoCorrente + "') AND convert(datetime, sospensioni_bollo.dataScarico)<=convert(datetime, '31/08/" + annoCorrente + "') AND sospensioni_bollo.tipo_comunicazione = 'V'";
                 popolaVenduti(script);
 
             }
@@ -1575,7 +1585,7 @@ namespace SospensioneBollo
             {
 
 
-                script = "select * from sospensioni_bollo where convert(datetime, sospensioni_bollo.dataCarico)>=convert(datetime, '01/09/" + annoCorrente + "') AND convert(datetime, sospensioni_bollo.dataCarico)<=convert(datetime, '31/12/" + annoCorrente + "') AND sospensioni_bollo.tipo_comunicazione = 'V'";
+                script = "select * from sospensioni_bollo where convert(datetime, sospensioni_bollo.dataScarico)>=convert(datetime, '01/09/" + annoCorrente + "') AND convert(datetime, sospensioni_bollo.dataScarico)<=convert(datetime, '31/12/" + annoCorrente + "') AND sospensioni_bollo.tipo_comunicazione = 'V'";
                 popolaVenduti(script);
 
             }
@@ -1795,7 +1805,7 @@ namespace SospensioneBollo
         }
 
         /// <summary>
-        /// Builds one fixed-width detail line per row of sospensioni_bollo.
+        /// Builds one fixed-width detail line per row of sospensioni_bollo in the chosen period.
         /// </summary>
         private String[] ottieni_recordsDettaglio()
         {
@@ -1821,16 +1831,16 @@ namespace SospensioneBollo
             String[] resultSospensioni;
 
             // selezioni il numero di veicoli presenti
-            String query1 = "select count(*) from sospensioni_bollo";
+            String query1 = "select count(*) from sospensioni_bollo where " + condizionePeriodo();
 
             //crea un vettore di stringhe (di dimensione uguale al numero di veicoli)
             rows = conn_db.get(query1);
-            // The array is sized from a count of all rows in sospensioni_bollo, and the query
-            // below has no period filter, so the file lists every staged vehicle.
+            // The array is sized from a count of the chosen period's rows, and the query below
+            // uses the same period filter, so the file lists only that period's vehicles.
             resultSospensioni = new String[rows];
 
             //legge dalla tabella d'appoggio sospensioni_bollo ogni record
-            String query = "SELECT targa,categoria,dataCarico,dataScarico,proprietario,cfProprietario,provincia ,acquirente,cfAcquirente,provAcquirente,tipo_comunicazione FROM [carsproject].[dbo].[sospensioni_bollo] order by dataCarico DESC";
+            String query = "SELECT targa,categoria,dataCarico,dataScarico,proprietario,cfProprietario,provincia ,acquirente,cfAcquirente,provAcquirente,tipo_comunicazione FROM [carsproject].[dbo].[sospensioni_bollo] where " + condizionePeriodo() + " order by dataCarico DESC";
 
             try
             {
