@@ -160,7 +160,7 @@ namespace carsproject
                             "titolo_studi, professione, stato_c,luogo_n, data_n, sesso,note, email, tel, tel2, cell, fax, id_veicolo, km_annui, mod_percorrenza, login, password, [escluso_sms],[escluso_fax],[escluso_lettera],[escluso_email],[tipologia], lat, lng, categoria_azienda) values(" +
                             "@nome, @cognome, @rag_soc, @rappresentate, @cf, @pi, @via, @cap, @citta, @provincia, @titolo_studi, @professione," +
                             " @stato_c, @luogo_n, @data_n, @sesso, @note, @email, @tel, @tel2, @cell, @fax, @id_veicolo, @km_annui, @mod_percorrenza," +
-                            " @login, @password, @escluso_sms, @escluso_fax, @escluso_lettera, @escluso_email, @tipologia, @lat, @lng, @categoria_azienda)";
+                            " @login, @password, @escluso_sms, @escluso_fax, @escluso_lettera, @escluso_email, @tipologia, @lat, @lng, @categoria_azienda); SELECT CAST(SCOPE_IDENTITY() AS int)";
 
                     SqlCommand command = new SqlCommand(query, con, tran);
                     command.Parameters.AddWithValue("@nome", nome);
@@ -200,9 +200,10 @@ namespace carsproject
                     command.Parameters.AddWithValue("@lat", lat ?? "");
                     command.Parameters.AddWithValue("@lng", lng ?? "");
                     command.Parameters.AddWithValue("@categoria_azienda", strCategoria);
-                    command.ExecuteNonQuery();
+                    id_cliente_pot = (int)command.ExecuteScalar();
                     //ricavo il nuovo id del cliente inserito 
-                    SqlCommand comandoid = new SqlCommand("SELECT max(id) from cliente_potenziale", con, tran);
+                    SqlCommand comandoid = new SqlCommand("SELECT @id_cliente_pot", con, tran);
+                    comandoid.Parameters.AddWithValue("@id_cliente_pot", id_cliente_pot);
                     SqlDataReader id_reader = comandoid.ExecuteReader();
                     if (id_reader.Read())
                     {
@@ -276,7 +277,8 @@ namespace carsproject
                         //Mi salvo tutti i documenti che ho per l'automobile
                         SqlCommand comando_veicDoc = new SqlCommand("SELECT * from ##docVeicoliInteresse where id_veicInteresse = @id_veicInteresse", conn_GLOBALE);
                         comando_veicDoc.Parameters.AddWithValue("@id_veicInteresse", row.Cells[0].Value.ToString());
-                        SqlDataReader reader_veicDoc = comando_veicDoc.ExecuteReader();
+                        using (SqlDataReader reader_veicDoc = comando_veicDoc.ExecuteReader())
+                        {
                         string path = "";
                         string query_attachment = "";
                         while (reader_veicDoc.Read())
@@ -297,6 +299,7 @@ namespace carsproject
                             comando_attachment.ExecuteNonQuery();
                         }
                         reader_veicDoc.Close();
+                        }
                     }
                     // The motorcycle grid differs from the car grid from column 12 on. Cell 12 is
                     // the stroke count, 13 the gearbox and 14 the registration year.
@@ -337,7 +340,8 @@ namespace carsproject
                         //recupero tutti i documenti per il dato motociclo
                         SqlCommand comando_motoDoc = new SqlCommand("SELECT * from ##docMotoInteresse where id_motoInteresse = @id_motoInteresse", conn_GLOBALE);
                         comando_motoDoc.Parameters.AddWithValue("@id_motoInteresse", row.Cells[0].Value.ToString());
-                        SqlDataReader reader_moto__Doc = comando_motoDoc.ExecuteReader();
+                        using (SqlDataReader reader_moto__Doc = comando_motoDoc.ExecuteReader())
+                        {
                         string path_moto = "";
                         string query_attachment_moto = "";
                         while (reader_moto__Doc.Read())
@@ -354,6 +358,7 @@ namespace carsproject
                             comando_attachment_moto.ExecuteNonQuery();
                         }
                         reader_moto__Doc.Close();
+                        }
                     }
 
                     //se countRow non è 0 -> ci sono allegati da caricare
