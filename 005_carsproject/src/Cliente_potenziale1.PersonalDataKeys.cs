@@ -86,9 +86,15 @@ namespace carsproject
             foreach (System.IO.FileInfo file in files)
             {
                 // Every file in the folder is deleted, whichever form produced it. A file still
-                // held open elsewhere makes Delete throw, which ends the loop and leaves the
-                // remaining files in place.
-                file.Delete();
+                // held open elsewhere is skipped and stays in place, and the loop goes on with the
+                // remaining files.
+                try
+                {
+                    file.Delete();
+                }
+                catch (System.IO.IOException)
+                {
+                }
             }
         }
 
