@@ -797,43 +797,49 @@ namespace carsproject {
 		}
 
 		/// <summary>
-		/// Placeholder pair with combosesso_Leave. Entering clears the text and sets it to black.
+		/// Placeholder pair with combosesso_Leave. Entering clears the placeholder and sets it to black.
 		/// Leaving an empty box puts back "Seleziona..." in dark grey, so grey text marks a box
 		/// with no choice. The other combo Enter and Leave pairs follow the same rule.
 		/// </summary>
 		private void combosesso_Enter(object sender, System.EventArgs e)
 		{
-			this.combosesso.Text="";
+			if(this.combosesso.Text.Equals("Seleziona..."))
+				this.combosesso.Text="";
 			this.combosesso.ForeColor = Color.Black;
 		}
 
 		private void combostudi_Enter(object sender, System.EventArgs e)
 		{
-			this.combostudi.Text="";
+			if(this.combostudi.Text.Equals("Seleziona..."))
+				this.combostudi.Text="";
 			this.combostudi.ForeColor = Color.Black;
 		}
 
 		private void comboprof_Enter(object sender, System.EventArgs e)
 		{
-			this.comboprof.Text="";
+			if(this.comboprof.Text.Equals("Seleziona..."))
+				this.comboprof.Text="";
 			this.comboprof.ForeColor = Color.Black;
 		}
 
 		private void combostato_Enter(object sender, System.EventArgs e)
 		{
-			this.combostato.Text="";
+			if(this.combostato.Text.Equals("Seleziona..."))
+				this.combostato.Text="";
 			this.combostato.ForeColor = Color.Black;
 		}
 
 		private void combokm_Enter(object sender, System.EventArgs e)
 		{
-			this.combokm.Text="";
+			if(this.combokm.Text.Equals("Seleziona..."))
+				this.combokm.Text="";
 			this.combokm.ForeColor = Color.Black;
 		}
 
 		private void combomodalita_Enter(object sender, System.EventArgs e)
 		{
-			this.combomodalita.Text="";
+			if(this.combomodalita.Text.Equals("Seleziona..."))
+				this.combomodalita.Text="";
 			this.combomodalita.ForeColor = Color.Black;
 		}
 
