@@ -240,6 +240,7 @@ namespace carsproject
                     sqlTran.Rollback();
                     MessageBox.Show(ee.ToString());
                 }
+                conn.Close();
             }
         }
 
@@ -703,7 +704,7 @@ namespace carsproject
         /// <summary>
         /// This runs before the typed character reaches the text. Keys that IsNumeric rejects,
         /// other than backspace (8), are swallowed. When the text is 2 or 5 characters long, a
-        /// slash is inserted at the caret whatever key was pressed. Typing 1, 2, 0, 3, 1 gives
+        /// slash is inserted at the caret for any key other than backspace. Typing 1, 2, 0, 3, 1 gives
         /// 12/03/1: two digits, a slash, two digits, a slash, then the rest.
         /// </summary>
         private void data_nascita_txt_KeyPress(object sender, KeyPressEventArgs e)
@@ -712,7 +713,7 @@ namespace carsproject
             {
                 e.Handled = true;
             }
-            if ((this.data_nascita_txt.Text.Length.Equals(2)) || data_nascita_txt.Text.Length.Equals(5))
+            if (e.KeyChar != 8 && ((this.data_nascita_txt.Text.Length.Equals(2)) || data_nascita_txt.Text.Length.Equals(5)))
             {
                 int punto = this.data_nascita_txt.SelectionStart;
                 this.data_nascita_txt.Text = this.data_nascita_txt.Text.Insert(punto, "/");
