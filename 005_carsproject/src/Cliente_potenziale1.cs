@@ -638,7 +638,10 @@ namespace carsproject
                 this.eliminaClientePotBtn.Enabled = false;
                 tx.Rollback();
             }
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
         }
 
         /// <summary>
