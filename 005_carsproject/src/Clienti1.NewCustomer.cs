@@ -445,7 +445,7 @@ namespace carsproject
                         ricavaCoordSat();
                         // INSERISCO DATI NEL DB --------
                         String query = "INSERT INTO [clienti](nome, cognome, rag_soc,rappresentante, CF, PI, via, cap, citta, provincia, data_n, luogo_n, sesso, studi,  professione, stato_c, email, tel1, tel2, cell, fax, km_annui, mod_percorrenza, note, login, password, [escluso_sms],[escluso_fax],[escluso_lettera],[escluso_email],[tipologia], lat, lng, categoria_azienda)" +
-                              " VALUES (@nome, @cognome, @rag_soc, @rappresentante, @CF, @PI, @via, @cap, @citta, @provincia, @data_n, @luogo_n, @sesso, @studi, @professione, @stato_c, @email, @tel1, @tel2, @cell, @fax, @km_annui, @mod_percorrenza, @note, @login, @password, @escluso_sms, @escluso_fax, @escluso_lettera, @escluso_email, @tipologia, @lat, @lng, @categoria_azienda)";
+                              " VALUES (@nome, @cognome, @rag_soc, @rappresentante, @CF, @PI, @via, @cap, @citta, @provincia, @data_n, @luogo_n, @sesso, @studi, @professione, @stato_c, @email, @tel1, @tel2, @cell, @fax, @km_annui, @mod_percorrenza, @note, @login, @password, @escluso_sms, @escluso_fax, @escluso_lettera, @escluso_email, @tipologia, @lat, @lng, @categoria_azienda); SELECT CAST(SCOPE_IDENTITY() AS int)";
 
                         SqlCommand insertCliente = new SqlCommand(query, conn2, trans);
                         insertCliente.Parameters.AddWithValue("@nome", nome);
@@ -485,14 +485,12 @@ namespace carsproject
                         insertCliente.Parameters.AddWithValue("@lat", lat);
                         insertCliente.Parameters.AddWithValue("@lng", lng);
                         insertCliente.Parameters.AddWithValue("@categoria_azienda", categoria_az);
-                        insertCliente.ExecuteNonQuery();
 
 
-                        // This reads back the id of the customer row just inserted. The new row is
-                        // visible here because the query runs on the same connection and
-                        // transaction as the insert. GetInt32 throws if the table yields NULL, and
-                        // the catch below then rolls everything back.
-                        SqlDataReader dr = new SqlCommand("SELECT max(id) from clienti", conn2, trans).ExecuteReader();
+                        // This runs the insert and reads back the id of the customer row it
+                        // created, in the same batch and transaction. GetInt32 throws if the
+                        // batch yields NULL, and the catch below then rolls everything back.
+                        SqlDataReader dr = insertCliente.ExecuteReader();
                         if (dr.Read())
                         {
                             id_cliente = dr.GetInt32(0);
@@ -533,7 +531,7 @@ namespace carsproject
                             // Cell mapping for a vehicle of interest: 0 vehicle id, 3
                             // displacement, 4 colour, 5 fuel, 6 km, 7 price, 8 plate, 9 model id,
                             // 10 type id, 11 horsepower, 12 doors, 13 registration year.
-                            SqlCommand stored = new SqlCommand("insert into veicoli_interesse (id_cliente, data, id_agente, prev_caricato,id_modello, id_tipol, prezzo, alimentazione, cavalli, cilindrata, n_porte, anno_imm, id_veicolo, colore, km_percorsi, targa) values (@id_cliente,@data, @id_agente, @prev_caricato, @id_modello, @id_tipol, @prezzo, @alimentazione, @cavalli, @cilindrata, @n_porte, @immatricolazione, @id_veicolo, @colore, @km_percorsi, @targa)", conn2, trans);
+                            SqlCommand stored = new SqlCommand("insert into veicoli_interesse (id_cliente, data, id_agente, prev_caricato,id_modello, id_tipol, prezzo, alimentazione, cavalli, cilindrata, n_porte, anno_imm, id_veicolo, colore, km_percorsi, targa) values (@id_cliente,@data, @id_agente, @prev_caricato, @id_modello, @id_tipol, @prezzo, @alimentazione, @cavalli, @cilindrata, @n_porte, @immatricolazione, @id_veicolo, @colore, @km_percorsi, @targa); SELECT CAST(SCOPE_IDENTITY() AS int)", conn2, trans);
                             stored.Parameters.AddWithValue("@id_cliente", id_cliente);
                             stored.Parameters.AddWithValue("@data", data);
                             stored.Parameters.AddWithValue("@id_agente", id_agente);
@@ -550,13 +548,12 @@ namespace carsproject
                             stored.Parameters.AddWithValue("@colore", dgvr.Cells[4].Value.ToString());
                             stored.Parameters.AddWithValue("@km_percorsi", dgvr.Cells[6].Value.ToString());
                             stored.Parameters.AddWithValue("@targa", dgvr.Cells[8].Value.ToString());
-                            stored.ExecuteNonQuery();
                             String id = "";
-                            // This takes the id of the veicoli_interesse row inserted just above,
+                            // This inserts the veicoli_interesse row and takes its id,
                             // to link its documents. dr3 must be closed before the next command
                             // runs on conn2, since a connection allows one open reader unless
                             // multiple active result sets are enabled.
-                            SqlDataReader dr3 = new SqlCommand("SELECT max(id) from veicoli_interesse", conn2, trans).ExecuteReader();
+                            SqlDataReader dr3 = stored.ExecuteReader();
 
                             if (dr3.Read())
                             {
@@ -573,6 +570,8 @@ namespace carsproject
                             SqlDataReader dr5 = selectDoc.ExecuteReader();
                             String path = "";
                             String q2 = "";
+                            try
+                            {
                             while (dr5.Read())
                             {
                                 path = dr5.GetString(5);
@@ -589,7 +588,11 @@ namespace carsproject
                                 salvaDoc.Parameters.AddWithValue("@id_cliente", id_cliente);
                                 salvaDoc.ExecuteNonQuery();
                             }
-                            dr5.Close();
+                            }
+                            finally
+                            {
+                                dr5.Close();
+                            }
                         }
 
 
@@ -644,8 +647,8 @@ namespace carsproject
                                 SqlCommand salvaDoc = new SqlCommand(q2, conn2, trans);
                                 salvaDoc.Parameters.AddWithValue("@path", path + ";");
                                 salvaDoc.Parameters.AddWithValue("@id", id);
-                                salvaDoc.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
-                                salvaDoc.Parameters.AddWithValue("@data", dataPreventivo_txt.Text);
+                                salvaDoc.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
+                                salvaDoc.Parameters.AddWithValue("@data", dataMotoInteresse_txt.Text);
                                 salvaDoc.Parameters.AddWithValue("@id_cliente", id_cliente);
                                 salvaDoc.ExecuteNonQuery();
                             }
