@@ -388,6 +388,7 @@ namespace carsproject
                 SqlDataReader rdCampagne = commCampagne.ExecuteReader();
                 while (rdCampagne.Read())
                 {
+                    docInserito = "";
                     // A campaign is inactive only when column 4 is exactly "0". Any other text
                     // counts as active.
                     if (rdCampagne.GetString(4).Equals("0"))
