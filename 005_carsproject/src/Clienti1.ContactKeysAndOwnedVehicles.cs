@@ -910,44 +910,50 @@ namespace carsproject
 		}
 
 		/// <summary>
-		/// Placeholder pattern for the combos. Enter always empties the text, whatever it held, and
-		/// sets it black. Leave puts back a dark-gray "Seleziona..." only if the text is still
+		/// Placeholder pattern for the combos. Enter empties the text only when it holds the
+		/// placeholder, and sets it black. Leave puts back a dark-gray "Seleziona..." only if the text is still
 		/// empty, so a text of "Seleziona..." means nothing was chosen.
 		/// </summary>
 		private void sesso_c_Enter(object sender, System.EventArgs e)
 		{
-			this.sesso_c.Text="";
+			if(this.sesso_c.Text.Equals("Seleziona..."))
+				this.sesso_c.Text="";
 			this.sesso_c.ForeColor=Color.Black; 
 		
 		}
 
 		private void studi_cb_Enter(object sender, System.EventArgs e)
 		{
-			this.studi_cb.Text="";
+			if(this.studi_cb.Text.Equals("Seleziona..."))
+				this.studi_cb.Text="";
 			this.studi_cb.ForeColor=Color.Black; 
 		}
 
 		private void prof_cb_Enter(object sender, System.EventArgs e)
 		{
-			this.prof_cb.Text="";
+			if(this.prof_cb.Text.Equals("Seleziona..."))
+				this.prof_cb.Text="";
 			this.prof_cb.ForeColor=Color.Black;
 		}
 
 		private void stato_c_cb_Enter(object sender, System.EventArgs e)
 		{
-			this.stato_c_cb.Text="";
+			if(this.stato_c_cb.Text.Equals("Seleziona..."))
+				this.stato_c_cb.Text="";
 			this.stato_c_cb.ForeColor=Color.Black;
 		}
 
 		private void combokm_Enter(object sender, System.EventArgs e)
 		{
-			this.combokm.Text="";
+			if(this.combokm.Text.Equals("Seleziona..."))
+				this.combokm.Text="";
 			this.combokm.ForeColor=Color.Black;
 		}
 
 		private void combomod_Enter(object sender, System.EventArgs e)
 		{
-			this.combomod.Text="";
+			if(this.combomod.Text.Equals("Seleziona..."))
+				this.combomod.Text="";
 			this.combomod.ForeColor=Color.Black;
 		}
 
