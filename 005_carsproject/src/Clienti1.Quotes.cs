@@ -335,8 +335,9 @@ namespace carsproject
                                         if (item.SubItems[0].Text.Equals(file.Name))
                                         {
                                             item.Remove();
-                                            SqlCommand comandoElimina = new SqlCommand("delete from ##docMotoInteresse where nomeFile = @nomeFile", conn_GLOBALE);
+                                            SqlCommand comandoElimina = new SqlCommand("delete from ##docMotoInteresse where nomeFile = @nomeFile and id_motoInteresse = @id_motoInteresse", conn_GLOBALE);
                                             comandoElimina.Parameters.AddWithValue("@nomeFile", item.SubItems[0].Text);
+                                            comandoElimina.Parameters.AddWithValue("@id_motoInteresse", idMotoInteresse);
                                             comandoElimina.ExecuteNonQuery();
                                         }
                                     }
