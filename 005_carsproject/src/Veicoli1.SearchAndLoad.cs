@@ -844,7 +844,10 @@ namespace carsproject
                 eliminaVeicoloBtn.Enabled = false;
 				MessageBox.Show(ex.ToString());
 			}
+			finally
+			{
 			conn.Close();
+			}
 		}
 
         /// <summary>
@@ -978,7 +981,8 @@ namespace carsproject
 
            bmp1.Save(ms, jpgInfo, quality);
 
-           // The stream is returned at its end position, holding the encoded JPEG.
+           // The stream is returned rewound, holding the encoded JPEG, so every photo slot reads it from the start.
+           ms.Position = 0;
            return ms;
         }
         /// <summary>
