@@ -178,7 +178,7 @@ namespace carsproject
                     // The location row is written before the vehicle because the vehicle row
                     // points to it. When the vehicle is stored at the dealership, the address
                     // fields go in as empty strings and dacliente as 0.
-                    SqlCommand ubicazione = new SqlCommand("insert into ubicazione_veicolo (descrizione, via, cap, citta, provincia,insede,regione, dacliente) values (@descrizione, @via, @cap, @citta, @provincia, @insede, @regione, @dacliente)", conn, transaction);
+                    SqlCommand ubicazione = new SqlCommand("insert into ubicazione_veicolo (descrizione, via, cap, citta, provincia,insede,regione, dacliente) values (@descrizione, @via, @cap, @citta, @provincia, @insede, @regione, @dacliente); SELECT CAST(SCOPE_IDENTITY() AS int)", conn, transaction);
                     ubicazione.Parameters.AddWithValue("@descrizione", descrizione_ub);
                     ubicazione.Parameters.AddWithValue("@via", via);
                     ubicazione.Parameters.AddWithValue("@cap", cap);
@@ -187,17 +187,16 @@ namespace carsproject
                     ubicazione.Parameters.AddWithValue("@insede", insede);
                     ubicazione.Parameters.AddWithValue("@regione", regione);
                     ubicazione.Parameters.AddWithValue("@dacliente", dacliente);
-                    ubicazione.ExecuteNonQuery();
-                    // The new location row's id is read back as the highest id inside the same
-                    // transaction. id_ub must be set here because the vehicle insert below stores
+                    // The new location row's id is read back with SCOPE_IDENTITY from the insert
+                    // itself. id_ub must be set here because the vehicle insert below stores
                     // it as id_ubicazione.
-                    reader = new SqlCommand("SELECT max(id) from ubicazione_veicolo", conn, transaction).ExecuteReader();
+                    reader = ubicazione.ExecuteReader();
                     if (reader.Read())
                         id_ub = reader.GetInt32(0);
                     reader.Close();
 
 
-                    string valori = "insert into veicoli (id_modello, cilindrata, cavalli, alimentazione, colore, id_tipologia, n_porte, km_percorsi, prezzo_max, prezzo_min, stato, pubblico, id_ubicazione, id_sede, immatricolazione, c_vendita, prezzo_pattuito, data_acquisizione, data_sosp_bollo,portescorrevoli, targa,categoria, app, descrizione, veicolo_nuovo) values(@id_modello, @cilindrata, @cavalli, @alimentazione, @colore, @id_tipologia, @n_porte, @km_percorsi, @prezzo_max, @prezzo_min, @stato, @pubblico, @id_ubicazione, @id_sede, @immatricolazione, @c_vendita, @prezzo_pattuito, @data_acquisizione, @data_sosp_bollo, @portescorrevoli, @targa, @categoria, @app, @descrizione, @veicolo_nuovo)";
+                    string valori = "insert into veicoli (id_modello, cilindrata, cavalli, alimentazione, colore, id_tipologia, n_porte, km_percorsi, prezzo_max, prezzo_min, stato, pubblico, id_ubicazione, id_sede, immatricolazione, c_vendita, prezzo_pattuito, data_acquisizione, data_sosp_bollo,portescorrevoli, targa,categoria, app, descrizione, veicolo_nuovo) values(@id_modello, @cilindrata, @cavalli, @alimentazione, @colore, @id_tipologia, @n_porte, @km_percorsi, @prezzo_max, @prezzo_min, @stato, @pubblico, @id_ubicazione, @id_sede, @immatricolazione, @c_vendita, @prezzo_pattuito, @data_acquisizione, @data_sosp_bollo, @portescorrevoli, @targa, @categoria, @app, @descrizione, @veicolo_nuovo); SELECT CAST(SCOPE_IDENTITY() AS int)";
                     SqlCommand inserimento = new SqlCommand(valori, conn, transaction);
                     inserimento.Parameters.AddWithValue("@id_modello", idModello);
                     inserimento.Parameters.AddWithValue("@cilindrata", cilindrata);
@@ -226,11 +225,10 @@ namespace carsproject
                     inserimento.Parameters.AddWithValue("@app", xapp ?? "");
                     inserimento.Parameters.AddWithValue("@descrizione", desc);
                     inserimento.Parameters.AddWithValue("@veicolo_nuovo", nuovo);
-                    inserimento.ExecuteNonQuery();
                     // The new vehicle id is read back the same way. veicoli_utenti, optionals,
                     // veicoli_cliente, foto and the documents procedure all depend on id_veicolo
                     // from here on.
-                    reader = new SqlCommand("SELECT max(id) from veicoli", conn, transaction).ExecuteReader();
+                    reader = inserimento.ExecuteReader();
                     if (reader.Read())
                         id_veicolo = reader.GetInt32(0);
                     reader.Close();
@@ -293,9 +291,9 @@ namespace carsproject
                         azzera();
                     }
                 }
-                catch (SqlException ex)
+                catch (Exception ex)
                 {
-                    // Only SqlException is caught here. The rollback undoes every row written so
+                    // Any exception is caught here. The rollback undoes every row written so
                     // far, including the location row.
                     transaction.Rollback();
                     MessageBox.Show("Si è verificato un errore durante l'inserimento del veicolo, riprovare     " + ex.Message);
@@ -873,7 +871,7 @@ namespace carsproject
                     int fileSize = pdf.Length;
                     // Each retrieved document goes to a new numbered file under doc. indice
                     // advances only when a document was found.
-                    System.IO.FileStream fileStream = new System.IO.FileStream("doc/tmp" + indice + ".pdf", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                    System.IO.FileStream fileStream = new System.IO.FileStream("doc/tmp" + indice + ".pdf", System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     fileStream.Write(pdf, 0, fileSize);
                     fileStream.Close();
                     indice++;
