@@ -131,8 +131,12 @@ namespace carsproject
                         if (sqldatareader.Read()) { id_client = sqldatareader.GetInt32(0); }
 
                         id_veicul_venduti = dati.eseguiprocedura_con_ritorno("exec sposta_in_venduti " + id_veicolo);
-                        SqlDataReader sqldatareader1 = dati.seleziona("select max(id) from veicoli_venduti");
-                        if (sqldatareader1.Read()) { id_veicul_venduti = sqldatareader1.GetInt32(0); }
+                        // sposta_in_venduti returns no id; the sold row is the one made from this vehicle.
+                        SqlCommand venduto = new SqlCommand("select max(id) from veicoli_venduti where id_veicolo_old=@id_veicolo", dati.ConnettiDB());
+                        venduto.Parameters.AddWithValue("@id_veicolo", id_veicolo);
+                        venduto.Connection.Open();
+                        id_veicul_venduti = (int)venduto.ExecuteScalar();
+                        venduto.Connection.Close();
 
                         // id_prop can only be set after sposta_in_venduti has run, because the
                         // sold row does not exist before that.
@@ -357,7 +361,7 @@ namespace carsproject
         }
 
         /// <summary>
-        /// The category code is the first two characters of SelectedText. Text shorter than two
+        /// The category code is the first two characters of Text. Text shorter than two
         /// characters makes Substring throw. The empty catch swallows this, so cat keeps its
         /// previous value.
         /// </summary>
@@ -365,7 +369,7 @@ namespace carsproject
         {
             try
             {
-                cat = categoria_cb.SelectedText.Substring(0, 2);
+                cat = categoria_cb.Text.Substring(0, 2);
                 
             }
             catch { }
@@ -486,12 +490,15 @@ namespace carsproject
         }
 
         /// <summary>
-        /// Clears the doc folder again on close. This handler has no try, so a missing folder makes
-        /// GetFiles throw here.
+        /// Clears the doc folder again on close, when the folder exists.
         /// </summary>
         private void Veicoli1_FormClosed(object sender, FormClosedEventArgs e)
         {
             DirectoryInfo di = new DirectoryInfo(Application.StartupPath + "\\doc");
+            if (!di.Exists)
+            {
+                return;
+            }
             FileInfo[] listaFile = di.GetFiles();
             foreach (FileInfo file in listaFile)
             {
