@@ -222,6 +222,7 @@ namespace carsproject
              int ret = 0;
              try
             {
+                if (conn_DB.State != ConnectionState.Open) { conn_DB = ConnettiDB(); conn_DB.Open(); }
                 SqlCommand comando = new SqlCommand("SELECT max(id) from " + tabella, conn_DB);
                 SqlDataReader leggi_marca = comando.ExecuteReader();
                 if (leggi_marca.Read() == true)
@@ -287,7 +288,7 @@ namespace carsproject
             conn_DB_web.Open();
             SqlCommand comando = new SqlCommand("SELECT max(id) from " + tabella, conn_DB_web);
             SqlDataReader leggi_marca = comando.ExecuteReader();
-            if (leggi_marca.Read() == true)
+            if (leggi_marca.Read() == true && !leggi_marca.IsDBNull(0))
             {
                 ret = leggi_marca.GetInt32(0);
             }
@@ -302,7 +303,7 @@ namespace carsproject
             conn_DB_web.Open();
             SqlCommand comando = new SqlCommand("SELECT max(id) from " + tabella + " where id_sede=" + id, conn_DB_web);
             SqlDataReader leggi_marca = comando.ExecuteReader();
-            if (leggi_marca.Read() == true)
+            if (leggi_marca.Read() == true && !leggi_marca.IsDBNull(0))
             {
                 ret = leggi_marca.GetInt32(0);
             }
@@ -806,9 +807,8 @@ namespace carsproject
                 // Preparo il comando da inviare al database
                 SqlCommand comando = new SqlCommand("select opt from optionals where id_veicolo="+id_veicolo, conn_DB);
 
-               SqlDataReader leggi_opt = comando.ExecuteReader();
+               SqlDataReader leggi_opt = comando.ExecuteReader(CommandBehavior.CloseConnection);
                 
-                if (conn_DB.State == ConnectionState.Open) { conn_DB.Close(); }
 
                 return leggi_opt;
 
