@@ -149,7 +149,7 @@ namespace carsproject
                         regione = reg_txt.Text;
                     }
 
-                    SqlCommand comUbicazione = new SqlCommand("insert into ubicazione_veicolo (descrizione, via, cap, citta, provincia,insede,regione) values (@descrizione, @via, @cap, @citta, @provincia, @insede, @regione)", myConnection, myTransaction);
+                    SqlCommand comUbicazione = new SqlCommand("insert into ubicazione_veicolo (descrizione, via, cap, citta, provincia,insede,regione) values (@descrizione, @via, @cap, @citta, @provincia, @insede, @regione); SELECT CAST(SCOPE_IDENTITY() AS int)", myConnection, myTransaction);
                     comUbicazione.Parameters.AddWithValue("@descrizione", desc);
                     comUbicazione.Parameters.AddWithValue("@via", via);
                     comUbicazione.Parameters.AddWithValue("@cap", cap);
@@ -157,10 +157,9 @@ namespace carsproject
                     comUbicazione.Parameters.AddWithValue("@provincia", prov);
                     comUbicazione.Parameters.AddWithValue("@insede", inse);
                     comUbicazione.Parameters.AddWithValue("@regione", regione);
-                    comUbicazione.ExecuteNonQuery();
 
                     /* preleviamo l'ultimo ID per la locazione veicolo */
-                    leggi = new SqlCommand("SELECT max(id) from ubicazione_veicolo", myConnection, myTransaction).ExecuteReader();
+                    leggi = comUbicazione.ExecuteReader();
                     if (leggi.Read())
                     {
                         id_ub = leggi.GetInt32(0);
@@ -169,7 +168,7 @@ namespace carsproject
 
                     /* effettuiamo l'i/ns del veicolo */
                     string insert_moto = "insert into motocicli (id_modello, cilindrata, cavalli,tempi,cambio, alimentazione, colore, id_tipologia, km_percorsi, prezzo_max, prezzo_min, stato, pubblico, id_ubicazione, id_sede, immatricolazione, c_vendita, prezzo_pattuito, data_acquisizione, data_sosp_bollo, targa,categoria, app, marce, descrizione) values("
-                                       + "@id_modello, @cilindrata, @cavalli, @tempi, @cambio, @alimentazione, @colore, @id_tipologia, @km_percorsi, @prezzo_max, @prezzo_min, @stato, @pubblico, @id_ubicazione, @id_sede, @immatricolazione, @c_vendita, @prezzo_pattuito, @data_acquisizione, @data_sosp_bollo, @targa, @categoria, @app, @marce, @descrizione)";
+                                       + "@id_modello, @cilindrata, @cavalli, @tempi, @cambio, @alimentazione, @colore, @id_tipologia, @km_percorsi, @prezzo_max, @prezzo_min, @stato, @pubblico, @id_ubicazione, @id_sede, @immatricolazione, @c_vendita, @prezzo_pattuito, @data_acquisizione, @data_sosp_bollo, @targa, @categoria, @app, @marce, @descrizione); SELECT CAST(SCOPE_IDENTITY() AS int)";
 
                     SqlCommand comMoto = new SqlCommand(insert_moto, myConnection, myTransaction);
                     comMoto.Parameters.AddWithValue("@id_modello", idModello);
@@ -199,10 +198,9 @@ namespace carsproject
                     comMoto.Parameters.AddWithValue("@app", Convert.ToString((object)xapp));
                     comMoto.Parameters.AddWithValue("@marce", xmarce);
                     comMoto.Parameters.AddWithValue("@descrizione", addInfo);
-                    comMoto.ExecuteNonQuery();
 
                     /* Prelevaiamo l'id del record appena inserito; */
-                    leggi = new SqlCommand("SELECT max(id) from motocicli", myConnection, myTransaction).ExecuteReader();
+                    leggi = comMoto.ExecuteReader();
                     if (leggi.Read())
                     {
                         id_moto = leggi.GetInt32(0);
@@ -690,6 +688,7 @@ namespace carsproject
                 reg_txt.Text = leggi.GetString(6);
             }
             leggi.Close();
+            myConnection.Close();
 
         }
 
