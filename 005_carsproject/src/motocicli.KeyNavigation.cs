@@ -92,7 +92,10 @@ namespace carsproject
             // added. Any dots already in the text are stripped as soon as a key is pressed:
             // "1.500" becomes "1500". A dot typed now is judged only by IsNumeric, because the
             // Replace works on the existing Text, not on the incoming key.
+            int caret = prezzomin_txt.Text.Substring(0, prezzomin_txt.SelectionStart).Replace(".", "").Length;
+            int fine = prezzomin_txt.Text.Substring(0, prezzomin_txt.SelectionStart + prezzomin_txt.SelectionLength).Replace(".", "").Length;
             prezzomin_txt.Text = prezzomin_txt.Text.Replace(".", "");
+            prezzomin_txt.Select(caret, fine - caret);
         }
 
         //--------controllo del valore numerico
