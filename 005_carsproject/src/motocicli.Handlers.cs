@@ -1038,6 +1038,8 @@ namespace carsproject
                             else
                             {
                                 // Answering No leaves both the list and the database as they were.
+                                transaction.Rollback();
+                                conn.Close();
                                 return;
                             }
                         }
