@@ -136,12 +136,12 @@ namespace CarSale
                 reader1 = cmdT1.ExecuteReader();
                 if (reader1.Read())
                 {
-                    incentivo = reader1.GetString(0);
-                    claus1 = reader1.GetString(1);
-                    claus2 = reader1.GetString(2);
-                    claus3 = reader1.GetString(3);
-                    claus4 = reader1.GetString(4);
-                    claus5 = reader1.GetString(5);
+                    incentivo = reader1.GetValue(0).ToString();
+                    claus1 = reader1.GetValue(1).ToString();
+                    claus2 = reader1.GetValue(2).ToString();
+                    claus3 = reader1.GetValue(3).ToString();
+                    claus4 = reader1.GetValue(4).ToString();
+                    claus5 = reader1.GetValue(5).ToString();
                 }
                 reader1.Close();
                 cc.Close();
@@ -188,7 +188,7 @@ namespace CarSale
            
             if (senzaTarga_checkBox.Checked == false && this.Salvato.Equals(true))
             {
-                String queryTarga = "select veicoli.id from veicoli inner join movimenti on movimenti.id_veicolo=veicoli.id where veicoli.targa = '" + targa_txt.Text.Trim() +
+                String queryTarga = "select veicoli.id from veicoli inner join movimenti on movimenti.id_veicolo=veicoli.id where veicoli.targa = '" + targa_txt.Text.Trim().Replace("'", "`") +
                     "' and movimenti.id <> " + numMovimento_txt.Text;
                 idTarga = checkIfPresenti(queryTarga);
                 if (idTarga != 0)
@@ -199,7 +199,7 @@ namespace CarSale
             }
             else if (senzaTarga_checkBox.Checked == false && this.Salvato.Equals(false))
             {
-                String queryTarga = "select id from veicoli where targa = '" + targa_txt.Text.Trim() + "'";
+                String queryTarga = "select id from veicoli where targa = '" + targa_txt.Text.Trim().Replace("'", "`") + "'";
                 idTarga = checkIfPresenti(queryTarga);
                 if (idTarga != 0)
                 {
@@ -209,7 +209,7 @@ namespace CarSale
             }    
             if (senzaTelaio_checkBox.Checked == false && numMovimento_txt.Text != "")
             {
-                String queryTelaio = "select veicoli.id from veicoli inner join movimenti on movimenti.id_veicolo=veicoli.id where veicoli.telaio = '" + numTelaio_txt.Text.Trim() +
+                String queryTelaio = "select veicoli.id from veicoli inner join movimenti on movimenti.id_veicolo=veicoli.id where veicoli.telaio = '" + numTelaio_txt.Text.Trim().Replace("'", "`") +
                     "' and movimenti.id <> " + numMovimento_txt.Text;
                 idTelaio = checkIfPresenti(queryTelaio);
                 if (idTelaio != 0)
@@ -220,7 +220,7 @@ namespace CarSale
             }
             else if (senzaTelaio_checkBox.Checked == false && numMovimento_txt.Text == "")
             {
-                String queryTelaio = "select id from veicoli where telaio = '" + numTelaio_txt.Text + "'";
+                String queryTelaio = "select id from veicoli where telaio = '" + numTelaio_txt.Text.Replace("'", "`") + "'";
                 idTelaio = checkIfPresenti(queryTelaio);
                 if (idTelaio != 0)
                 {
@@ -380,13 +380,13 @@ namespace CarSale
                         case DialogResult.Yes:
                             if (idImporto != 0)
                             {
-                                query = "update movimenti set data_con_pra = '" + this.dataConsPra_txt.Text + "', ric_pra = '" + this.ricevPra_txt.Text + "', pra = '" + this.pra_txt.Text +
-                                "', nr_ric_pra = '" + this.nrRicPra_txt.Text + "', data_rad = '" + this.dataRadiaz_txt.Text + "', note_pra = '" + this.notaPra_txt.Text + "', id_importo = " + this.idImporto + " where movimenti.id = " + this.numMovimento_txt.Text;
+                                query = "update movimenti set data_con_pra = '" + this.dataConsPra_txt.Text.Replace("'", "''") + "', ric_pra = '" + this.ricevPra_txt.Text.Replace("'", "''") + "', pra = '" + this.pra_txt.Text.Replace("'", "''") +
+                                "', nr_ric_pra = '" + this.nrRicPra_txt.Text.Replace("'", "''") + "', data_rad = '" + this.dataRadiaz_txt.Text.Replace("'", "''") + "', note_pra = '" + this.notaPra_txt.Text.Replace("'", "''") + "', id_importo = " + this.idImporto + " where movimenti.id = " + this.numMovimento_txt.Text;
                             }
                             else
                             {
-                                query = "update movimenti set data_con_pra = '" + this.dataConsPra_txt.Text + "', ric_pra = '" + this.ricevPra_txt.Text + "', pra = '" + this.pra_txt.Text +
-                                "', nr_ric_pra = '" + this.nrRicPra_txt.Text + "', data_rad = '" + this.dataRadiaz_txt.Text + "', note_pra = '" + this.notaPra_txt.Text + "' where movimenti.id = " + this.numMovimento_txt.Text;
+                                query = "update movimenti set data_con_pra = '" + this.dataConsPra_txt.Text.Replace("'", "''") + "', ric_pra = '" + this.ricevPra_txt.Text.Replace("'", "''") + "', pra = '" + this.pra_txt.Text.Replace("'", "''") +
+                                "', nr_ric_pra = '" + this.nrRicPra_txt.Text.Replace("'", "''") + "', data_rad = '" + this.dataRadiaz_txt.Text.Replace("'", "''") + "', note_pra = '" + this.notaPra_txt.Text.Replace("'", "''") + "' where movimenti.id = " + this.numMovimento_txt.Text;
                             }
 
 
@@ -588,13 +588,13 @@ namespace CarSale
                  if (dr.Read())
                  {
 
-                     this.anagraficaClienti.txt_cognomeIP.Text = dr.GetString(0);
-                     this.anagraficaClienti.txt_nomeIP.Text = dr.GetString(1);
-                     this.anagraficaClienti.txt_IndirResIP.Text = dr.GetString(2);
-                     this.anagraficaClienti.txt_comuneResIP.Text = dr.GetString(3);
-                     this.anagraficaClienti.txt_capResIP.Text = dr.GetString(4);
-                     this.anagraficaClienti.txt_provResIP.Text = dr.GetString(5);
-                     if (dr.GetString(6).Equals("1"))
+                     this.anagraficaClienti.txt_cognomeIP.Text = dr.GetValue(0).ToString();
+                     this.anagraficaClienti.txt_nomeIP.Text = dr.GetValue(1).ToString();
+                     this.anagraficaClienti.txt_IndirResIP.Text = dr.GetValue(2).ToString();
+                     this.anagraficaClienti.txt_comuneResIP.Text = dr.GetValue(3).ToString();
+                     this.anagraficaClienti.txt_capResIP.Text = dr.GetValue(4).ToString();
+                     this.anagraficaClienti.txt_provResIP.Text = dr.GetValue(5).ToString();
+                     if (dr.GetValue(6).ToString().Equals("1"))
                      {
                          this.anagraficaClienti.stranieroCheckIP.Checked = true;
                      }
@@ -602,18 +602,18 @@ namespace CarSale
                      {
                          this.anagraficaClienti.stranieroCheckIP.Checked = false;
                      }
-                     this.anagraficaClienti.txt_luogoNIP.Text = dr.GetString(7);
-                     this.anagraficaClienti.txt_provLuogoNIP.Text = dr.GetString(8);
-                     this.anagraficaClienti.txt_dataNascitaIP.Text = dr.GetString(9);
-                     this.anagraficaClienti.txt_sessoIP.Text = dr.GetString(10);
-                     this.anagraficaClienti.txt_cfIP.Text = dr.GetString(11);
-                     this.anagraficaClienti.txt_tipoDocIP.Text = dr.GetString(12);
-                     this.anagraficaClienti.txt_dataRilascioIP.Text = dr.GetString(13);
-                     this.anagraficaClienti.txt_numDocIP.Text = dr.GetString(14);
-                     this.anagraficaClienti.txt_RilasciatoDaIP.Text = dr.GetString(15);
-                     this.anagraficaClienti.txt_ComuneRilascioIP.Text = dr.GetString(16);
-                     this.anagraficaClienti.txt_telIP.Text = dr.GetString(17);
-                     this.anagraficaClienti.txt_cellIP.Text = dr.GetString(18);
+                     this.anagraficaClienti.txt_luogoNIP.Text = dr.GetValue(7).ToString();
+                     this.anagraficaClienti.txt_provLuogoNIP.Text = dr.GetValue(8).ToString();
+                     this.anagraficaClienti.txt_dataNascitaIP.Text = dr.GetValue(9).ToString();
+                     this.anagraficaClienti.txt_sessoIP.Text = dr.GetValue(10).ToString();
+                     this.anagraficaClienti.txt_cfIP.Text = dr.GetValue(11).ToString();
+                     this.anagraficaClienti.txt_tipoDocIP.Text = dr.GetValue(12).ToString();
+                     this.anagraficaClienti.txt_dataRilascioIP.Text = dr.GetValue(13).ToString();
+                     this.anagraficaClienti.txt_numDocIP.Text = dr.GetValue(14).ToString();
+                     this.anagraficaClienti.txt_RilasciatoDaIP.Text = dr.GetValue(15).ToString();
+                     this.anagraficaClienti.txt_ComuneRilascioIP.Text = dr.GetValue(16).ToString();
+                     this.anagraficaClienti.txt_telIP.Text = dr.GetValue(17).ToString();
+                     this.anagraficaClienti.txt_cellIP.Text = dr.GetValue(18).ToString();
                  }
                  conn.Close();
              }
