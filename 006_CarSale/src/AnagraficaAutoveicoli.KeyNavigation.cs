@@ -935,7 +935,7 @@ namespace CarSale
                 myConnection.Open();
                 SqlDataReader myReader = null;
                 // In SQL, joining strings with + gives NULL if cap, citta or provincia is NULL.
-                // GetString then throws, and that exception is not a SqlException. With cap 12345,
+                // A NULL column is then read as blank. With cap 12345,
                 // citta X and provincia YY the column reads "12345 - X (YY)".
                 string query = "select rag_soc, via, cap + ' - ' + citta + ' (' + provincia + ')' as citta from concessionario ";
                 SqlCommand myCommand = new SqlCommand(query, myConnection);
@@ -944,9 +944,9 @@ namespace CarSale
                 // Only the first row is used.
                 if (myReader.Read())
                 {
-                    rag_socConc = myReader.GetString(0);
-                    indirizzoConc = myReader.GetString(1);
-                    cittaConc = myReader.GetString(2);
+                    rag_socConc = myReader.IsDBNull(0) ? "" : myReader.GetString(0);
+                    indirizzoConc = myReader.IsDBNull(1) ? "" : myReader.GetString(1);
+                    cittaConc = myReader.IsDBNull(2) ? "" : myReader.GetString(2);
                 }
                 myReader.Close();
                 myConnection.Close();
