@@ -50,13 +50,13 @@ namespace CarSale
                             {
                                 //Oltre a sovrascrivere i campi, si fa l'update dell'idImporto
                                 myQuery = "update movimenti set data_con_pra = '" + escapeSql(dataConsPra_txt.Text) + "', ric_pra = '" + escapeSql(ricevPra_txt.Text) + "', pra = '" + escapeSql(pra_txt.Text)
-                                + "', nr_ric_pra = '" + escapeSql(nrRicPra_txt.Text) + "', data_rad = '" + escapeSql(dataRadiaz_txt.Text) + "', note_pra = '" + escapeSql(notaPra_txt.Text) + "', id_importo = " + idImporto + " where movimenti.id = " + numMovimento_txt.Text;
+                                + "', nr_ric_pra = '" + escapeSql(nrRicPra_txt.Text) + "', data_rad = '" + escapeSql(dataRadiaz_txt.Text) + "', note_pra = '" + escapeSql(notaPra_txt.Text) + "', id_importo = " + idImporto + " where movimenti.id = " + numMov;
                                 idImporto = 0;
                             }
                             else
                             {
                                 myQuery = "update movimenti set data_con_pra = '" + escapeSql(dataConsPra_txt.Text) + "', ric_pra = '" + escapeSql(ricevPra_txt.Text) + "', pra = '" + escapeSql(pra_txt.Text)
-                                + "', nr_ric_pra = '" + escapeSql(nrRicPra_txt.Text) + "', data_rad = '" + escapeSql(dataRadiaz_txt.Text) + "', note_pra = '" + escapeSql(notaPra_txt.Text) + "' where movimenti.id = " + numMovimento_txt.Text;
+                                + "', nr_ric_pra = '" + escapeSql(nrRicPra_txt.Text) + "', data_rad = '" + escapeSql(dataRadiaz_txt.Text) + "', note_pra = '" + escapeSql(notaPra_txt.Text) + "' where movimenti.id = " + numMov;
                             }
                             update(myQuery);
                             rep.ShowPreview();
