@@ -407,6 +407,9 @@ namespace CarSale
 						salva();
 					}
 
+					if(tuttoOk.Equals(false))
+						return;
+
 					salvaBtn.Enabled = false;
 
 					numMov = idMovimento;
