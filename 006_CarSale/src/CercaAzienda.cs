@@ -227,12 +227,12 @@ namespace CarSale
                 an.txt_nomeRapLegPC.Text = nomePC;
                 an.txt_luogNascRapLegPC.Text = luogoNascPC;
                 an.txt_provLuogNascRapLegPC.Text = provLuogNascPC;
-                an.txt_dataNRapLegPC.Text = dataNascPC;
+                an.txt_dataNRapLegPC1.Text = dataNascPC;
                 an.txt_sessoRappLegPC.Text = sessoPC;
                 an.txt_cfRapPC.Text = cf_rapPC;
 
                 an.txt_tipoDocRapLegPC.Text = tipoDocPC;
-                an.txt_dataRilDocRapLegPC.Text = dataRilPC;
+                an.txt_dataRilDocRapLegPC1.Text = dataRilPC;
                 an.txt_numDocRapLegPC.Text = numDocPC;
                 an.txt_rilasciatoDaPC.Text = enteRilPC;
                 an.txt_ComuneRilascioPC.Text = comuneRilPC;
