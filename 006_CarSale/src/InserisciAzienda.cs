@@ -101,7 +101,11 @@ namespace CarSale
                     return;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                flagNonTrovati = true;
+            }
         }
 
         /// <summary>
