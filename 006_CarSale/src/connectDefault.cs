@@ -82,7 +82,7 @@ namespace CarSale
                 conn_DB.Open();
                 SqlDataReader dr;
                 SqlCommand myQuery = new SqlCommand(query, conn_DB);
-                dr = myQuery.ExecuteReader();
+                dr = myQuery.ExecuteReader(CommandBehavior.CloseConnection);
                 return dr;
 
             }
@@ -130,6 +130,10 @@ namespace CarSale
            {
                return null;
  
+           }
+           finally
+           {
+               if (conn_DB != null) { conn_DB.Close(); }
            }
         }
 
