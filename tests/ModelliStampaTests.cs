@@ -271,6 +271,17 @@ namespace Tests
             // a second import updates the same template
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("stampe", "select count(*) from modelli")));
             Assert.Equal(doc2, Db.Scalar("stampe", "select doc2 from modelli where tipo_modello = 'Elenco Veicoli' and nome = 'Veicoli'"));
+
+            // a file that ends before its size line is reported, and the list stays usable
+            File.WriteAllLines(file, new[] { "Elenco Veicoli", "Veicoli", doc2 });
+            int messaggi = Ui.Messages.Count;
+            Ui.Run(() =>
+            {
+                Ui.FileRisposta(file);
+                Call(elenco, "importaBtn_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(messaggi + 1, Ui.Messages.Count);
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("stampe", "select count(*) from modelli")));
         }
 
         [Fact]
