@@ -264,6 +264,7 @@ namespace sincronizzazione
                     descr = rdrc1.GetString(14);
                     marce = rdrc1.GetInt32(15);
 
+                    foto1_byte = foto2_byte = foto3_byte = null;
                     if (rdrc1["foto1"].ToString() != "")
                     {
                         foto1_byte = (byte[])rdrc1["foto1"];
@@ -355,9 +356,9 @@ namespace sincronizzazione
 
                     SqlCommand cmd1 = new SqlCommand("insert into foto_moto (id_moto, foto1, foto2, foto3) values (@id_moto, @foto1, @foto2, @foto3)", connDbWeb);
                     cmd1.Parameters.Add("@id_moto", id_motoweb);
-                    cmd1.Parameters.Add("@foto1", foto1_byte);
-                    cmd1.Parameters.Add("@foto2", foto2_byte);
-                    cmd1.Parameters.Add("@foto3", foto3_byte);
+                    cmd1.Parameters.Add("@foto1", SqlDbType.VarBinary).Value = (object)foto1_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto2", SqlDbType.VarBinary).Value = (object)foto2_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto3", SqlDbType.VarBinary).Value = (object)foto3_byte ?? DBNull.Value;
                     
                     connDbWeb.Open();
                     cmd1.ExecuteNonQuery();
@@ -454,6 +455,7 @@ namespace sincronizzazione
                     app = rdrc.GetString(13);
                     descr = rdrc.GetString(14);
 
+                    foto1_byte = foto2_byte = foto3_byte = foto4_byte = foto5_byte = foto6_byte = null;
                     if (rdrc["foto1"].ToString() != "")
                     {
                         foto1_byte = (byte[])rdrc["foto1"];
@@ -548,12 +550,12 @@ namespace sincronizzazione
 
                     SqlCommand cmd1 = new SqlCommand("insert into foto (id_veicolo, foto1, foto2, foto3, foto4, foto5, foto6) values (@id_veicolo, @foto1, @foto2, @foto3, @foto4, @foto5, @foto6)", connDbWeb);
                     cmd1.Parameters.Add("@id_veicolo", id_veicoloweb);
-                    cmd1.Parameters.Add("@foto1", foto1_byte);
-                    cmd1.Parameters.Add("@foto2", foto2_byte);
-                    cmd1.Parameters.Add("@foto3", foto3_byte);
-                    cmd1.Parameters.Add("@foto4", foto4_byte);
-                    cmd1.Parameters.Add("@foto5", foto5_byte);
-                    cmd1.Parameters.Add("@foto6", foto6_byte);
+                    cmd1.Parameters.Add("@foto1", SqlDbType.VarBinary).Value = (object)foto1_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto2", SqlDbType.VarBinary).Value = (object)foto2_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto3", SqlDbType.VarBinary).Value = (object)foto3_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto4", SqlDbType.VarBinary).Value = (object)foto4_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto5", SqlDbType.VarBinary).Value = (object)foto5_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto6", SqlDbType.VarBinary).Value = (object)foto6_byte ?? DBNull.Value;
                     
                     cmd1.ExecuteNonQuery();
                     
@@ -625,6 +627,7 @@ namespace sincronizzazione
                     portescorrevoli = (Convert.ToInt32(rdrc1.GetBoolean(12)));
                     app = rdrc1.GetString(13);
                     descr = rdrc1.GetString(14);
+                    foto1_byte = foto2_byte = foto3_byte = foto4_byte = foto5_byte = foto6_byte = null;
                     if (rdrc1["foto1"].ToString() != "")
                     {
                         foto1_byte = (byte[])rdrc1["foto1"];
@@ -728,12 +731,12 @@ namespace sincronizzazione
 
                     SqlCommand cmd1 = new SqlCommand("insert into foto (id_veicolo, foto1, foto2, foto3, foto4, foto5, foto6) values (@id_veicolo, @foto1, @foto2, @foto3, @foto4, @foto5, @foto6)", connDbWeb);
                     cmd1.Parameters.Add("@id_veicolo", id_veicoloweb);
-                    cmd1.Parameters.Add("@foto1", foto1_byte);
-                    cmd1.Parameters.Add("@foto2", foto2_byte);
-                    cmd1.Parameters.Add("@foto3", foto3_byte);
-                    cmd1.Parameters.Add("@foto4", foto4_byte);
-                    cmd1.Parameters.Add("@foto5", foto5_byte);
-                    cmd1.Parameters.Add("@foto6", foto6_byte);
+                    cmd1.Parameters.Add("@foto1", SqlDbType.VarBinary).Value = (object)foto1_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto2", SqlDbType.VarBinary).Value = (object)foto2_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto3", SqlDbType.VarBinary).Value = (object)foto3_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto4", SqlDbType.VarBinary).Value = (object)foto4_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto5", SqlDbType.VarBinary).Value = (object)foto5_byte ?? DBNull.Value;
+                    cmd1.Parameters.Add("@foto6", SqlDbType.VarBinary).Value = (object)foto6_byte ?? DBNull.Value;
                     connDbWeb.Open();
                     cmd1.ExecuteNonQuery();
                     connDbWeb.Close();
