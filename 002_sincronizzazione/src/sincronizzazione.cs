@@ -342,9 +342,9 @@ namespace sincronizzazione
                     connDbWeb = dt.ConnettiDBWeb();
                     connDbWeb.Open();
 
-                    optw = "insert into optionals_moto(opt, id_moto) values ('" + opt + "'," + id_motoweb + ")";
+                    optw = "insert into optionals_moto(opt, id_moto) values (@p0, @p1)";
 
-                    dt.eseguiproceduraremoto(optw, connDbWeb);
+                    esegui_locale(optw, connDbWeb, opt, id_motoweb);
                     connDbWeb.Close();
 
                         ////////////////////////////////////////////
@@ -535,12 +535,12 @@ namespace sincronizzazione
                     rdrc2.Close();
                     connOpt.Close();
 
-                    optw = "insert into optionals(opt, id_veicolo) values ('" + opt + "'," + id_veicoloweb + ")";
+                    optw = "insert into optionals(opt, id_veicolo) values (@p0, @p1)";
 
                     connDbWeb = dt.ConnettiDBWeb();
                     connDbWeb.Open();
 
-                    dt.eseguiproceduraremoto(optw, connDbWeb);
+                    esegui_locale(optw, connDbWeb, opt, id_veicoloweb);
                     connDbWeb.Close();
 
                     ///////////////////////////////////////////
@@ -718,9 +718,9 @@ namespace sincronizzazione
                     connDbWeb = dt.ConnettiDBWeb();
                     connDbWeb.Open();
 
-                    optw = "insert into optionals(opt, id_veicolo) values ('" + opt + "'," + id_veicoloweb + ")";
+                    optw = "insert into optionals(opt, id_veicolo) values (@p0, @p1)";
 
-                    dt.eseguiproceduraremoto(optw, connDbWeb);
+                    esegui_locale(optw, connDbWeb, opt, id_veicoloweb);
                     connDbWeb.Close();
                     ////////////////////////////////////////////
                     connDbWeb = dt.ConnettiDBWeb();
