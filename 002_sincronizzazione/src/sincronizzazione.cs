@@ -861,7 +861,7 @@ namespace sincronizzazione
                 
 
                 //inserisco sede
-                dt.eseguiproceduraremoto("exec inserisci_sedi_concessionario " + id_conc_web + ",'" + via_sede + "','" + civico_sede + "','" + cap_sede + "','" + nome_sede + "','" + citta_sede + "','" + provincia_sede + "','" + tel_sede + "','" + fax_sede + "','" + email_sede + "','" + ip_sede + "'", connDbWeb);
+                esegui_locale("exec inserisci_sedi_concessionario @p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10", connDbWeb, id_conc_web, via_sede, civico_sede, cap_sede, nome_sede, citta_sede, provincia_sede, tel_sede, fax_sede, email_sede, ip_sede);
 
                 connDbWeb.Close();
 
