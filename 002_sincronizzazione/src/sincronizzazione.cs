@@ -951,7 +951,7 @@ namespace sincronizzazione
                 connDbWeb = dt.ConnettiDBWeb();
                 connDbWeb.Open();
 
-                dt.eseguiproceduraremoto("exec insert_agente '" + username + "','" + pwd + "','" + nome + "','" + cognome + "'," + id_conc_web + "," + id_utenteweb, connDbWeb);
+                esegui_locale("exec insert_agente @p0, @p1, @p2, @p3, @p4, @p5", connDbWeb, username, pwd, nome, cognome, id_conc_web, id_utente);
 
                 connDbWeb.Close();
             }
