@@ -420,8 +420,8 @@ namespace sincronizzazione
                 if (rd1.Read())
                 {
                     // MAX(id) over an empty table returns NULL, and GetInt32 then throws, which
-                    // rolls back the whole pass. Each of these eight tables needs at least one row
-                    // on both sides.
+                    // rolls back the whole pass. Each of the four local tables needs at least one
+                    // row; an empty web table counts as 0.
                     id_max_marca_conc = rd1.GetInt32(0);
                 }
                 rd1.Close();
@@ -429,7 +429,7 @@ namespace sincronizzazione
                 //prendo massimo id marche web
                 SqlCommand cmd2 = new SqlCommand("SELECT max(id) from marche", connDbweb, transactionweb);
                 SqlDataReader rd2 = cmd2.ExecuteReader();
-                if (rd2.Read())
+                if (rd2.Read() && !rd2.IsDBNull(0))
                 {
                     id_max_marca_conc_web = rd2.GetInt32(0);
                 }
@@ -447,7 +447,7 @@ namespace sincronizzazione
                 //prendo massimo id marche web
                 SqlCommand cmd2m = new SqlCommand("SELECT max(id) from marche_moto", connDbweb, transactionweb);
                 SqlDataReader rd2m = cmd2m.ExecuteReader();
-                if (rd2m.Read())
+                if (rd2m.Read() && !rd2m.IsDBNull(0))
                 {
                     id_max_marca_mot_conc_web = rd2m.GetInt32(0);
                 }
@@ -468,7 +468,7 @@ namespace sincronizzazione
                 //prendo massimo id modello web
                 SqlCommand cmd4 = new SqlCommand("SELECT max(id) from modelli", connDbweb, transactionweb);
                 SqlDataReader rd4 = cmd4.ExecuteReader();
-                if (rd4.Read())
+                if (rd4.Read() && !rd4.IsDBNull(0))
                 {
                     id_max_modello_conc_web = rd4.GetInt32(0);
                 }
@@ -488,7 +488,7 @@ namespace sincronizzazione
                 //prendo massimo id modello web
                 SqlCommand cmd4m = new SqlCommand("SELECT max(id) from modelli_moto", connDbweb, transactionweb);
                 SqlDataReader rd4m = cmd4m.ExecuteReader();
-                if (rd4m.Read())
+                if (rd4m.Read() && !rd4m.IsDBNull(0))
                 {
                     id_max_modello_mot_conc_web = rd4m.GetInt32(0);
                 }
