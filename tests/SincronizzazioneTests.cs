@@ -279,6 +279,33 @@ namespace Tests
         }
 
         [Fact]
+        public void PassRunsWhenThePortalHasNoMotorcycleModels()
+        {
+            pi++;
+            string nome = "Autosenzamoto" + pi;
+            Dealer(nome);
+            foreach (string t in new[] { "marche", "marche_moto" })
+                Pari(t, "(descrizione) VALUES ('Marca')");
+            foreach (string t in new[] { "modelli", "modelli_moto" })
+                Pari(t, "(id_marca, descrizione) VALUES (1, 'Modello')");
+            Db.Execute("portale", "DELETE FROM modelli_moto");
+            int concWeb = Id("portale", "INSERT INTO concessionario (pi, rag_soc, abilitato) VALUES (@p0, @p1, '1')", pi.ToString(), nome);
+            int sede = Id("portale", "INSERT INTO sedi_concessionario (id_conc, abilitatoweb) VALUES (@p0, '1')", concWeb);
+            int a = Auto("Ocra", "0");
+
+            Main form = Avvia("0", 30);
+            try
+            {
+                Sincronizza(form);
+            }
+            finally
+            {
+                Chiudi(form);
+            }
+            Assert.Equal(1, Db.Scalar("portale", "SELECT count(*) FROM veicoli WHERE id_client = @p0 AND id_sede = @p1", a, sede));
+        }
+
+        [Fact]
         public void FailedPassIsShownRolledBackOnBothSidesAndClosesTheProgram()
         {
             pi++;
