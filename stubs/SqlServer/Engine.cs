@@ -235,6 +235,8 @@ namespace SqlServerStandIn
             if (v is long l) return new DateTime(1900, 1, 1).AddDays(l);
             if (v is double db) return new DateTime(1900, 1, 1).AddDays(db);
             string s = v.ToString().Trim();
+            // an empty or blank string converts to the base date, as on SQL Server
+            if (s.Length == 0) return new DateTime(1900, 1, 1);
             if (DateTime.TryParseExact(s, DateFormats, Inv, DateTimeStyles.AllowWhiteSpaces, out d)) return d;
             return null;
         }
