@@ -1514,7 +1514,7 @@ namespace SospensioneBollo
             if (datiTrovati)
             {
 
-                String query_tutti_a = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'A'";
+                String query_tutti_a = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'A' AND " + condizionePeriodo();
                 int numView_a = conn_db.get(query_tutti_a);
 
                 importo = (1.55) * numView_a;
@@ -1556,7 +1556,7 @@ namespace SospensioneBollo
             if (datiTrovati)
             {
 
-                String query_tutti_r = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'R'";
+                String query_tutti_r = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'R' AND " + condizionePeriodo();
                 int numView_r = conn_db.get(query_tutti_r);
 
                 totaleRottamati1_txt.Text = numView_r.ToString();
@@ -1592,7 +1592,7 @@ namespace SospensioneBollo
             if (datiTrovati)
             {
 
-                String query_tutti_v = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'V'";
+                String query_tutti_v = "select count(*) from sospensioni_bollo where tipo_comunicazione = 'V' AND " + condizionePeriodo();
                 int numView_v = conn_db.get(query_tutti_v);
 
                 totaleVenduti1_txt.Text = numView_v.ToString();
