@@ -1659,15 +1659,15 @@ GO
 -- ============================================================================================
 -- Road-tax suspension (004 Rivendi). sospensioni_bollo is the staging table 004 creates when its
 -- form opens (deferred name resolution: it need not exist when this procedure is created).
--- @data_min, @data_max: 'dd/MM/yyyy'. Rows of every communication type loaded in the period.
+-- @data_min, @data_max: 'dd/MM/yyyy'. Rows loaded in the period; sold (V) rows by their sale date.
 -- ============================================================================================
 CREATE PROCEDURE veicoli_daSospendere @data_min nvarchar(20), @data_max nvarchar(20)
 AS
 BEGIN
     SET NOCOUNT ON
     SELECT * FROM sospensioni_bollo
-    WHERE CONVERT(datetime, dataCarico) >= CONVERT(datetime, @data_min)
-      AND CONVERT(datetime, dataCarico) <= CONVERT(datetime, @data_max)
+    WHERE CONVERT(datetime, CASE tipo_comunicazione WHEN 'V' THEN dataScarico ELSE dataCarico END) >= CONVERT(datetime, @data_min)
+      AND CONVERT(datetime, CASE tipo_comunicazione WHEN 'V' THEN dataScarico ELSE dataCarico END) <= CONVERT(datetime, @data_max)
     ORDER BY id
 END
 GO
