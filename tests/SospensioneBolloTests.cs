@@ -50,6 +50,9 @@ namespace Tests
             Db.Execute("carsproject", veicolo, modello, "SB005AA", "10/06/" + Anno, "0", sede);
             Db.Execute("carsproject", "INSERT INTO veicoli_venduti (id_modello, id_tipologia, data, id_cliente, targa, categoria, data_acquisizione, id_prop) VALUES (@p0, 1, @p1, @p2, 'SB004VV', 'A1', @p3, @p4)",
                 modello, new DateTime(2031, 4, 10), bianchi, "05/01/" + Anno, neri);
+            // acquired in the first period, sold in the second
+            Db.Execute("carsproject", "INSERT INTO veicoli_venduti (id_modello, id_tipologia, data, id_cliente, targa, categoria, data_acquisizione, id_prop) VALUES (@p0, 1, @p1, @p2, 'SB007VV', 'A1', @p3, @p4)",
+                modello, new DateTime(2031, 6, 15), bianchi, "20/03/" + Anno, neri);
 
             Db.Execute("master", "CREATE DATABASE CARSALE001" + Anno);
             string carsale = "CARSALE001" + Anno;
@@ -108,6 +111,9 @@ namespace Tests
                 .Select(r => Convert.ToString(r.Cells["targa"].Value)).Where(t => t.StartsWith("SB")).OrderBy(t => t).ToList());
         }
 
+        // the staged rows of the first period: loaded in it, sold ones sold in it
+        const string PrimoPeriodo = " WHERE CONVERT(datetime, CASE tipo_comunicazione WHEN 'V' THEN dataScarico ELSE dataCarico END) BETWEEN CONVERT(datetime, '01/01/2031') AND CONVERT(datetime, '30/04/2031')";
+
         static int Conta(string where)
         {
             return Convert.ToInt32(Db.Scalar("carsproject", "SELECT count(*) FROM sospensioni_bollo" + where));
@@ -130,27 +136,28 @@ namespace Tests
                 Assert.Equal(new[] { "SB003RR", "SB006RR" }, Targhe(f, "dataGridView3"));
                 Assert.Equal(new[] { "SB004VV" }, Targhe(f, "dataGridView4"));
 
-                // totals and amount count every staged vehicle, SB005AA of the second period included
-                int a = Conta(" WHERE tipo_comunicazione = 'A'");
-                Assert.True(a >= 3);
+                // totals and amount count the vehicles of the period, not SB005AA of the second period
+                int a = Conta(PrimoPeriodo + " AND tipo_comunicazione = 'A'");
+                Assert.Equal(2, a);
                 Func<string, string> testo = n => Ui.Run(() => Campo<TextBox>(f, n).Text);
-                Assert.Equal(Conta("").ToString(), testo("totaleTutti_txt"));
+                Assert.Equal(Conta(PrimoPeriodo).ToString(), testo("totaleTutti_txt"));
                 Assert.Equal(a.ToString(), testo("totaleAcquisiti_txt"));
                 Assert.Equal(a.ToString(), testo("totaleAcquisiti1_txt"));
-                Assert.Equal(Conta(" WHERE tipo_comunicazione = 'R'").ToString(), testo("totaleRottamati_txt"));
-                Assert.Equal(Conta(" WHERE tipo_comunicazione = 'V'").ToString(), testo("totaleVenduti1_txt"));
+                Assert.Equal(Conta(PrimoPeriodo + " AND tipo_comunicazione = 'R'").ToString(), testo("totaleRottamati_txt"));
+                Assert.Equal(Conta(PrimoPeriodo + " AND tipo_comunicazione = 'V'").ToString(), testo("totaleVenduti1_txt"));
                 Assert.Equal((1.55 * a).ToString("0.00", new CultureInfo("it-IT")), testo("importoTutti_txt"));
                 Assert.Contains(",", testo("importoTutti_txt"));
 
-                // the second period: the dealer's car acquired in June
+                // the second period: the dealer's car acquired in June and the car sold in June
                 Ui.Run(() =>
                 {
                     Campo<CheckBox>(f, "secondoQuad_btn").Checked = true;
                     Campo<Button>(f, "elabora_btn").PerformClick();
                 });
                 Assert.False(Ui.Run(() => Campo<CheckBox>(f, "primoQuad_btn").Checked));
-                Assert.Equal(new[] { "SB005AA" }, Targhe(f, "dataGridView1"));
+                Assert.Equal(new[] { "SB005AA", "SB007VV" }, Targhe(f, "dataGridView1"));
                 Assert.Equal(new[] { "SB005AA" }, Targhe(f, "dataGridView2"));
+                Assert.Equal(new[] { "SB007VV" }, Targhe(f, "dataGridView4"));
             }
             finally { Chiudi(f); }
         }
@@ -174,7 +181,7 @@ namespace Tests
                 Assert.Contains("Il Supporto può essere consegnato!", Ui.Messages);
 
                 string[] righe = File.ReadAllLines(file);
-                Assert.Equal(1 + Conta(""), righe.Length);
+                Assert.Equal(1 + Conta(PrimoPeriodo), righe.Length);
                 Assert.All(righe.Skip(1), r => Assert.Equal(165, r.Length));
 
                 string rag_soc, prov, citta, cf;
@@ -184,15 +191,15 @@ namespace Tests
                     r.Read();
                     rag_soc = r.GetString(0); prov = r.GetString(1); citta = r.GetString(2); cf = r.GetString(3);
                 }
-                int a = Conta(" WHERE tipo_comunicazione = 'A'");
+                int a = Conta(PrimoPeriodo + " AND tipo_comunicazione = 'A'");
                 string importo = ((int)Math.Round(155m * a)).ToString().PadLeft(9, '0');
-                Assert.Equal("0" + rag_soc.PadRight(60) + prov + citta.PadRight(35) + cf.PadRight(16) + Conta("").ToString().PadLeft(4, '0')
+                Assert.Equal("0" + rag_soc.PadRight(60) + prov + citta.PadRight(35) + cf.PadRight(16) + Conta(PrimoPeriodo).ToString().PadLeft(4, '0')
                     + importo + "123".PadLeft(20, '0') + "05052031" + DateTime.Now.ToString("ddMMyyyy") + "  ", righe[0]);
 
                 Func<string, string> riga = s => s.PadRight(165);
                 Assert.Contains(riga("3ASB001AA A11503203100000000RSSMRA70A01H501URM"), righe);
                 Assert.Contains(riga("3ASB002AA A12002203100000000" + "01234567890     " + "RM"), righe);
-                Assert.Contains(riga("3ASB005AA A11006203100000000" + "01234567890     " + "RM"), righe);
+                Assert.DoesNotContain(riga("3ASB005AA A11006203100000000" + "01234567890     " + "RM"), righe);
                 // R rows have an empty categoria, which char(2) turns into two spaces
                 Assert.Contains(riga("3RSB003RR   1002203125032031VRDNNA75C41L219KTO"), righe);
                 Assert.Contains(riga("3RSB006RR   1204203128042031" + "09876543210     " + "NA"), righe);
@@ -234,7 +241,7 @@ namespace Tests
                     Assert.Contains(targa, testo);
                 Assert.DoesNotContain("SB005AA", testo);
                 Assert.Contains("SB004VV", testo.Split('\n').First(l => l.Contains("SB004VV") && l.Contains("BIANCHI LUCA") && l.Contains("NERI PAOLO")));
-                int periodo = Convert.ToInt32(Db.Scalar("carsproject", "SELECT count(*) FROM sospensioni_bollo WHERE CONVERT(datetime, dataCarico) >= CONVERT(datetime, '01/01/2031') AND CONVERT(datetime, dataCarico) <= CONVERT(datetime, '30/04/2031')"));
+                int periodo = Conta(PrimoPeriodo);
                 Assert.Contains("Totale veicoli: " + periodo, testo);
             }
             finally { Chiudi(f); }
