@@ -88,13 +88,14 @@ namespace carsproject
                                         if (item.SubItems[0].Text.Equals(nomefile.Name))
                                         {
                                             item.Remove();
-                                            // Deletes every row in ##docVeicoliInteresse with this
-                                            // file name, whatever vehicle it was attached to. A
+                                            // Deletes the row in ##docVeicoliInteresse with this
+                                            // file name for this vehicle only. A
                                             // "##" name is a SQL Server global temporary table, so
                                             // it lives only while the session that created it
                                             // exists.
-                                            SqlCommand secmd = new SqlCommand("delete from ##docVeicoliInteresse where nomeFile = @nomeFile", conn_GLOBALE);
+                                            SqlCommand secmd = new SqlCommand("delete from ##docVeicoliInteresse where nomeFile = @nomeFile and id_veicInteresse = @id_veicInteresse", conn_GLOBALE);
                                             secmd.Parameters.AddWithValue("@nomeFile", item.SubItems[0].Text);
+                                            secmd.Parameters.AddWithValue("@id_veicInteresse", id_veicoloInteresse);
                                             secmd.ExecuteNonQuery();
                                         }
                                     }
