@@ -601,7 +601,7 @@ namespace carsproject
                         {
                             // Motorcycles use the same cells up to 11, then 12 stroke, 13 gearbox,
                             // 14 registration year.
-                            SqlCommand stored = new SqlCommand("insert into motocicli_interesse (id_cliente, data, id_agente, prev_caricato,id_modello, id_tipol, prezzo, alimentazione, cavalli, cilindrata, tempi, cambio, anno_imm, id_moto, colore, km_percorsi, targa) values (@id_cliente,@data, @id_agente, @prev_caricato, @id_modello, @id_tipol, @prezzo, @alimentazione, @cavalli, @cilindrata, @tempi, @cambio, @immatricolazione, @id_moto, @colore, @km_percorsi, @targa)", conn2, trans);
+                            SqlCommand stored = new SqlCommand("insert into motocicli_interesse (id_cliente, data, id_agente, prev_caricato,id_modello, id_tipol, prezzo, alimentazione, cavalli, cilindrata, tempi, cambio, anno_imm, id_moto, colore, km_percorsi, targa) values (@id_cliente,@data, @id_agente, @prev_caricato, @id_modello, @id_tipol, @prezzo, @alimentazione, @cavalli, @cilindrata, @tempi, @cambio, @immatricolazione, @id_moto, @colore, @km_percorsi, @targa); SELECT CAST(SCOPE_IDENTITY() AS int)", conn2, trans);
                             stored.Parameters.AddWithValue("@id_cliente", id_cliente);
                             stored.Parameters.AddWithValue("@data", data);
                             stored.Parameters.AddWithValue("@id_agente", id_agente);
@@ -619,11 +619,10 @@ namespace carsproject
                             stored.Parameters.AddWithValue("@colore", dgvr.Cells[4].Value.ToString());
                             stored.Parameters.AddWithValue("@km_percorsi", dgvr.Cells[6].Value.ToString());
                             stored.Parameters.AddWithValue("@targa", dgvr.Cells[8].Value.ToString());
-                            stored.ExecuteNonQuery();
                             String id = "";
-                            // This takes the id of the motocicli_interesse row just inserted, in
+                            // This inserts the motocicli_interesse row and takes its id, in
                             // the same transaction, to link its staged documents.
-                            SqlDataReader dr3 = new SqlCommand("SELECT max(id) from motocicli_interesse", conn2, trans).ExecuteReader();
+                            SqlDataReader dr3 = stored.ExecuteReader();
 
                             if (dr3.Read())
                             {
@@ -639,6 +638,8 @@ namespace carsproject
                             SqlDataReader dr5 = selectDoc.ExecuteReader();
                             String path = "";
                             String q2 = "";
+                            try
+                            {
                             while (dr5.Read())
                             {
                                 path = dr5.GetString(5);
@@ -652,7 +653,11 @@ namespace carsproject
                                 salvaDoc.Parameters.AddWithValue("@id_cliente", id_cliente);
                                 salvaDoc.ExecuteNonQuery();
                             }
-                            dr5.Close();
+                            }
+                            finally
+                            {
+                                dr5.Close();
+                            }
                         }
 
 
