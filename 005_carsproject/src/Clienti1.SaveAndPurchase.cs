@@ -495,10 +495,8 @@ namespace carsproject
 
                 //Ricava valore Id del Veicolo Interesse
                 string valore_id_veic_inter = "";
-                // This takes the highest id in the whole table, not just for this client. It
-                // relies on the row just inserted holding that id. If the table peaked at 41 and
-                // the insert made 42, the documents go to 42.
-                SqlCommand salva_id_Veic_Inter = new SqlCommand("SELECT max(id) from veicoli_interesse", connessione, transazione);
+                // This takes the last id this connection created, the row just inserted.
+                SqlCommand salva_id_Veic_Inter = new SqlCommand("SELECT CAST(@@IDENTITY AS int)", connessione, transazione);
                 SqlDataReader strd_id_veic_inter = salva_id_Veic_Inter.ExecuteReader();
                 if (strd_id_veic_inter.Read())
                 {
@@ -582,9 +580,8 @@ namespace carsproject
 
                     //Ricava valore Id della MOTO Interesse
                     string valore_id_moto_inter = "";
-                    // As with cars, this assumes the highest id in motocicli_interesse is the row
-                    // just inserted.
-                    SqlCommand salva_id_Moto_Inter = new SqlCommand("SELECT max(id) from motocicli_interesse", connessione, transazione);
+                    // As with cars, this takes the last id this connection created.
+                    SqlCommand salva_id_Moto_Inter = new SqlCommand("SELECT CAST(@@IDENTITY AS int)", connessione, transazione);
                     SqlDataReader strd_id_moto_inter = salva_id_Moto_Inter.ExecuteReader();
                     if (strd_id_moto_inter.Read())
                     {
