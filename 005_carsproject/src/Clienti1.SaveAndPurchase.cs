@@ -522,6 +522,8 @@ namespace carsproject
 
                 string path = "";
                 string sql_preventivo = "";
+                try
+                {
                 while (sql_d_a.Read())
                 {
                     // Column 5 holds the document path, and each gets a ";" terminator. One EXEC
@@ -537,7 +539,11 @@ namespace carsproject
                     comm.Parameters.AddWithValue("@id_cliente", id_cliente);
                     comm.ExecuteNonQuery();
                 }
-                sql_d_a.Close();
+                }
+                finally
+                {
+                    sql_d_a.Close();
+                }
                     
                 }
 
@@ -598,6 +604,8 @@ namespace carsproject
 
                     string path_moto = "";
                     string sql_preventivo_moto = "";
+                    try
+                    {
                     while (sql_d_m.Read())
                     {
                         path_moto = sql_d_m.GetString(5);
@@ -610,7 +618,11 @@ namespace carsproject
                         comm.Parameters.AddWithValue("@id_cliente", id_cliente);
                         comm.ExecuteNonQuery();
                     }
-                    sql_d_m.Close();
+                    }
+                    finally
+                    {
+                        sql_d_m.Close();
+                    }
 
                 }
 
