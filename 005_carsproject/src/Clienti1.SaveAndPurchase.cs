@@ -613,8 +613,8 @@ namespace carsproject
                         SqlCommand comm = new SqlCommand(sql_preventivo_moto, connessione, transazione);
                         comm.Parameters.AddWithValue("@documenti", path_moto + ";");
                         comm.Parameters.AddWithValue("@id_moto_inter", valore_id_moto_inter);
-                        comm.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
-                        comm.Parameters.AddWithValue("@data_prev", dataPreventivo_txt.Text);
+                        comm.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
+                        comm.Parameters.AddWithValue("@data_prev", dataMotoInteresse_txt.Text);
                         comm.Parameters.AddWithValue("@id_cliente", id_cliente);
                         comm.ExecuteNonQuery();
                     }
