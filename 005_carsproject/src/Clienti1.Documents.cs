@@ -210,9 +210,9 @@ namespace carsproject
 
         private void prefissoCellulare_txt_Enter(object sender, EventArgs e)
         {
-            // Entering the field always clears it, whether it holds the placeholder or a prefix
-            // typed earlier.
-            prefissoCellulare_txt.Text = "";
+            // Entering the field clears it only when it holds the placeholder.
+            if (prefissoCellulare_txt.Text.Equals("Seleziona..."))
+                prefissoCellulare_txt.Text = "";
             prefissoCellulare_txt.ForeColor = Color.Black;
         }
 
