@@ -196,9 +196,12 @@ namespace Tests
             TrovaCliente(c, "TCLIVERDI");
             Assert.Equal(id, c.id_cliente);
             Assert.Equal("VIA APPIA 10", Ui.Run(() => C<TextEdit>(c, "via_txt").Text));
+            // tabbing through the loaded sex combo keeps its value
+            Ui.Run(() => { C<ComboBoxEdit>(c, "sesso_c").Focus(); C<TextEdit>(c, "tel_txt").Focus(); });
             Ui.Run(() => C<TextEdit>(c, "tel_txt").Text = "0655512");
             Clic(c, "salva");
             Assert.Equal("0655512", Db.Scalar("carsproject", "SELECT tel1 FROM clienti WHERE id = @p0", id));
+            Assert.Equal("Maschio", Db.Scalar("carsproject", "SELECT sesso FROM clienti WHERE id = @p0", id));
             Assert.Equal(1, Id("SELECT count(*) FROM clienti WHERE cognome = 'TCLIVERDI'"));
 
             TrovaCliente(c, "TCLIVERDI");
@@ -243,6 +246,10 @@ namespace Tests
             Ui.OnOpen = null;
             Ui.MessageBoxAnswer = DialogResult.OK;
             Assert.Equal(1, Ui.Run(() => C<ListView>(c, "preventivi_listView").Items.Count));
+            // a save that fails on a quote file moved away leaves the next save working once it is back
+            File.Delete(Path.Combine(Path.GetTempPath(), "tcli_preventivo.txt"));
+            Clic(c, "salva");
+            Testo("tcli_preventivo.txt", "preventivo TC001AA");
             Clic(c, "salva");
             Assert.Equal("preventivo TC001AA", System.Text.Encoding.UTF8.GetString((byte[])Db.Scalar("carsproject", "SELECT [Binary] FROM documentiVeicoliInteresse WHERE id_cliente = @p0", id)));
             Assert.Equal("prezzo trattabile", Db.Scalar("carsproject", "SELECT commento FROM documentiVeicoliInteresse WHERE id_cliente = @p0", id));
@@ -299,7 +306,14 @@ namespace Tests
             int id = NuovoCliente(c, "TCLICAMPAGNA");
             Db.Execute("carsproject", "INSERT INTO campagne (data, tipo_contatto, titolo) VALUES ('01/02/2026', 'LETTERA', 'TCLI PROMO')");
             Db.Execute("carsproject", "INSERT INTO adesioni_campagne (id_campagna, id_cliente, esito) VALUES ((SELECT max(id) FROM campagne), @p0, '0')", id);
+            // an e-mail campaign with its subject, then one without
+            foreach (string oggetto in new[] { "TCLI OFFERTE", null })
+            {
+                Db.Execute("carsproject", "INSERT INTO campagne (data, tipo_contatto, titolo, oggetto_email) VALUES ('02/02/2026', 'EMAIL', 'TCLI NEWS', @p0)", oggetto);
+                Db.Execute("carsproject", "INSERT INTO adesioni_campagne (id_campagna, id_cliente, esito) VALUES ((SELECT max(id) FROM campagne), @p0, '0')", id);
+            }
             TrovaCliente(c, "TCLICAMPAGNA");
+            Assert.Equal("", Ui.Run(() => C<DataGridView>(c, "campagneDataGridView").Rows[2].Cells["Allegato"].Value));
             Ui.Run(() => C<DataGridView>(c, "campagneDataGridView").Rows[0].Cells["Esito"].Value = true);
             Assert.Equal("1", Db.Scalar("carsproject", "SELECT esito FROM adesioni_campagne WHERE id_cliente = @p0", id));
 
