@@ -29,11 +29,12 @@ namespace CarSale
                 SqlCommand myQuery = new SqlCommand("SELECT id FROM utenti where login=@login and password=@pw", conn_DB);
                 myQuery.Parameters.AddWithValue("@login", login ?? "");
                 myQuery.Parameters.AddWithValue("@pw", pw ?? "");
-                dr = myQuery.ExecuteReader();
+                dr = myQuery.ExecuteReader(CommandBehavior.CloseConnection);
                 if (dr.Read())
                 {
                     id_agente = dr.GetInt32(0);
                 }
+                dr.Close();
                 return id_agente;
         
         }
@@ -48,7 +49,7 @@ namespace CarSale
                 SqlCommand myQuery = new SqlCommand("SELECT id, nome,cognome, privilegio FROM utenti where login=@login and password=@pw", conn_DB);
                 myQuery.Parameters.AddWithValue("@login", login ?? "");
                 myQuery.Parameters.AddWithValue("@pw", pw ?? "");
-                dr = myQuery.ExecuteReader();
+                dr = myQuery.ExecuteReader(CommandBehavior.CloseConnection);
 
                 return dr;
 
@@ -61,7 +62,7 @@ namespace CarSale
                 conn_DB.Open();
                 SqlDataReader dr;
                 SqlCommand myQuery = new SqlCommand("select azienda.rag_soc, azienda.PI, azienda.CF, azienda.ccia, azienda.Nr_ccia, azienda.data_aut_reg, azienda.nr_aut_reg, azienda.data_iscr_albo, azienda.Nr_iscr_albo, azienda.responsabile, azienda.via, azienda.cap, azienda.citta, azienda.provincia, azienda.tel as 'Tel Azienda', azienda.cell as 'Cell Azienda', azienda.fax, azienda.email as 'Email Azienda', azienda.sito, azienda.anno, azienda.note, utenti.nome, utenti.cognome, utenti.ruolo, utenti.privilegio, utenti.tel as 'Tel Utente', utenti.email as 'Email Utente', utenti.interno, utenti.login, utenti.password, utenti.cell as 'Cell Utente' from azienda inner join utenti on utenti.id_azienda=azienda.id where utenti.id = "+idUtente, conn_DB);
-                dr = myQuery.ExecuteReader();
+                dr = myQuery.ExecuteReader(CommandBehavior.CloseConnection);
                 return dr;
 
             }
