@@ -531,15 +531,15 @@ namespace CarSale
                  if (dr1.Read())
                  {
 
-                     this.anagraficaClienti.txt_ragSocIA.Text = dr1.GetString(0);
-                     this.anagraficaClienti.txt_cfIA.Text = dr1.GetString(1);
-                     this.anagraficaClienti.txt_partIvaIA.Text = dr1.GetString(2);
-                     this.anagraficaClienti.txt_indirizzoIA.Text = dr1.GetString(3);
-                     this.anagraficaClienti.txt_comuneIA.Text = dr1.GetString(4);
-                     this.anagraficaClienti.txt_capIA.Text = dr1.GetString(5);
-                     this.anagraficaClienti.txt_provIA.Text = dr1.GetString(6);
-                     this.anagraficaClienti.txt_telIA.Text = dr1.GetString(7);
-                     this.anagraficaClienti.txt_faxIA.Text = dr1.GetString(8);
+                     this.anagraficaClienti.txt_ragSocIA.Text = dr1.GetValue(0).ToString();
+                     this.anagraficaClienti.txt_cfIA.Text = dr1.GetValue(1).ToString();
+                     this.anagraficaClienti.txt_partIvaIA.Text = dr1.GetValue(2).ToString();
+                     this.anagraficaClienti.txt_indirizzoIA.Text = dr1.GetValue(3).ToString();
+                     this.anagraficaClienti.txt_comuneIA.Text = dr1.GetValue(4).ToString();
+                     this.anagraficaClienti.txt_capIA.Text = dr1.GetValue(5).ToString();
+                     this.anagraficaClienti.txt_provIA.Text = dr1.GetValue(6).ToString();
+                     this.anagraficaClienti.txt_telIA.Text = dr1.GetValue(7).ToString();
+                     this.anagraficaClienti.txt_faxIA.Text = dr1.GetValue(8).ToString();
 
                      chkFiliale = dr1.GetValue(9).ToString();
                      if (chkFiliale != "" && id_sede_conc != 0)
@@ -642,15 +642,15 @@ namespace CarSale
                  if (dr.Read())
                  {
 
-                     this.anagraficaClienti.txt_ragSocPC.Text = dr.GetString(0);
-                     this.anagraficaClienti.txt_cfPC.Text = dr.GetString(1);
-                     this.anagraficaClienti.txt_partIvaPC.Text = dr.GetString(2);
-                     this.anagraficaClienti.txt_indirizzoPC.Text = dr.GetString(3);
-                     this.anagraficaClienti.txt_comunePC.Text = dr.GetString(4);
-                     this.anagraficaClienti.txt_capPC.Text = dr.GetString(5);
-                     this.anagraficaClienti.txt_provPC.Text = dr.GetString(6);
-                     this.anagraficaClienti.txt_telPC.Text = dr.GetString(7);
-                     this.anagraficaClienti.txt_faxPC.Text = dr.GetString(8);
+                     this.anagraficaClienti.txt_ragSocPC.Text = dr.GetValue(0).ToString();
+                     this.anagraficaClienti.txt_cfPC.Text = dr.GetValue(1).ToString();
+                     this.anagraficaClienti.txt_partIvaPC.Text = dr.GetValue(2).ToString();
+                     this.anagraficaClienti.txt_indirizzoPC.Text = dr.GetValue(3).ToString();
+                     this.anagraficaClienti.txt_comunePC.Text = dr.GetValue(4).ToString();
+                     this.anagraficaClienti.txt_capPC.Text = dr.GetValue(5).ToString();
+                     this.anagraficaClienti.txt_provPC.Text = dr.GetValue(6).ToString();
+                     this.anagraficaClienti.txt_telPC.Text = dr.GetValue(7).ToString();
+                     this.anagraficaClienti.txt_faxPC.Text = dr.GetValue(8).ToString();
 
                      if (dr[9].ToString() != "")
                      {
@@ -661,17 +661,17 @@ namespace CarSale
                          this.anagraficaClienti.txt_cognRapLegPC.Text = "";
                      }
 
-                     this.anagraficaClienti.txt_nomeRapLegPC.Text = dr.GetString(10);
-                     this.anagraficaClienti.txt_luogNascRapLegPC.Text = dr.GetString(11);
-                     this.anagraficaClienti.txt_provLuogNascRapLegPC.Text = dr.GetString(12);
-                     this.anagraficaClienti.txt_dataNRapLegPC.Text = dr.GetString(13);
-                     this.anagraficaClienti.txt_sessoRappLegPC.Text = dr.GetString(14);
-                     this.anagraficaClienti.txt_cfRapPC.Text = dr.GetString(15);
-                     this.anagraficaClienti.txt_tipoDocRapLegPC.Text = dr.GetString(16);
-                     this.anagraficaClienti.txt_dataRilDocRapLegPC.Text = dr.GetString(17);
-                     this.anagraficaClienti.txt_numDocRapLegPC.Text = dr.GetString(18);
-                     this.anagraficaClienti.txt_rilasciatoDaPC.Text = dr.GetString(19);
-                     this.anagraficaClienti.txt_ComuneRilascioPC.Text = dr.GetString(20);
+                     this.anagraficaClienti.txt_nomeRapLegPC.Text = dr.GetValue(10).ToString();
+                     this.anagraficaClienti.txt_luogNascRapLegPC.Text = dr.GetValue(11).ToString();
+                     this.anagraficaClienti.txt_provLuogNascRapLegPC.Text = dr.GetValue(12).ToString();
+                     this.anagraficaClienti.txt_dataNRapLegPC.Text = dr.GetValue(13).ToString();
+                     this.anagraficaClienti.txt_sessoRappLegPC.Text = dr.GetValue(14).ToString();
+                     this.anagraficaClienti.txt_cfRapPC.Text = dr.GetValue(15).ToString();
+                     this.anagraficaClienti.txt_tipoDocRapLegPC.Text = dr.GetValue(16).ToString();
+                     this.anagraficaClienti.txt_dataRilDocRapLegPC.Text = dr.GetValue(17).ToString();
+                     this.anagraficaClienti.txt_numDocRapLegPC.Text = dr.GetValue(18).ToString();
+                     this.anagraficaClienti.txt_rilasciatoDaPC.Text = dr.GetValue(19).ToString();
+                     this.anagraficaClienti.txt_ComuneRilascioPC.Text = dr.GetValue(20).ToString();
 
 
                  }
