@@ -17,9 +17,8 @@ namespace CarSale
         private void popolaPP(int idCliente) {
             Connect co = new Connect( main );
             SqlConnection conDB;
-            // The GetString ordinals below follow the order of this select list, so reordering or
-            // adding columns shifts every index. Each column must come back as non-NULL text,
-            // because GetString reads only strings.
+            // The ordinals below follow the order of this select list, so reordering or
+            // adding columns shifts every index. A NULL column is read as blank.
             string querySelect = "select distinct cliente.cognome as Cognome, cliente.nome as Nome, cliente.via as 'Indirizzo di Res.', cliente.citta as 'Comune di Res.', cliente.cap as Cap, cliente.provincia as 'Prov. di Res.', cliente.straniero, cliente.luogo_n as 'Luogo di Nascita', cliente.prov_luogo_nascita as 'Prov. Nascita', cliente.data_n as 'Data di Nascita', cliente.sesso, cliente.cf as 'Cod. Fiscale', cliente.tipo_doc as 'Tipo Documento', cliente.doc_del as 'Rilasciato il', cliente.nr_doc as 'Numero Documento', cliente.doc_EnteRil as 'Ente Rilascio', cliente.doc_ComuneRil as 'Comune Rilascio', cliente.tel as Telefono, cliente.cell as Cellulare from cliente inner join proprietario on cliente.id = proprietario.id_cliente and proprietario.descrizione = 'Proprietario Privato' where cliente.id = " + idCliente;
             try { 
                 conDB = co.ConnettiDB();
@@ -28,35 +27,35 @@ namespace CarSale
                 SqlCommand comm = new SqlCommand( querySelect, conDB );
                 dtrd = comm.ExecuteReader();
                 if( dtrd.Read() ) {
-                    anagraficaClienti.txt_CognomePP.Text = dtrd.GetString(0);
-                    anagraficaClienti.txt_NomePP.Text = dtrd.GetString(1);
-                    anagraficaClienti.txt_IndResidenzaPP.Text = dtrd.GetString(2);
-                    anagraficaClienti.txt_ComuneResPP.Text = dtrd.GetString(3);
-                    anagraficaClienti.txt_CapResidenzaPP.Text = dtrd.GetString(4);
-                    anagraficaClienti.txt_ProvResPP.Text = dtrd.GetString(5);
+                    anagraficaClienti.txt_CognomePP.Text = dtrd.GetValue(0).ToString();
+                    anagraficaClienti.txt_NomePP.Text = dtrd.GetValue(1).ToString();
+                    anagraficaClienti.txt_IndResidenzaPP.Text = dtrd.GetValue(2).ToString();
+                    anagraficaClienti.txt_ComuneResPP.Text = dtrd.GetValue(3).ToString();
+                    anagraficaClienti.txt_CapResidenzaPP.Text = dtrd.GetValue(4).ToString();
+                    anagraficaClienti.txt_ProvResPP.Text = dtrd.GetValue(5).ToString();
                     // Only the exact string "1" marks the client as foreign. Any other value
                     // clears the box.
-                    if (dtrd.GetString(6).Equals("1"))
+                    if (dtrd.GetValue(6).ToString().Equals("1"))
                     {
                         anagraficaClienti.checkBoxStranieroPP.Checked = true;
                     }
                     else {
                         anagraficaClienti.checkBoxStranieroPP.Checked = false;
                     }
-                    anagraficaClienti.txt_LuogoNascitaPP.Text = dtrd.GetString(7);
-                    anagraficaClienti.txt_ProvLuogoNascitaPP.Text = dtrd.GetString(8);
+                    anagraficaClienti.txt_LuogoNascitaPP.Text = dtrd.GetValue(7).ToString();
+                    anagraficaClienti.txt_ProvLuogoNascitaPP.Text = dtrd.GetValue(8).ToString();
                     // The stored text is parsed into the picker's date, so it must be in a date
                     // format the picker accepts. The same applies to the issue date.
-                    anagraficaClienti.dateTimePickerNascitaPP.Text = dtrd.GetString(9);
-                    anagraficaClienti.comboBoxSessoPP.Text = dtrd.GetString(10);
-                    anagraficaClienti.txt_CFCalcolato.Text = dtrd.GetString(11);
-                    anagraficaClienti.txt_tipoDocumentoPP.Text = dtrd.GetString(12);
-                    anagraficaClienti.dateTimePickerDataRilascioDocPP.Text = dtrd.GetString(13);
-                    anagraficaClienti.txt_NumDocumentoPP.Text = dtrd.GetString(14);
-                    anagraficaClienti.txt_rilasciatoDaPP.Text = dtrd.GetString(15);
-                    anagraficaClienti.txt_ComuneRilascioPP.Text = dtrd.GetString(16);
-                    anagraficaClienti.txt_telefonoPP.Text = dtrd.GetString(17);
-                    anagraficaClienti.txt_CellPP.Text = dtrd.GetString(18);
+                    anagraficaClienti.dateTimePickerNascitaPP.Text = dtrd.GetValue(9).ToString();
+                    anagraficaClienti.comboBoxSessoPP.Text = dtrd.GetValue(10).ToString();
+                    anagraficaClienti.txt_CFCalcolato.Text = dtrd.GetValue(11).ToString();
+                    anagraficaClienti.txt_tipoDocumentoPP.Text = dtrd.GetValue(12).ToString();
+                    anagraficaClienti.dateTimePickerDataRilascioDocPP.Text = dtrd.GetValue(13).ToString();
+                    anagraficaClienti.txt_NumDocumentoPP.Text = dtrd.GetValue(14).ToString();
+                    anagraficaClienti.txt_rilasciatoDaPP.Text = dtrd.GetValue(15).ToString();
+                    anagraficaClienti.txt_ComuneRilascioPP.Text = dtrd.GetValue(16).ToString();
+                    anagraficaClienti.txt_telefonoPP.Text = dtrd.GetValue(17).ToString();
+                    anagraficaClienti.txt_CellPP.Text = dtrd.GetValue(18).ToString();
                 }  
                 conDB.Close();           
             }
