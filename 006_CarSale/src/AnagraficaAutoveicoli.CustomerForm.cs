@@ -518,8 +518,8 @@ namespace CarSale
 	                "from cliente inner join incaricato on cliente.id = incaricato.id_cliente and incaricato.descrizione = 'Incaricato Azienda' " +
                     "left join sedi_concessionario on cliente.id = sedi_concessionario.id_cliente where cliente.id = " + idCliente;
 
-             String queryVeicoliToModify = "select id_sede_conc FROM movimenti left join veicoli on movimenti.id_veicolo=veicoli.id where veicoli.targa = '" + targa_txt.Text.Trim() +
-                 "' or veicoli.telaio = '" + numTelaio_txt.Text.Trim() + "' and movimenti.id = " + numMovimento_txt.Text;
+             String queryVeicoliToModify = "select id_sede_conc FROM movimenti left join veicoli on movimenti.id_veicolo=veicoli.id where veicoli.targa = '" + targa_txt.Text.Trim().Replace("'", "`") +
+                 "' or veicoli.telaio = '" + numTelaio_txt.Text.Trim().Replace("'", "`") + "' and movimenti.id = " + numMovimento_txt.Text;
              int id_sede_conc = 0;
              id_sede_conc = checkIfPresenti(queryVeicoliToModify);
              try
