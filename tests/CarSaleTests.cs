@@ -360,6 +360,8 @@ namespace Tests
                     AnagraficaClienti ac = Veicolo(main, "NUOVA02", "ZZTELAIO00000003");
                     IncaricatoPrivato(ac, "NERI", "NRENNA90E60L219X");
                     ac.txt_nomeIP.Text = "";
+                    Clic(ac, "toolStripButton5_Click");
+                    Assert.Null(Aperta<PreviewForm>());
                     Clic(ac, "toolStripButton1_Click");
                     Assert.Contains("Nome del Incaricato Privato", Messaggi().Last());
                     Assert.True(ac.Visible);
@@ -406,6 +408,8 @@ namespace Tests
 
                     an.ricevPra_txt.Text = "RIC-77";
                     an.pra_txt.Text = "ROMA";
+                    an.notaPra_txt.Text = "RITIRATA DALL'AGENZIA";
+                    Db.Execute(Db2026, "update cliente set cell = NULL where cf in ('RSSMRA85T10A562S', 'VRDNNA90E60L219X')");
                     Ui.MessageBoxAnswer = DialogResult.Yes;
                     Clic(an, "toolStripButton1_Click");
                     Assert.Equal("Sono stati aggiornati dei valori,\nsovrascrivere i campi modificati?", Messaggi().Last());
@@ -413,8 +417,10 @@ namespace Tests
                     Assert.True(riaperta.Visible);
                     Assert.Equal("ROSSI", riaperta.txt_CognomePP.Text);
                     Assert.Equal("VERDI", riaperta.txt_cognomeIP.Text);
+                    Assert.Equal("", riaperta.txt_cellIP.Text + riaperta.txt_CellPP.Text);
                 });
                 Assert.Equal("RIC-77", Db.Scalar(Db2026, "select ric_pra from movimenti where id = @p0", numero));
+                Assert.Equal("RITIRATA DALL'AGENZIA", Db.Scalar(Db2026, "select note_pra from movimenti where id = @p0", numero));
                 Assert.Equal("ROMA", Db.Scalar(Db2026, "select pra from movimenti where id = @p0", numero));
             }
             finally { ChiudiTutto(); }
