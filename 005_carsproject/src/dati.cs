@@ -739,10 +739,11 @@ namespace carsproject
         /// <param name="strSql">La query da eseguire</param>
         public DataSet DataSetLeggiQuery(string strSql)
         {
+            SqlConnection conn = null;
             try
             {
                 // Connessione al database sql
-                SqlConnection conn = ConnettiDB();//Connessione al DB
+                conn = ConnettiDB();//Connessione al DB
 
                 conn.Open();//Apre la connessione di conn  
               
@@ -767,6 +768,10 @@ namespace carsproject
                 MessageBox.Show(e.ToString());
                 return null;
 
+            }
+            finally
+            {
+                if (conn != null) { conn.Close(); }
             }
         }
         /// <summary>
