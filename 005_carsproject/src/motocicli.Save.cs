@@ -774,13 +774,13 @@ namespace carsproject
                             id_prop = leggi.GetInt32(0);
                         }
                         idmov = dati.eseguiprocedura_con_ritorno("exec sposta_moto_in_venduti " + id_moto);
-                        // The value returned by the procedure is replaced by the highest id in
-                        // motocicli_venduti, which is taken as the row just created.
-                        leggi = dati.seleziona("select max(id) from motocicli_venduti");
-                        if (leggi.Read())
-                        {
-                            idmov = leggi.GetInt32(0);
-                        }
+                        // The value returned by the procedure is replaced by the id of the
+                        // motocicli_venduti row made from this bike.
+                        SqlCommand venduta = new SqlCommand("select max(id) from motocicli_venduti where id_moto_old=@id_moto", dati.ConnettiDB());
+                        venduta.Parameters.AddWithValue("@id_moto", id_moto);
+                        venduta.Connection.Open();
+                        idmov = (int)venduta.ExecuteScalar();
+                        venduta.Connection.Close();
                         dati.eseguiprocedura("update motocicli_venduti set id_prop=" + id_prop + " where id=" + idmov);
 
                         // Opened modally with the new sold record id, so the buyer is handled
