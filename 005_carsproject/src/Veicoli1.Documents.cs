@@ -482,6 +482,8 @@ namespace carsproject
                 {
                     if (XtraMessageBox.Show("Documento già esistente, sovrascrivere?", "Attenzione", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     {
+                        transaction.Rollback();
+                        connection.Close();
                         return;
                     }
                     // Every list entry with this name is removed before the new entry is added, so
@@ -735,6 +737,8 @@ namespace carsproject
                 }
                 else
                 {
+                    transaction.Rollback();
+                    connection.Close();
                     return;
                 }
             }
