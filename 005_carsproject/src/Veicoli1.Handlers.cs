@@ -57,6 +57,7 @@ namespace carsproject
 
             }
             tread.Close();
+            tconn.Close();
 
         }
 
