@@ -192,6 +192,10 @@ namespace carsproject
             // This clears the temporary copies written by apriDocumento. Only files directly in
             // the folder are deleted, not subfolders.
             DirectoryInfo dir = new DirectoryInfo(Application.StartupPath + @"\doc");
+            if (!dir.Exists)
+            {
+                return;
+            }
             FileInfo[] files = dir.GetFiles();
             foreach (var item in files)
             {
