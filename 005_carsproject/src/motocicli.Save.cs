@@ -967,7 +967,7 @@ namespace carsproject
         }
 
         /// <summary>
-        /// SelectedText is only the highlighted part of the text. When it is shorter than two
+        /// The category code is the first two characters of Text. When it is shorter than two
         /// characters Substring throws, the error is ignored and cat is left unchanged. Both save
         /// paths recompute cat anyway.
         /// </summary>
@@ -975,7 +975,7 @@ namespace carsproject
         {
             try
             {
-                cat = categoria_cb.SelectedText.Substring(0, 2);
+                cat = categoria_cb.Text.Substring(0, 2);
             }
             catch
             {
