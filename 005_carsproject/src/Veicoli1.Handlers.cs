@@ -620,7 +620,10 @@ namespace carsproject
                 e.Handled = true;
             }
 
+            int caret = prezzomin_txt.Text.Substring(0, prezzomin_txt.SelectionStart).Replace(".", "").Length;
+            int fine = prezzomin_txt.Text.Substring(0, prezzomin_txt.SelectionStart + prezzomin_txt.SelectionLength).Replace(".", "").Length;
             prezzomin_txt.Text = prezzomin_txt.Text.Replace(".","");
+            prezzomin_txt.Select(caret, fine - caret);
         }
 
         /// <summary>
@@ -633,7 +636,10 @@ namespace carsproject
                 e.Handled = true;
             }
 
+            int caret = prezzomax_txt.Text.Substring(0, prezzomax_txt.SelectionStart).Replace(".", "").Length;
+            int fine = prezzomax_txt.Text.Substring(0, prezzomax_txt.SelectionStart + prezzomax_txt.SelectionLength).Replace(".", "").Length;
             prezzomax_txt.Text = prezzomax_txt.Text.Replace(".", "");
+            prezzomax_txt.Select(caret, fine - caret);
         }
 
         /// <summary>

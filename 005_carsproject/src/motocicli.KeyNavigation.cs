@@ -110,7 +110,10 @@ namespace carsproject
             }
             // Dots already in the maximum price are removed on each key press, before the typed
             // character lands. For example, "12.000" becomes "12000".
+            int caret = prezzomax_txt.Text.Substring(0, prezzomax_txt.SelectionStart).Replace(".", "").Length;
+            int fine = prezzomax_txt.Text.Substring(0, prezzomax_txt.SelectionStart + prezzomax_txt.SelectionLength).Replace(".", "").Length;
             prezzomax_txt.Text = prezzomax_txt.Text.Replace(".", "");
+            prezzomax_txt.Select(caret, fine - caret);
             }
 
         private void colore_txt_MouseClick(object sender, MouseEventArgs e)
