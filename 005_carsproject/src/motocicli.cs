@@ -811,6 +811,7 @@ namespace carsproject
             myEncoderParameter = new System.Drawing.Imaging.EncoderParameter(myEncoder, 80L);
             myEncoderParameters.Param[0] = myEncoderParameter;
             bitm.Save(mem, myImageCodecInfo, myEncoderParameters);
+            mem.Position = 0;
             return mem;
         }
 
