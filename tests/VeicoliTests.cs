@@ -189,6 +189,9 @@ namespace Tests
             Clear();
             var v = Apri<Veicoli1>("automobiliBtn");
             int id = NuovaAuto(v, "TV003CC");
+            Db.Execute("carsproject", "INSERT INTO clienti (cognome, nome) VALUES ('TVEI', 'PROPRIETARIO AUTO')");
+            int cliente = Id("SELECT max(id) FROM clienti");
+            Db.Execute("carsproject", "INSERT INTO veicoli_cliente (id_veicolo, id_cliente) VALUES (@p0, @p1)", id, cliente);
             TrovaAuto(v, "TV003CC");
             Form aperto = null;
             Ui.MessageBoxAnswer = DialogResult.Yes;
@@ -198,6 +201,8 @@ namespace Tests
             Assert.IsType<Clienti1>(aperto);
             Assert.Equal(0, Id("SELECT count(*) FROM veicoli WHERE id = @p0", id));
             Assert.Equal("TV003CC", Db.Scalar("carsproject", "SELECT targa FROM veicoli_venduti WHERE id = (SELECT max(id) FROM veicoli_venduti)"));
+            // the owner goes with the sold car
+            Assert.Equal(cliente, Id("SELECT id_prop FROM veicoli_venduti WHERE id = (SELECT max(id) FROM veicoli_venduti)"));
             Ui.Run(() => v.Close());
         }
 
@@ -332,6 +337,12 @@ namespace Tests
             });
         }
 
+        /// <summary>A key typed in a box: the character message the box gets from the keyboard.</summary>
+        static void Digita(TextBox box, char tasto)
+        {
+            typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)tasto, IntPtr.Zero) });
+        }
+
         static int NuovaMoto(motocicli m, string targa)
         {
             CompilaMoto(m, targa);
@@ -391,6 +402,9 @@ namespace Tests
             Assert.Equal(1, Id("SELECT count(*) FROM motocicli WHERE targa = 'TM002BB'"));
             Assert.Equal("MC", Db.Scalar("carsproject", "SELECT categoria FROM motocicli WHERE id = @p0", id));
             Assert.Equal("TVEI BAULETTO", Db.Scalar("carsproject", "SELECT opt FROM optionals_moto WHERE id_moto = @p0", id));
+            // a digit typed at the end of a price written with a dot goes at its end
+            Ui.Run(() => { var prezzo = C<TextBox>(m, "prezzomin_txt"); prezzo.Text = "7.000"; prezzo.Select(5, 0); Digita(prezzo, '5'); });
+            Assert.Equal("70005", Ui.Run(() => C<TextBox>(m, "prezzomin_txt").Text));
             Ui.Run(() => m.Close());
         }
 
