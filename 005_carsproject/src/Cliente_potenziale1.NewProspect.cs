@@ -267,7 +267,7 @@ namespace carsproject
                         comando_veic_int.ExecuteNonQuery();
                         string id_veicoli_interesse = "";
                         //Prendo l'indice dell'automobile
-                        SqlCommand comandoid_veic_int = new SqlCommand("SELECT max(id) from veicoli_interesse", con, tran);
+                        SqlCommand comandoid_veic_int = new SqlCommand("SELECT CAST(@@IDENTITY AS int)", con, tran);
                         SqlDataReader id_interesse_reader = comandoid_veic_int.ExecuteReader();
                         if (id_interesse_reader.Read())
                         {
@@ -330,7 +330,7 @@ namespace carsproject
                         comando_veic_int.ExecuteNonQuery();
                         string id_moto_interesse = "";
                         //prendo l'ultimo indice calcolato dalla query
-                        SqlCommand comandoid_moto_int = new SqlCommand("SELECT max(id) from motocicli_interesse", con, tran);
+                        SqlCommand comandoid_moto_int = new SqlCommand("SELECT CAST(@@IDENTITY AS int)", con, tran);
                         SqlDataReader id_interesse_reader_moto = comandoid_moto_int.ExecuteReader();
                         if (id_interesse_reader_moto.Read())
                         {
