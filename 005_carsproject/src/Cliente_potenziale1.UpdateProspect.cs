@@ -292,7 +292,8 @@ namespace carsproject
                     // the id just inserted.
                     cmdFigli.Parameters.AddWithValue("@id", row.Cells[0].Value.ToString());
 
-                    SqlDataReader rdrfiglio = cmdFigli.ExecuteReader();
+                    using (SqlDataReader rdrfiglio = cmdFigli.ExecuteReader())
+                    {
                     string documento = "";
                     string queryDocumenti = "";
                     while (rdrfiglio.Read())
@@ -309,6 +310,7 @@ namespace carsproject
                         cmdInsDocumenti.ExecuteNonQuery();
                     }
                     rdrfiglio.Close();
+                    }
                 }
 
                 //motocicli
@@ -369,7 +371,8 @@ namespace carsproject
                     SqlCommand cmdFigli = new SqlCommand("SELECT * from ##docMotoInteresse where id_motoInteresse = @id", conn_GLOBALE);
                     cmdFigli.Parameters.AddWithValue("@id", row.Cells[0].Value.ToString());
 
-                    SqlDataReader rdrfiglio = cmdFigli.ExecuteReader();
+                    using (SqlDataReader rdrfiglio = cmdFigli.ExecuteReader())
+                    {
                     string documento = "";
                     string queryDocumenti = "";
                     while (rdrfiglio.Read())
@@ -384,6 +387,7 @@ namespace carsproject
                         cmdInsDocumenti.ExecuteNonQuery();
                     }
                     rdrfiglio.Close();
+                    }
 
 
                 }
