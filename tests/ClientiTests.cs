@@ -390,9 +390,11 @@ namespace Tests
             Ui.OnOpen = null;
             Assert.Equal(id, p.id_cliente_pot);
             Assert.Equal("VIA CASSIA 3", Ui.Run(() => C<TextEdit>(p, "via_txt").Text));
-            Ui.Run(() => C<TextEdit>(p, "tel_txt").Text = "0633344");
+            // tabbing through the sex combo keeps the loaded choice
+            Ui.Run(() => { C<ComboBoxEdit>(p, "combosesso").Focus(); C<TextEdit>(p, "tel_txt").Focus(); C<TextEdit>(p, "tel_txt").Text = "0633344"; });
             Clic(p, "salva");
             Assert.Equal("0633344", Db.Scalar("carsproject", "SELECT tel FROM cliente_potenziale WHERE id = @p0", id));
+            Assert.Equal("Maschio", Db.Scalar("carsproject", "SELECT sesso FROM cliente_potenziale WHERE id = @p0", id));
 
             Cerca("TCLIPOT");
             Ui.Run(() => C<TextEdit>(p, "nome_txt").Focus());
