@@ -117,8 +117,9 @@ namespace carsproject
                                     foreach (System.Windows.Forms.ListViewItem item in this.preventivi_listView.Items) {
                                         if (item.SubItems[0].Text.Equals(file.Name)) {
                                             item.Remove();
-                                            var sql_delete = new System.Data.SqlClient.SqlCommand(@"delete from ##docVeicoliInteresse where nomeFile = @nomeFile", conn_GLOBALE);
+                                            var sql_delete = new System.Data.SqlClient.SqlCommand(@"delete from ##docVeicoliInteresse where nomeFile = @nomeFile and id_veicInteresse = @id_veicInteresse", conn_GLOBALE);
                                             sql_delete.Parameters.AddWithValue("@nomeFile", item.SubItems[0].Text);
+                                            sql_delete.Parameters.AddWithValue("@id_veicInteresse", iD_veicoloInteresse);
                                             sql_delete.ExecuteNonQuery();
                                         }
                                     }
@@ -231,8 +232,9 @@ namespace carsproject
                                     foreach (System.Windows.Forms.ListViewItem item in this.preventiviMoto_listView.Items) {
                                         if (item.SubItems[0].Text.Equals(file.Name)) {
                                             item.Remove();
-                                            var sql_delete = new System.Data.SqlClient.SqlCommand(@"delete from ##docMotoInteresse where nomeFile = @nomeFile", conn_GLOBALE);
+                                            var sql_delete = new System.Data.SqlClient.SqlCommand(@"delete from ##docMotoInteresse where nomeFile = @nomeFile and id_motoInteresse = @id_motoInteresse", conn_GLOBALE);
                                             sql_delete.Parameters.AddWithValue("@nomeFile", item.SubItems[0].Text);
+                                            sql_delete.Parameters.AddWithValue("@id_motoInteresse", iD_motoInteresse);
                                             sql_delete.ExecuteNonQuery();
                                         }
                                     }
