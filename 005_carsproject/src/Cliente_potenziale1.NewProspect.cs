@@ -352,8 +352,8 @@ namespace carsproject
                             SqlCommand comando_attachment_moto = new SqlCommand(query_attachment_moto, con, tran);
                             comando_attachment_moto.Parameters.AddWithValue("@path", path_moto + ";");
                             comando_attachment_moto.Parameters.AddWithValue("@id_interesse", id_moto_interesse);
-                            comando_attachment_moto.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
-                            comando_attachment_moto.Parameters.AddWithValue("@data_preventivo", dataPreventivo_txt.Text);
+                            comando_attachment_moto.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
+                            comando_attachment_moto.Parameters.AddWithValue("@data_preventivo", dataMotoInteresse_txt.Text);
                             comando_attachment_moto.Parameters.AddWithValue("@id_cliente_pot", id_cliente_pot);
                             comando_attachment_moto.ExecuteNonQuery();
                         }

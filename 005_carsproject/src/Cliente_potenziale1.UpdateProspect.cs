@@ -382,8 +382,8 @@ namespace carsproject
                         + ", @commento, @dataPreventivo, NULL, " + id_cliente_pot + "";
                         SqlCommand cmdInsDocumenti = new SqlCommand(queryDocumenti, conn, transaction);
                         cmdInsDocumenti.Parameters.AddWithValue("@documento", documento + ";");
-                        cmdInsDocumenti.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
-                        cmdInsDocumenti.Parameters.AddWithValue("@dataPreventivo", dataPreventivo_txt.Text);
+                        cmdInsDocumenti.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
+                        cmdInsDocumenti.Parameters.AddWithValue("@dataPreventivo", dataMotoInteresse_txt.Text);
                         cmdInsDocumenti.ExecuteNonQuery();
                     }
                     rdrfiglio.Close();
