@@ -79,9 +79,12 @@ namespace carsproject
             if (conn_GLOBALE.State.Equals(System.Data.ConnectionState.Open)) { conn_GLOBALE.Close(); }
             //Removendo os arquivos na pasta doc
             System.IO.DirectoryInfo directory = new System.IO.DirectoryInfo(Application.StartupPath + @"\doc");
-            // GetFiles throws DirectoryNotFoundException if the doc folder under the startup path
-            // is missing, so that folder has to exist before the form closes. Only files directly
-            // inside doc are listed; subfolders and their contents are left alone.
+            // Nothing is left to empty when the doc folder under the startup path is missing. Only
+            // files directly inside doc are listed; subfolders and their contents are left alone.
+            if (!directory.Exists)
+            {
+                return;
+            }
             System.IO.FileInfo[] files = directory.GetFiles();
             foreach (System.IO.FileInfo file in files)
             {

@@ -503,7 +503,14 @@ namespace carsproject
             FileInfo[] listaFile = di.GetFiles();
             foreach (FileInfo file in listaFile)
             {
-                file.Delete();
+                // A file still in use is skipped and stays in place.
+                try
+                {
+                    file.Delete();
+                }
+                catch (IOException)
+                {
+                }
             }
         }
 
