@@ -241,14 +241,23 @@ namespace carsproject
                 this.conn_GLOBALE.Close();
             }
             // Every file directly inside the doc folder under the startup path is deleted when the
-            // form closes. Subfolders and their contents stay. GetFiles throws if the folder does
-            // not exist. Delete throws on a file still in use, which ends the loop and leaves the
-            // remaining files in place.
+            // form closes, when the folder exists. Subfolders and their contents stay. A file still
+            // in use is skipped and stays in place, and the loop goes on with the remaining files.
             DirectoryInfo directory = new DirectoryInfo(System.Windows.Forms.Application.StartupPath + @"\doc");
+            if (!directory.Exists)
+            {
+                return;
+            }
             FileInfo[] files = directory.GetFiles();
             foreach (FileInfo file in files)
             {
-                file.Delete();
+                try
+                {
+                    file.Delete();
+                }
+                catch (IOException)
+                {
+                }
             }
         }
 

@@ -199,7 +199,14 @@ namespace carsproject
             FileInfo[] files = dir.GetFiles();
             foreach (var item in files)
             {
-                item.Delete();
+                // A file still in use is skipped and stays in place.
+                try
+                {
+                    item.Delete();
+                }
+                catch (IOException)
+                {
+                }
             }
         }
         private void eliminaMotoBtn_Click(object sender, EventArgs e)
