@@ -693,22 +693,25 @@ namespace carsproject
             }
             // KeyPress fires before the typed character reaches the text, so the length seen here
             // excludes the key being pressed. With "12" already typed, the next digit first gets
-            // "/" inserted at the caret, giving "12/" and then "12/3". This runs for every key,
-            // including rejected ones and backspace.
-            switch (this.data_nascita_txt.Text.Length)
+            // "/" inserted at the caret, giving "12/" and then "12/3". This runs for every key
+            // but backspace, including rejected ones.
+            if (e.KeyChar != (char)Keys.Back)
             {
-                case 2:
-                    // Ripristina il separatore dopo 2 digit di giorno (gg)
-                    int punto = this.data_nascita_txt.SelectionStart;
-                    this.data_nascita_txt.Text = this.data_nascita_txt.Text.Insert(punto, "/");
-                    this.data_nascita_txt.SelectionStart = (punto + this.data_nascita_txt.Text.Length);
-                    break;
-                case 5:
-                    // Ripristina il separatore dopo 2 digit di mese (mm)
-                    punto = this.data_nascita_txt.SelectionStart;
-                    this.data_nascita_txt.Text = this.data_nascita_txt.Text.Insert(punto, "/");
-                    this.data_nascita_txt.SelectionStart = (punto + this.data_nascita_txt.Text.Length);
-                    break;
+                switch (this.data_nascita_txt.Text.Length)
+                {
+                    case 2:
+                        // Ripristina il separatore dopo 2 digit di giorno (gg)
+                        int punto = this.data_nascita_txt.SelectionStart;
+                        this.data_nascita_txt.Text = this.data_nascita_txt.Text.Insert(punto, "/");
+                        this.data_nascita_txt.SelectionStart = (punto + this.data_nascita_txt.Text.Length);
+                        break;
+                    case 5:
+                        // Ripristina il separatore dopo 2 digit di mese (mm)
+                        punto = this.data_nascita_txt.SelectionStart;
+                        this.data_nascita_txt.Text = this.data_nascita_txt.Text.Insert(punto, "/");
+                        this.data_nascita_txt.SelectionStart = (punto + this.data_nascita_txt.Text.Length);
+                        break;
+                }
             }
         }
         
