@@ -587,6 +587,7 @@ namespace carsproject
                 SqlDataReader dr2 = new SqlCommand("select * from getCampagneClientePot(" + id_cliente_pot + ")", conn, tx).ExecuteReader();
                 while (dr2.Read())
                 {
+                    cmp_rif = "";
                     // Only "0" means false; any other value shows as true.
                     if (dr2.GetString(4).Equals("0"))
                         bstato = false;
