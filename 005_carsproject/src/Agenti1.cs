@@ -494,7 +494,7 @@ namespace carsproject
         private void txt_tel_KeyPress(object sender, KeyPressEventArgs e)
         {
             
-            if (IsNumeric(e.KeyChar.ToString()) == false && e.KeyChar != (char)8)
+            if (IsNumeric(e.KeyChar.ToString()) == false && e.KeyChar != (char)Keys.Back)
                 e.Handled = true;
         }
 

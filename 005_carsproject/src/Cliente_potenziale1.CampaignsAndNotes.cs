@@ -709,11 +709,11 @@ namespace carsproject
         /// </summary>
         private void data_nascita_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != 8)
+            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
-            if (e.KeyChar != 8 && ((this.data_nascita_txt.Text.Length.Equals(2)) || data_nascita_txt.Text.Length.Equals(5)))
+            if (e.KeyChar != (char)Keys.Back && ((this.data_nascita_txt.Text.Length.Equals(2)) || data_nascita_txt.Text.Length.Equals(5)))
             {
                 int punto = this.data_nascita_txt.SelectionStart;
                 this.data_nascita_txt.Text = this.data_nascita_txt.Text.Insert(punto, "/");

@@ -574,7 +574,7 @@ namespace carsproject
         {
             // Keys that IsNumeric rejects are swallowed, except backspace (character 8). The same
             // rule applies to postcode and phone fields.
-            if (!IsNumeric(e.KeyChar.ToString()) && !(e.KeyChar == 8))
+            if (!IsNumeric(e.KeyChar.ToString()) && !(e.KeyChar == (char)Keys.Back))
             {
                 e.Handled = true;
             }
@@ -582,7 +582,7 @@ namespace carsproject
 
         private void cap_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && !(e.KeyChar == 8))
+            if (!IsNumeric(e.KeyChar.ToString()) && !(e.KeyChar == (char)Keys.Back))
             {
                 e.Handled = true;
             }
@@ -590,7 +590,7 @@ namespace carsproject
 
         private void tel_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && !(e.KeyChar == 8))
+            if (!IsNumeric(e.KeyChar.ToString()) && !(e.KeyChar == (char)Keys.Back))
             {
                 e.Handled = true;
             }
@@ -598,7 +598,7 @@ namespace carsproject
 
         private void tel2_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && !(e.KeyChar == 8))
+            if (!IsNumeric(e.KeyChar.ToString()) && !(e.KeyChar == (char)Keys.Back))
             {
                 e.Handled = true;
             }
@@ -606,7 +606,7 @@ namespace carsproject
 
         private void cell_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && !(e.KeyChar == 8))
+            if (!IsNumeric(e.KeyChar.ToString()) && !(e.KeyChar == (char)Keys.Back))
             {
                 e.Handled = true;
             }

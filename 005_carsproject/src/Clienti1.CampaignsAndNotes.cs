@@ -687,7 +687,7 @@ namespace carsproject
         {
             // Keys that IsNumeric rejects are swallowed, except backspace (char 8).
             if ((((!this.IsNumeric(e.KeyChar.ToString())) 
-                        && (e.KeyChar != 8))))
+                        && (e.KeyChar != (char)Keys.Back))))
             {
                 e.Handled = true;
             }

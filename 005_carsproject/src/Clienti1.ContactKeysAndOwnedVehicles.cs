@@ -526,7 +526,7 @@ namespace carsproject
 		{
 			if(!IsNumeric(e.KeyChar.ToString()))
 			{
-				if(e.KeyChar != (char)8)
+				if(e.KeyChar != (char)Keys.Back)
 					e.Handled = true;
 			}
 		}

@@ -229,7 +229,7 @@ namespace carsproject
         {
             // Only keystrokes that pass IsNumeric or are backspace (char 8) reach the field;
             // everything else is discarded.
-            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != 8)
+            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }

@@ -382,7 +382,7 @@ namespace carsproject
         /// </summary>
         private void cavalli_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != 8)
+            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -391,7 +391,7 @@ namespace carsproject
 
         private void cilindrata_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != 8)
+            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -399,7 +399,7 @@ namespace carsproject
 
         private void km_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != 8)
+            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -408,7 +408,7 @@ namespace carsproject
 
         private void anno_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != 8)
+            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -622,7 +622,7 @@ namespace carsproject
         /// </summary>
         private void prezzomin_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != 8)
+            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -638,7 +638,7 @@ namespace carsproject
         /// </summary>
         private void prezzomax_txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != 8)
+            if (!IsNumeric(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }

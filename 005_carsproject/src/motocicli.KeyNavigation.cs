@@ -84,7 +84,7 @@ namespace carsproject
         {
             // KeyPress fires before the character reaches the text. Setting Handled drops the key.
             // Backspace, char 8, is let through so the user can still delete digits.
-            if (!(IsNumeric(e.KeyChar.ToString())) && e.KeyChar != 8)
+            if (!(IsNumeric(e.KeyChar.ToString())) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -104,7 +104,7 @@ namespace carsproject
         {
             // Same rule as the minimum price: keys rejected by IsNumeric are dropped, except
             // backspace (char 8).
-            if (!(IsNumeric(e.KeyChar.ToString())) && e.KeyChar != 8)
+            if (!(IsNumeric(e.KeyChar.ToString())) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
