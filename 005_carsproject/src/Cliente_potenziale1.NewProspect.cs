@@ -200,16 +200,8 @@ namespace carsproject
                     command.Parameters.AddWithValue("@lat", lat ?? "");
                     command.Parameters.AddWithValue("@lng", lng ?? "");
                     command.Parameters.AddWithValue("@categoria_azienda", strCategoria);
-                    id_cliente_pot = (int)command.ExecuteScalar();
                     //ricavo il nuovo id del cliente inserito 
-                    SqlCommand comandoid = new SqlCommand("SELECT @id_cliente_pot", con, tran);
-                    comandoid.Parameters.AddWithValue("@id_cliente_pot", id_cliente_pot);
-                    SqlDataReader id_reader = comandoid.ExecuteReader();
-                    if (id_reader.Read())
-                    {
-                        id_cliente_pot = id_reader.GetInt32(0);
-                    }
-                    id_reader.Close();
+                    id_cliente_pot = (int)command.ExecuteScalar();
 
                     //svuoto la tabella dei veicoli posseduti se volessi fare altri preventivi
                     new SqlCommand("delete from veicoli_posseduti where id_cliente_pot = " + id_cliente_pot, con, tran).ExecuteNonQuery();
