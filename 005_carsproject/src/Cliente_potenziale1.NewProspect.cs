@@ -271,26 +271,26 @@ namespace carsproject
                         comando_veicDoc.Parameters.AddWithValue("@id_veicInteresse", row.Cells[0].Value.ToString());
                         using (SqlDataReader reader_veicDoc = comando_veicDoc.ExecuteReader())
                         {
-                        string path = "";
-                        string query_attachment = "";
-                        while (reader_veicDoc.Read())
-                        {
-                            // Column 5 of the temporary table holds the file path.
-                            path = reader_veicDoc.GetString(5);
+                            string path = "";
+                            string query_attachment = "";
+                            while (reader_veicDoc.Read())
+                            {
+                                // Column 5 of the temporary table holds the file path.
+                                path = reader_veicDoc.GetString(5);
 
-                            query_attachment = "EXEC dbo.salvaDocumentiVeicInter @path, @id_interesse, @commento, @data_preventivo, NULL, @id_cliente_pot";
-                            SqlCommand comando_attachment = new SqlCommand(query_attachment, con, tran);
-                            // The trailing ";" marks the end of each path for the stored
-                            // procedure. Every attachment gets the same comment and date from the
-                            // quote fields.
-                            comando_attachment.Parameters.AddWithValue("@path", path + ";");
-                            comando_attachment.Parameters.AddWithValue("@id_interesse", id_veicoli_interesse);
-                            comando_attachment.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
-                            comando_attachment.Parameters.AddWithValue("@data_preventivo", dataPreventivo_txt.Text);
-                            comando_attachment.Parameters.AddWithValue("@id_cliente_pot", id_cliente_pot);
-                            comando_attachment.ExecuteNonQuery();
-                        }
-                        reader_veicDoc.Close();
+                                query_attachment = "EXEC dbo.salvaDocumentiVeicInter @path, @id_interesse, @commento, @data_preventivo, NULL, @id_cliente_pot";
+                                SqlCommand comando_attachment = new SqlCommand(query_attachment, con, tran);
+                                // The trailing ";" marks the end of each path for the stored
+                                // procedure. Every attachment gets the same comment and date from the
+                                // quote fields.
+                                comando_attachment.Parameters.AddWithValue("@path", path + ";");
+                                comando_attachment.Parameters.AddWithValue("@id_interesse", id_veicoli_interesse);
+                                comando_attachment.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
+                                comando_attachment.Parameters.AddWithValue("@data_preventivo", dataPreventivo_txt.Text);
+                                comando_attachment.Parameters.AddWithValue("@id_cliente_pot", id_cliente_pot);
+                                comando_attachment.ExecuteNonQuery();
+                            }
+                            reader_veicDoc.Close();
                         }
                     }
                     // The motorcycle grid differs from the car grid from column 12 on. Cell 12 is
@@ -334,22 +334,22 @@ namespace carsproject
                         comando_motoDoc.Parameters.AddWithValue("@id_motoInteresse", row.Cells[0].Value.ToString());
                         using (SqlDataReader reader_moto__Doc = comando_motoDoc.ExecuteReader())
                         {
-                        string path_moto = "";
-                        string query_attachment_moto = "";
-                        while (reader_moto__Doc.Read())
-                        {
-                            path_moto = reader_moto__Doc.GetString(5);
+                            string path_moto = "";
+                            string query_attachment_moto = "";
+                            while (reader_moto__Doc.Read())
+                            {
+                                path_moto = reader_moto__Doc.GetString(5);
 
-                            query_attachment_moto = "EXEC dbo.salvaDocumentiMotoInter @path, @id_interesse, @commento, @data_preventivo, NULL, @id_cliente_pot";
-                            SqlCommand comando_attachment_moto = new SqlCommand(query_attachment_moto, con, tran);
-                            comando_attachment_moto.Parameters.AddWithValue("@path", path_moto + ";");
-                            comando_attachment_moto.Parameters.AddWithValue("@id_interesse", id_moto_interesse);
-                            comando_attachment_moto.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
-                            comando_attachment_moto.Parameters.AddWithValue("@data_preventivo", dataMotoInteresse_txt.Text);
-                            comando_attachment_moto.Parameters.AddWithValue("@id_cliente_pot", id_cliente_pot);
-                            comando_attachment_moto.ExecuteNonQuery();
-                        }
-                        reader_moto__Doc.Close();
+                                query_attachment_moto = "EXEC dbo.salvaDocumentiMotoInter @path, @id_interesse, @commento, @data_preventivo, NULL, @id_cliente_pot";
+                                SqlCommand comando_attachment_moto = new SqlCommand(query_attachment_moto, con, tran);
+                                comando_attachment_moto.Parameters.AddWithValue("@path", path_moto + ";");
+                                comando_attachment_moto.Parameters.AddWithValue("@id_interesse", id_moto_interesse);
+                                comando_attachment_moto.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
+                                comando_attachment_moto.Parameters.AddWithValue("@data_preventivo", dataMotoInteresse_txt.Text);
+                                comando_attachment_moto.Parameters.AddWithValue("@id_cliente_pot", id_cliente_pot);
+                                comando_attachment_moto.ExecuteNonQuery();
+                            }
+                            reader_moto__Doc.Close();
                         }
                     }
 

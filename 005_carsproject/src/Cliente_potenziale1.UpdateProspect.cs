@@ -294,22 +294,22 @@ namespace carsproject
 
                     using (SqlDataReader rdrfiglio = cmdFigli.ExecuteReader())
                     {
-                    string documento = "";
-                    string queryDocumenti = "";
-                    while (rdrfiglio.Read())
-                    {
-                        // Each stored document gets a trailing ";". Every document takes the same
-                        // comment and quote date from the form fields.
-                        documento = rdrfiglio.GetString(5);
-                        queryDocumenti = "EXEC dbo.salvaDocumentiVeicInter @documento, " + id_veicoloInteresse
-                        + ", @commento, @dataPreventivo, NULL, " + id_cliente_pot + "";
-                        SqlCommand cmdInsDocumenti = new SqlCommand(queryDocumenti, conn, transaction);
-                        cmdInsDocumenti.Parameters.AddWithValue("@documento", documento + ";");
-                        cmdInsDocumenti.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
-                        cmdInsDocumenti.Parameters.AddWithValue("@dataPreventivo", dataPreventivo_txt.Text);
-                        cmdInsDocumenti.ExecuteNonQuery();
-                    }
-                    rdrfiglio.Close();
+                        string documento = "";
+                        string queryDocumenti = "";
+                        while (rdrfiglio.Read())
+                        {
+                            // Each stored document gets a trailing ";". Every document takes the same
+                            // comment and quote date from the form fields.
+                            documento = rdrfiglio.GetString(5);
+                            queryDocumenti = "EXEC dbo.salvaDocumentiVeicInter @documento, " + id_veicoloInteresse
+                            + ", @commento, @dataPreventivo, NULL, " + id_cliente_pot + "";
+                            SqlCommand cmdInsDocumenti = new SqlCommand(queryDocumenti, conn, transaction);
+                            cmdInsDocumenti.Parameters.AddWithValue("@documento", documento + ";");
+                            cmdInsDocumenti.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
+                            cmdInsDocumenti.Parameters.AddWithValue("@dataPreventivo", dataPreventivo_txt.Text);
+                            cmdInsDocumenti.ExecuteNonQuery();
+                        }
+                        rdrfiglio.Close();
                     }
                 }
 
@@ -373,20 +373,20 @@ namespace carsproject
 
                     using (SqlDataReader rdrfiglio = cmdFigli.ExecuteReader())
                     {
-                    string documento = "";
-                    string queryDocumenti = "";
-                    while (rdrfiglio.Read())
-                    {
-                        documento = rdrfiglio.GetString(5);
-                        queryDocumenti = "EXEC dbo.salvaDocumentiMotoInter @documento, " + id_motoInteresse
-                        + ", @commento, @dataPreventivo, NULL, " + id_cliente_pot + "";
-                        SqlCommand cmdInsDocumenti = new SqlCommand(queryDocumenti, conn, transaction);
-                        cmdInsDocumenti.Parameters.AddWithValue("@documento", documento + ";");
-                        cmdInsDocumenti.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
-                        cmdInsDocumenti.Parameters.AddWithValue("@dataPreventivo", dataMotoInteresse_txt.Text);
-                        cmdInsDocumenti.ExecuteNonQuery();
-                    }
-                    rdrfiglio.Close();
+                        string documento = "";
+                        string queryDocumenti = "";
+                        while (rdrfiglio.Read())
+                        {
+                            documento = rdrfiglio.GetString(5);
+                            queryDocumenti = "EXEC dbo.salvaDocumentiMotoInter @documento, " + id_motoInteresse
+                            + ", @commento, @dataPreventivo, NULL, " + id_cliente_pot + "";
+                            SqlCommand cmdInsDocumenti = new SqlCommand(queryDocumenti, conn, transaction);
+                            cmdInsDocumenti.Parameters.AddWithValue("@documento", documento + ";");
+                            cmdInsDocumenti.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
+                            cmdInsDocumenti.Parameters.AddWithValue("@dataPreventivo", dataMotoInteresse_txt.Text);
+                            cmdInsDocumenti.ExecuteNonQuery();
+                        }
+                        rdrfiglio.Close();
                     }
 
 
