@@ -572,22 +572,22 @@ namespace carsproject
                             String q2 = "";
                             try
                             {
-                            while (dr5.Read())
-                            {
-                                path = dr5.GetString(5);
+                                while (dr5.Read())
+                                {
+                                    path = dr5.GetString(5);
 
-                                q2 = "EXEC dbo.salvaDocumentiVeicInter @path, @id, @commento, @data, @id_cliente , NULL";
-                                SqlCommand salvaDoc = new SqlCommand(q2, conn2, trans);
-                                // The procedure receives a semicolon-terminated path list, the
-                                // same format built for customer documents below. A single file
-                                // "a.pdf" is sent as "a.pdf;".
-                                salvaDoc.Parameters.AddWithValue("@path", path + ";");
-                                salvaDoc.Parameters.AddWithValue("@id", id);
-                                salvaDoc.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
-                                salvaDoc.Parameters.AddWithValue("@data", dataPreventivo_txt.Text);
-                                salvaDoc.Parameters.AddWithValue("@id_cliente", id_cliente);
-                                salvaDoc.ExecuteNonQuery();
-                            }
+                                    q2 = "EXEC dbo.salvaDocumentiVeicInter @path, @id, @commento, @data, @id_cliente , NULL";
+                                    SqlCommand salvaDoc = new SqlCommand(q2, conn2, trans);
+                                    // The procedure receives a semicolon-terminated path list, the
+                                    // same format built for customer documents below. A single file
+                                    // "a.pdf" is sent as "a.pdf;".
+                                    salvaDoc.Parameters.AddWithValue("@path", path + ";");
+                                    salvaDoc.Parameters.AddWithValue("@id", id);
+                                    salvaDoc.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
+                                    salvaDoc.Parameters.AddWithValue("@data", dataPreventivo_txt.Text);
+                                    salvaDoc.Parameters.AddWithValue("@id_cliente", id_cliente);
+                                    salvaDoc.ExecuteNonQuery();
+                                }
                             }
                             finally
                             {
@@ -640,19 +640,19 @@ namespace carsproject
                             String q2 = "";
                             try
                             {
-                            while (dr5.Read())
-                            {
-                                path = dr5.GetString(5);
+                                while (dr5.Read())
+                                {
+                                    path = dr5.GetString(5);
 
-                                q2 = "EXEC dbo.salvaDocumentiMotoInter @path, @id, @commento, @data, @id_cliente , NULL";
-                                SqlCommand salvaDoc = new SqlCommand(q2, conn2, trans);
-                                salvaDoc.Parameters.AddWithValue("@path", path + ";");
-                                salvaDoc.Parameters.AddWithValue("@id", id);
-                                salvaDoc.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
-                                salvaDoc.Parameters.AddWithValue("@data", dataMotoInteresse_txt.Text);
-                                salvaDoc.Parameters.AddWithValue("@id_cliente", id_cliente);
-                                salvaDoc.ExecuteNonQuery();
-                            }
+                                    q2 = "EXEC dbo.salvaDocumentiMotoInter @path, @id, @commento, @data, @id_cliente , NULL";
+                                    SqlCommand salvaDoc = new SqlCommand(q2, conn2, trans);
+                                    salvaDoc.Parameters.AddWithValue("@path", path + ";");
+                                    salvaDoc.Parameters.AddWithValue("@id", id);
+                                    salvaDoc.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
+                                    salvaDoc.Parameters.AddWithValue("@data", dataMotoInteresse_txt.Text);
+                                    salvaDoc.Parameters.AddWithValue("@id_cliente", id_cliente);
+                                    salvaDoc.ExecuteNonQuery();
+                                }
                             }
                             finally
                             {

@@ -524,21 +524,21 @@ namespace carsproject
                 string sql_preventivo = "";
                 try
                 {
-                while (sql_d_a.Read())
-                {
-                    // Column 5 holds the document path, and each gets a ";" terminator. One EXEC
-                    // runs per staged row, and all of them share the comment and date typed on the
-                    // form.
-                    path = sql_d_a.GetString(5);
-                    sql_preventivo = "EXEC dbo.salvaDocumentiVeicInter @documenti, @id_veic_inter, @commento, @data_prev, @id_cliente , NULL";
-                    SqlCommand comm = new SqlCommand(sql_preventivo, connessione, transazione);
-                    comm.Parameters.AddWithValue("@documenti", path + ";");
-                    comm.Parameters.AddWithValue("@id_veic_inter", valore_id_veic_inter);
-                    comm.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
-                    comm.Parameters.AddWithValue("@data_prev", dataPreventivo_txt.Text);
-                    comm.Parameters.AddWithValue("@id_cliente", id_cliente);
-                    comm.ExecuteNonQuery();
-                }
+                    while (sql_d_a.Read())
+                    {
+                        // Column 5 holds the document path, and each gets a ";" terminator. One EXEC
+                        // runs per staged row, and all of them share the comment and date typed on the
+                        // form.
+                        path = sql_d_a.GetString(5);
+                        sql_preventivo = "EXEC dbo.salvaDocumentiVeicInter @documenti, @id_veic_inter, @commento, @data_prev, @id_cliente , NULL";
+                        SqlCommand comm = new SqlCommand(sql_preventivo, connessione, transazione);
+                        comm.Parameters.AddWithValue("@documenti", path + ";");
+                        comm.Parameters.AddWithValue("@id_veic_inter", valore_id_veic_inter);
+                        comm.Parameters.AddWithValue("@commento", commentoPreventivo_txt.Text.Replace("'", "`"));
+                        comm.Parameters.AddWithValue("@data_prev", dataPreventivo_txt.Text);
+                        comm.Parameters.AddWithValue("@id_cliente", id_cliente);
+                        comm.ExecuteNonQuery();
+                    }
                 }
                 finally
                 {
@@ -606,18 +606,18 @@ namespace carsproject
                     string sql_preventivo_moto = "";
                     try
                     {
-                    while (sql_d_m.Read())
-                    {
-                        path_moto = sql_d_m.GetString(5);
-                        sql_preventivo_moto = "EXEC dbo.salvaDocumentiMotoInter @documenti, @id_moto_inter, @commento, @data_prev, @id_cliente , NULL";
-                        SqlCommand comm = new SqlCommand(sql_preventivo_moto, connessione, transazione);
-                        comm.Parameters.AddWithValue("@documenti", path_moto + ";");
-                        comm.Parameters.AddWithValue("@id_moto_inter", valore_id_moto_inter);
-                        comm.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
-                        comm.Parameters.AddWithValue("@data_prev", dataMotoInteresse_txt.Text);
-                        comm.Parameters.AddWithValue("@id_cliente", id_cliente);
-                        comm.ExecuteNonQuery();
-                    }
+                        while (sql_d_m.Read())
+                        {
+                            path_moto = sql_d_m.GetString(5);
+                            sql_preventivo_moto = "EXEC dbo.salvaDocumentiMotoInter @documenti, @id_moto_inter, @commento, @data_prev, @id_cliente , NULL";
+                            SqlCommand comm = new SqlCommand(sql_preventivo_moto, connessione, transazione);
+                            comm.Parameters.AddWithValue("@documenti", path_moto + ";");
+                            comm.Parameters.AddWithValue("@id_moto_inter", valore_id_moto_inter);
+                            comm.Parameters.AddWithValue("@commento", commentoMotoInteresse_txt.Text.Replace("'", "`"));
+                            comm.Parameters.AddWithValue("@data_prev", dataMotoInteresse_txt.Text);
+                            comm.Parameters.AddWithValue("@id_cliente", id_cliente);
+                            comm.ExecuteNonQuery();
+                        }
                     }
                     finally
                     {

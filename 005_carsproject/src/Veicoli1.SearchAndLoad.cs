@@ -846,7 +846,7 @@ namespace carsproject
 			}
 			finally
 			{
-			conn.Close();
+				conn.Close();
 			}
 		}
 
