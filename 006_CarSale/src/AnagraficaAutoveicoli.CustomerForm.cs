@@ -380,13 +380,13 @@ namespace CarSale
                         case DialogResult.Yes:
                             if (idImporto != 0)
                             {
-                                query = "update movimenti set data_con_pra = '" + this.dataConsPra_txt.Text.Replace("'", "''") + "', ric_pra = '" + this.ricevPra_txt.Text.Replace("'", "''") + "', pra = '" + this.pra_txt.Text.Replace("'", "''") +
-                                "', nr_ric_pra = '" + this.nrRicPra_txt.Text.Replace("'", "''") + "', data_rad = '" + this.dataRadiaz_txt.Text.Replace("'", "''") + "', note_pra = '" + this.notaPra_txt.Text.Replace("'", "''") + "', id_importo = " + this.idImporto + " where movimenti.id = " + this.numMovimento_txt.Text;
+                                query = "update movimenti set data_con_pra = '" + escapeSql(this.dataConsPra_txt.Text) + "', ric_pra = '" + escapeSql(this.ricevPra_txt.Text) + "', pra = '" + escapeSql(this.pra_txt.Text) +
+                                "', nr_ric_pra = '" + escapeSql(this.nrRicPra_txt.Text) + "', data_rad = '" + escapeSql(this.dataRadiaz_txt.Text) + "', note_pra = '" + escapeSql(this.notaPra_txt.Text) + "', id_importo = " + this.idImporto + " where movimenti.id = " + this.numMovimento_txt.Text;
                             }
                             else
                             {
-                                query = "update movimenti set data_con_pra = '" + this.dataConsPra_txt.Text.Replace("'", "''") + "', ric_pra = '" + this.ricevPra_txt.Text.Replace("'", "''") + "', pra = '" + this.pra_txt.Text.Replace("'", "''") +
-                                "', nr_ric_pra = '" + this.nrRicPra_txt.Text.Replace("'", "''") + "', data_rad = '" + this.dataRadiaz_txt.Text.Replace("'", "''") + "', note_pra = '" + this.notaPra_txt.Text.Replace("'", "''") + "' where movimenti.id = " + this.numMovimento_txt.Text;
+                                query = "update movimenti set data_con_pra = '" + escapeSql(this.dataConsPra_txt.Text) + "', ric_pra = '" + escapeSql(this.ricevPra_txt.Text) + "', pra = '" + escapeSql(this.pra_txt.Text) +
+                                "', nr_ric_pra = '" + escapeSql(this.nrRicPra_txt.Text) + "', data_rad = '" + escapeSql(this.dataRadiaz_txt.Text) + "', note_pra = '" + escapeSql(this.notaPra_txt.Text) + "' where movimenti.id = " + this.numMovimento_txt.Text;
                             }
 
 
