@@ -953,13 +953,7 @@ namespace modelli_stampa
                 {
                     System.Windows.Forms.MessageBox.Show(exc.Message);
                 }
-                catch (FormatException exc)
-                {
-                    if (conn != null)
-                        conn.Close();
-                    System.Windows.Forms.MessageBox.Show(exc.Message);
-                }
-                catch (ArgumentNullException exc)
+                catch (Exception exc) when (exc is FormatException || exc is ArgumentNullException)
                 {
                     if (conn != null)
                         conn.Close();
