@@ -616,6 +616,18 @@ namespace carsproject
         }
 
         /// <summary>
+        /// Strips the dots from a price box, keeping the caret and the selection on the same digits:
+        /// "7.000" with the caret at the end becomes "7000" with the caret at the end.
+        /// </summary>
+        internal static void togliPunti(TextBox prezzo)
+        {
+            int caret = prezzo.Text.Substring(0, prezzo.SelectionStart).Replace(".", "").Length;
+            int fine = prezzo.Text.Substring(0, prezzo.SelectionStart + prezzo.SelectionLength).Replace(".", "").Length;
+            prezzo.Text = prezzo.Text.Replace(".", "");
+            prezzo.Select(caret, fine - caret);
+        }
+
+        /// <summary>
         /// Same key filter as the other numeric boxes, then dots are stripped from the text. At
         /// KeyPress time the key being typed is not yet in Text, so the strip only affects what was
         /// entered before, for example "12.500" becomes "12500".
@@ -627,10 +639,7 @@ namespace carsproject
                 e.Handled = true;
             }
 
-            int caret = prezzomin_txt.Text.Substring(0, prezzomin_txt.SelectionStart).Replace(".", "").Length;
-            int fine = prezzomin_txt.Text.Substring(0, prezzomin_txt.SelectionStart + prezzomin_txt.SelectionLength).Replace(".", "").Length;
-            prezzomin_txt.Text = prezzomin_txt.Text.Replace(".","");
-            prezzomin_txt.Select(caret, fine - caret);
+            togliPunti(prezzomin_txt);
         }
 
         /// <summary>
@@ -643,10 +652,7 @@ namespace carsproject
                 e.Handled = true;
             }
 
-            int caret = prezzomax_txt.Text.Substring(0, prezzomax_txt.SelectionStart).Replace(".", "").Length;
-            int fine = prezzomax_txt.Text.Substring(0, prezzomax_txt.SelectionStart + prezzomax_txt.SelectionLength).Replace(".", "").Length;
-            prezzomax_txt.Text = prezzomax_txt.Text.Replace(".", "");
-            prezzomax_txt.Select(caret, fine - caret);
+            togliPunti(prezzomax_txt);
         }
 
         /// <summary>

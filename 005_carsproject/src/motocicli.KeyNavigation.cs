@@ -92,10 +92,7 @@ namespace carsproject
             // added. Any dots already in the text are stripped as soon as a key is pressed:
             // "1.500" becomes "1500". A dot typed now is judged only by IsNumeric, because the
             // Replace works on the existing Text, not on the incoming key.
-            int caret = prezzomin_txt.Text.Substring(0, prezzomin_txt.SelectionStart).Replace(".", "").Length;
-            int fine = prezzomin_txt.Text.Substring(0, prezzomin_txt.SelectionStart + prezzomin_txt.SelectionLength).Replace(".", "").Length;
-            prezzomin_txt.Text = prezzomin_txt.Text.Replace(".", "");
-            prezzomin_txt.Select(caret, fine - caret);
+            Veicoli1.togliPunti(prezzomin_txt);
         }
 
         //--------controllo del valore numerico
@@ -110,10 +107,7 @@ namespace carsproject
             }
             // Dots already in the maximum price are removed on each key press, before the typed
             // character lands. For example, "12.000" becomes "12000".
-            int caret = prezzomax_txt.Text.Substring(0, prezzomax_txt.SelectionStart).Replace(".", "").Length;
-            int fine = prezzomax_txt.Text.Substring(0, prezzomax_txt.SelectionStart + prezzomax_txt.SelectionLength).Replace(".", "").Length;
-            prezzomax_txt.Text = prezzomax_txt.Text.Replace(".", "");
-            prezzomax_txt.Select(caret, fine - caret);
+            Veicoli1.togliPunti(prezzomax_txt);
             }
 
         private void colore_txt_MouseClick(object sender, MouseEventArgs e)
