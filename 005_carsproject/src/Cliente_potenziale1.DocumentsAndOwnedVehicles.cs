@@ -36,14 +36,14 @@ namespace carsproject
                 {
                     if (openFileDialog.FileName != "")
                     {
-                        // Opening with ReadWrite makes a read-only or locked file fail here,
+                        // A file that another process holds open for writing fails here,
                         // before the list or the database is touched. The outer catch then shows
                         // the error.
                         if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
-                        using (FileStream fs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.ReadWrite))
+                        using (FileStream fs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read))
                         {
                             FileSecurity fSecurity = fs.GetAccessControl();
-                            FileSystemAccessRule rule = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
+                            FileSystemAccessRule rule = new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Read, AccessControlType.Allow);
                             fSecurity.AddAccessRule(rule);
                             File.SetAccessControl(openFileDialog.FileName, fSecurity);
                         }

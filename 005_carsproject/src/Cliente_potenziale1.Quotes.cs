@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Security.AccessControl;
+using System.Security.Principal;
 
 namespace carsproject
 {
@@ -97,9 +98,9 @@ namespace carsproject
                     if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK && ofd.FileName != "") {
 
                         if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
-                        using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.ReadWrite)) {
+                        using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.Read)) {
                             FileSecurity fSecurity = fs.GetAccessControl();
-                            FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
+                            FileSystemAccessRule fsar = new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Read, AccessControlType.Allow);
                             fSecurity.AddAccessRule(fsar);
                             File.SetAccessControl(ofd.FileName, fSecurity);
                         }
@@ -212,9 +213,9 @@ namespace carsproject
                     if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK && ofd.FileName != "") {
 
                         if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
-                        using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.ReadWrite)) {
+                        using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.Read)) {
                             FileSecurity fSecurity = fs.GetAccessControl();
-                            FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
+                            FileSystemAccessRule fsar = new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Read, AccessControlType.Allow);
                             fSecurity.AddAccessRule(fsar);
                             File.SetAccessControl(ofd.FileName, fSecurity);
                         }

@@ -7,6 +7,7 @@ namespace carsproject
     using System.Drawing;
     using System.IO;
     using System.Security.AccessControl;
+    using System.Security.Principal;
     using System.Text;
     using System.Windows.Forms;
     using DevExpress.Data;
@@ -51,16 +52,16 @@ namespace carsproject
                     if (((loadfile.ShowDialog() == System.Windows.Forms.DialogResult.OK) 
                                 && (loadfile.FileName != "")))
                     {
-                        // ReadWrite access needs a file the user can write and that no other
-                        // process holds locked. Otherwise the outer catch reports the error and
+                        // A file that another process holds open for writing fails here: the
+                        // outer catch reports the error and
                         // the loop moves on to the next vehicle.
-                        FileStream fs = new FileStream(loadfile.FileName, FileMode.Open, FileAccess.ReadWrite);
+                        FileStream fs = new FileStream(loadfile.FileName, FileMode.Open, FileAccess.Read);
                         try
                         {
                             if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
                             {
                             FileSecurity fileSecurity = fs.GetAccessControl();
-                            FileSystemAccessRule accessRule = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
+                            FileSystemAccessRule accessRule = new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Read, AccessControlType.Allow);
                             fileSecurity.AddAccessRule(accessRule);
                             File.SetAccessControl(loadfile.FileName, fileSecurity);
                             }

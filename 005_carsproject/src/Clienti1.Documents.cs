@@ -15,6 +15,7 @@ using System.Diagnostics;
 using DevExpress.Utils;
 using System.Security;
 using System.Security.AccessControl;
+using System.Security.Principal;
 
 
 
@@ -260,10 +261,10 @@ namespace carsproject
                     if (openFile1.FileName != "")
                     {
                         if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
-                        using (FileStream fs = new FileStream(openFile1.FileName, FileMode.Open, FileAccess.ReadWrite))
+                        using (FileStream fs = new FileStream(openFile1.FileName, FileMode.Open, FileAccess.Read))
                         {
                             FileSecurity fSecurity = fs.GetAccessControl();
-                            FileSystemAccessRule fsar = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
+                            FileSystemAccessRule fsar = new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Read, AccessControlType.Allow);
                             fSecurity.AddAccessRule(fsar);
                             File.SetAccessControl(openFile1.FileName, fSecurity);
                         }

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Security.AccessControl;
+using System.Security.Principal;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -309,11 +310,11 @@ namespace carsproject
                     if (((open_file.ShowDialog()) == DialogResult.OK) && (open_file.FileName != "") )
                     {
                         if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
-                        using (FileStream fileStream = new FileStream(open_file.FileName, FileMode.Open, FileAccess.ReadWrite))
+                        using (FileStream fileStream = new FileStream(open_file.FileName, FileMode.Open, FileAccess.Read))
                         {
                             FileSecurity fSecurity = fileStream.GetAccessControl();
                             FileSystemAccessRule rule = new FileSystemAccessRule(
-                                "Everyone",
+                                new SecurityIdentifier(WellKnownSidType.WorldSid, null),
                                 FileSystemRights.Read,
                                 AccessControlType.Allow);
                             fSecurity.AddAccessRule(rule);

@@ -9,6 +9,7 @@ namespace carsproject
     using System.Drawing;
     using System.IO;
     using System.Security.AccessControl;
+    using System.Security.Principal;
     using System.Windows.Forms;
     using DevExpress.Utils;
     using DevExpress.XtraBars.Ribbon;
@@ -460,13 +461,12 @@ namespace carsproject
             {
                 return;
             }
-            // The file is opened for read and write, so attaching fails if the user cannot write
-            // to it. The ACL change grants Everyone read access to the source file on disk.
+            // The ACL change grants Everyone read access to the source file on disk.
             if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT) // file ACLs exist only on Windows
-            using (FileStream stream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.ReadWrite))
+            using (FileStream stream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read))
             {
                 FileSecurity accessControl = stream.GetAccessControl();
-                FileSystemAccessRule rule = new FileSystemAccessRule("Everyone", FileSystemRights.Read, AccessControlType.Allow);
+                FileSystemAccessRule rule = new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Read, AccessControlType.Allow);
                 accessControl.AddAccessRule(rule);
                 File.SetAccessControl(dialog.FileName, accessControl);
             }
