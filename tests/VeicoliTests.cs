@@ -207,6 +207,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewCarGetsTheFirstFreePlaceholderPlate()
+        {
+            Clear();
+            // $1 was freed and given again after $2 was made, so the table holds $2 before $1
+            foreach (string targa in new[] { "$2", "$1" })
+                Db.Execute("carsproject", "INSERT INTO veicoli (id_modello, cilindrata, cavalli, alimentazione, colore, id_tipologia, n_porte, km_percorsi, prezzo_max, prezzo_min, stato, pubblico, id_ubicazione, id_sede, immatricolazione, c_vendita, prezzo_pattuito, data_acquisizione, data_sosp_bollo, portescorrevoli, targa, categoria, app, descrizione, veicolo_nuovo) VALUES ((SELECT max(id) FROM modelli), '1995', 200, 'Diesel', 'ROSSO', 1, 5, 0, '32000', '30000', '', 0, 0, 0, 'Da immatricolare', '0', '', '', '', 0, @p0, 'AV', '', 'GIULIA', 1)", targa);
+            var v = Apri<Veicoli1>("automobiliBtn");
+            Ui.Run(() => C<CheckBox>(v, "nuovo_CK").Checked = true);
+            Assert.Equal("$3", Ui.Run(() => C<TextBox>(v, "targa_txt").Text));
+            Ui.Run(() => v.Close());
+        }
+
+        [Fact]
         public void ACarIsDeleted()
         {
             Clear();

@@ -959,11 +959,11 @@ namespace carsproject
             // The cast covers every plate starting with '$', so the text after the '$' must
             // convert to INT. If it does not, the server raises a SqlException, which the catch
             // below swallows, and the plate field keeps its previous text.
-            SqlDataReader reader = new SqlCommand("SELECT CAST(SUBSTRING(targa, 2, LEN([targa])) AS INT) FROM veicoli WHERE targa like '$%'", connection).ExecuteReader();
+            SqlDataReader reader = new SqlCommand("SELECT CAST(SUBSTRING(targa, 2, LEN([targa])) AS INT) FROM veicoli WHERE targa like '$%' ORDER BY 1", connection).ExecuteReader();
             while (reader.Read())
             {
-                // Each row must be exactly one more than the last code accepted. If the first row
-                // is not 1, the result is 1.
+                // The rows come in ascending order. Each row must be exactly one more than the last
+                // code accepted. If the first row is not 1, the result is 1.
                 if (reader.GetInt32(0) == (codice + 1))
                 {
                     codice = reader.GetInt32(0);
