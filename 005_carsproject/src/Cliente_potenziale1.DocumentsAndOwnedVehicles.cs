@@ -106,6 +106,8 @@ namespace carsproject
                                 }
                                 else
                                 {
+                                    trans.Rollback();
+                                    con.Close();
                                     return;
                                 }
                             }
@@ -366,6 +368,8 @@ namespace carsproject
                     }
                     else
                     {
+                        trans.Rollback();
+                        con.Close();
                         return;
                     }
 

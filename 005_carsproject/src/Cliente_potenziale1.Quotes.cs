@@ -262,8 +262,11 @@ namespace carsproject
 
                                     sql_insert.ExecuteNonQuery();
                                 }
-                                else
+                                else {
+                                    trans.Rollback();
+                                    conn.Close();
                                     return;
+                                }
                             }
                             else {
 
@@ -299,8 +302,11 @@ namespace carsproject
 
                         conn.Close();
                     }
-                    else
+                    else {
+                        trans.Rollback();
+                        conn.Close();
                         return;
+                    }
                 }
                 catch (Exception ex) {
                     System.Windows.Forms.MessageBox.Show(ex.ToString());
@@ -363,8 +369,11 @@ namespace carsproject
                             sql_delete_temp.ExecuteNonQuery();
                         }
                     }
-                    else
+                    else {
+                        trans.Rollback();
+                        conn.Close();
                         return;
+                    }
 
                     trans.Commit();
                 }
@@ -432,8 +441,11 @@ namespace carsproject
                             sql_delete_temp.ExecuteNonQuery();
                         }
                     }
-                    else
+                    else {
+                        trans.Rollback();
+                        conn.Close();
                         return;
+                    }
 
                     trans.Commit();
                 }

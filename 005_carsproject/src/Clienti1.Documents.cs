@@ -342,6 +342,8 @@ namespace carsproject
                                         }
                                         else
                                         {
+                                            sqlTran.Rollback();
+                                            conn.Close();
                                             return;
                                         }
                                     }
@@ -597,7 +599,7 @@ namespace carsproject
 
                         }
                     }
-                    else return;
+                    else { sqlTran.Rollback(); conn.Close(); return; }
                     sqlTran.Commit();
                 }
                 catch (Exception)

@@ -360,7 +360,11 @@ namespace carsproject
                                     comando.ExecuteNonQuery();
                                 }
                                 else
+                                {
+                                    transaction.Rollback();
+                                    conn.Close();
                                     break;
+                                }
                             }
                             else
                             {
@@ -392,7 +396,11 @@ namespace carsproject
                         conn.Close();
                     }
                     else
+                    {
+                        transaction.Rollback();
+                        conn.Close();
                         break;
+                    }
                 }
                 catch (Exception ex)
                 {
