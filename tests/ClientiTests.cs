@@ -442,5 +442,29 @@ namespace Tests
             Assert.Contains("operazione acquisto veicolo effettuato con successo", Shown());
             Ui.Run(() => { foreach (var a in Application.OpenForms.OfType<avvisi>().ToList()) a.Close(); c.Close(); });
         }
+
+        [Fact]
+        public void ACustomerBuysASoldMotorbikeAndThoseInterestedInItsModelAreListed()
+        {
+            Clear();
+            Db.Execute("carsproject", "INSERT INTO marche_moto (descrizione) VALUES ('TCLI GUZZI')");
+            Db.Execute("carsproject", "INSERT INTO modelli_moto (id_marca, DESCRIZIONE) VALUES ((SELECT max(id) FROM marche_moto), 'V7')");
+            int modello = Id("SELECT max(id) FROM modelli_moto");
+            Db.Execute("carsproject", "INSERT INTO cliente_potenziale (nome, cognome) VALUES ('ANNA', 'TCLIINTERESSATA')");
+            Db.Execute("carsproject", "INSERT INTO motocicli_interesse (id_cliente_pot, id_modello) VALUES ((SELECT max(id) FROM cliente_potenziale), @p0)", modello);
+            Db.Execute("carsproject", "INSERT INTO motocicli_venduti (id_modello, id_tipologia, data, targa) VALUES (@p0, 1, '01/02/2024', 'TC003MM')", modello);
+            int venduta = Id("SELECT max(id) FROM motocicli_venduti");
+            Db.Execute("carsproject", "INSERT INTO clienti (cognome, nome) VALUES ('TCLIMOTO', 'MARIO')");
+            int cliente = Id("SELECT max(id) FROM clienti");
+
+            // as motocicli opens it after the sale; the buyer is the newest customer
+            var c = Ui.Run(() => { var f = new Clienti1(agente, venduta, "moto", Server, new Form11(agente, "Admin", Server)); f.Show(); return f; });
+            Clic(c, "acquista");
+            Assert.Equal(cliente, Id("SELECT id_cliente FROM motocicli_venduti WHERE id = @p0", venduta));
+            Assert.Contains("operazione acquisto motociclo effettuato con successo", Shown());
+            var avvisati = Ui.Run(() => Application.OpenForms.OfType<avvisi>().Last().dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cognome"].Value.ToString()).ToArray());
+            Assert.Contains("TCLIINTERESSATA", avvisati);
+            Ui.Run(() => { foreach (var a in Application.OpenForms.OfType<avvisi>().ToList()) a.Close(); c.Close(); });
+        }
     }
 }

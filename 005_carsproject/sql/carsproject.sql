@@ -945,6 +945,29 @@ BEGIN
 END
 GO
 
+-- as daavvisare for a motorbike just sold (@id_moto = motocicli_venduti.id)
+CREATE PROCEDURE daavvisare_moto @id_moto int
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @id_modello int, @id_old int, @id_buyer int
+    SELECT @id_modello = id_modello, @id_old = id_moto_old, @id_buyer = id_cliente FROM motocicli_venduti WHERE id = @id_moto
+    SELECT 'Cliente' AS tipo, c.id, c.nome, c.cognome, c.email, c.tel1 AS telefono, c.cell,
+           m.DESCRIZIONE AS modello, mi.data
+    FROM motocicli_interesse mi
+    INNER JOIN clienti c ON mi.id_cliente = c.id
+    LEFT JOIN modelli_moto m ON mi.id_modello = m.id
+    WHERE (mi.id_modello = @id_modello OR mi.id_moto = @id_old) AND c.id <> ISNULL(@id_buyer, 0)
+    UNION
+    SELECT 'Potenziale' AS tipo, p.id, p.nome, p.cognome, p.email, p.tel AS telefono, p.cell,
+           m.DESCRIZIONE AS modello, mi.data
+    FROM motocicli_interesse mi
+    INNER JOIN cliente_potenziale p ON mi.id_cliente_pot = p.id
+    LEFT JOIN modelli_moto m ON mi.id_modello = m.id
+    WHERE mi.id_modello = @id_modello OR mi.id_moto = @id_old
+END
+GO
+
 -- ============================================================================================
 -- Agents (005 Agenti1)
 -- ============================================================================================

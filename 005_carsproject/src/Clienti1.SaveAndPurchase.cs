@@ -746,7 +746,7 @@ namespace carsproject
                     }
                     dati.eseguiprocedura("exec modifica_moto_venduti " + id_cliente + ", " + id_moto_acq + "");
                     MessageBox.Show("operazione acquisto motociclo effettuato con successo");
-                    avvisi a = new avvisi(id_moto_acq, server);
+                    avvisi a = new avvisi(id_moto_acq, server, true);
                     a.Show();
                 }
                 catch (SqlException strexc)

@@ -4,16 +4,17 @@ namespace carsproject
     using System.Windows.Forms;
 
     /// <summary>
-    /// After a sale: the customers and prospects interested in the vehicle sold or in its model (exec daavvisare).
+    /// After a sale: the customers and prospects interested in the vehicle sold or in its model (exec daavvisare,
+    /// daavvisare_moto for a motorbike).
     /// </summary>
     public class avvisi : Form
     {
         public DataGridView dataGridView1;
 
-        public avvisi(int id_veicolo, string server)
+        public avvisi(int id_veicolo, string server, bool moto = false)
         {
             InitializeComponent();
-            dataGridView1.DataSource = new dati(server).GetAvvisi(id_veicolo).Tables[0];
+            dataGridView1.DataSource = new dati(server).GetAvvisi(id_veicolo, moto).Tables[0];
         }
 
         void InitializeComponent()

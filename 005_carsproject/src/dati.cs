@@ -827,7 +827,7 @@ namespace carsproject
         /// <summary>
         /// Seleziona gli avvisi 
         /// </summary>
-        public DataSet GetAvvisi(int id_veicolo)
+        public DataSet GetAvvisi(int id_veicolo, bool moto = false)
         {
             
             if (conn_DB.State == ConnectionState.Open) { conn_DB.Close(); }
@@ -835,7 +835,7 @@ namespace carsproject
             conn_DB.Open();
 
             //Chiamo la stored procedure
-            string sql = "exec daavvisare " + id_veicolo;
+            string sql = (moto ? "exec daavvisare_moto " : "exec daavvisare ") + id_veicolo;
             
 
             SqlCommand command = new SqlCommand(sql, conn_DB);
