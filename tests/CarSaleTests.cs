@@ -290,20 +290,33 @@ namespace Tests
             {
                 Ui.Run(() =>
                 {
-                    AnagraficaClienti ac = Veicolo(Accedi(), "AB123CD", "ZFA17600000000001");
+                    MainWindow main = Accedi();
+                    AnagraficaClienti ac = Veicolo(main, "AB123CD", "ZFA17600000000001");
                     Assert.True(ac.Visible);
                     ProprietarioPrivato(ac, "ROSSI", "MARIO");
                     Assert.Equal("RSSMRA85T10A562S", ac.txt_CFCalcolato.Text);
                     IncaricatoPrivato(ac, "VERDI", "VRDNNA90E60L219X");
+                    Riempi(ac, "txt_IndirResIP", "VIA DELL'ARTE 2");
+                    Clic(ac, "toolStripButton1_Click");
+                    Assert.False(ac.Visible);
+                    Assert.Equal("VIA DELL'ARTE 2", Db.Scalar(Db2026, "select via from cliente where cf = 'VRDNNA90E60L219X'"));
+
+                    // A second movement of the same two people updates their rows.
+                    ac = Veicolo(main, "AB124CD", "ZFA17600000000011");
+                    ProprietarioPrivato(ac, "ROSSI", "MARIO");
+                    IncaricatoPrivato(ac, "VERDI", "VRDNNA90E60L219X");
+                    Riempi(ac, "txt_IndResidenzaPP", "VIA DELL'ORTO 1", "txt_IndirResIP", "VIA DELL'ARTE 4");
                     Clic(ac, "toolStripButton1_Click");
                     Assert.False(ac.Visible);
                 });
+                Assert.Equal("VIA DELL'ORTO 1", Db.Scalar(Db2026, "select via from cliente where cf = 'RSSMRA85T10A562S'"));
+                Assert.Equal("VIA DELL'ARTE 4", Db.Scalar(Db2026, "select via from cliente where cf = 'VRDNNA90E60L219X'"));
                 int veicolo = (int)Db.Scalar(Db2026, "select id from veicoli where targa = 'AB123CD'");
                 Assert.Equal("ZFA17600000000001", Db.Scalar(Db2026, "select telaio from veicoli where id = @p0", veicolo));
                 Assert.Equal("PUNTO", Db.Scalar(Db2026, "select modelli.descrizione from veicoli inner join modelli on veicoli.id_modello = modelli.id where veicoli.id = @p0", veicolo));
                 Assert.Equal("ROSSI", Db.Scalar(Db2026, "select cliente.cognome from movimenti inner join proprietario on movimenti.id_prop = proprietario.id inner join cliente on proprietario.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and proprietario.descrizione = 'Proprietario Privato'", veicolo));
                 Assert.Equal("RSSMRA85T10A562S", Db.Scalar(Db2026, "select cf from cliente where cognome = 'ROSSI' and nome = 'MARIO'"));
-                Assert.Equal("00100 RM CARTA D`IDENTITA` COMUNE", Db.Scalar(Db2026, "select cap + ' ' + provincia + ' ' + tipo_doc + ' ' + doc_EnteRil from cliente where cf = 'RSSMRA85T10A562S'"));
+                Assert.Equal("00100 RM CARTA D'IDENTITA' COMUNE", Db.Scalar(Db2026, "select cap + ' ' + provincia + ' ' + tipo_doc + ' ' + doc_EnteRil from cliente where cf = 'RSSMRA85T10A562S'"));
                 Assert.Equal("VERDI", Db.Scalar(Db2026, "select cliente.cognome from movimenti inner join incaricato on movimenti.id_inc = incaricato.id inner join cliente on incaricato.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and incaricato.descrizione = 'Incaricato Privato'", veicolo));
                 Assert.Equal("R-AB123CD", Db.Scalar(Db2026, "select raccoglitore.descrizione from raccoglitore inner join movimenti on raccoglitore.id_movimento = movimenti.id where movimenti.id_veicolo = @p0", veicolo));
                 Assert.Equal("demolizione", Db.Scalar(Db2026, "select intervento from movimenti where id_veicolo = @p0", veicolo));
@@ -318,12 +331,27 @@ namespace Tests
             {
                 Ui.Run(() =>
                 {
-                    AnagraficaClienti ac = Veicolo(Accedi(), "CD456EF", "ZFA17600000000002");
+                    MainWindow main = Accedi();
+                    AnagraficaClienti ac = Veicolo(main, "CD456EF", "ZFA17600000000002");
                     ProprietarioAzienda(ac);
                     IncaricatoAzienda(ac);
+                    Riempi(ac, "txt_indirizzoPC", "VIA DELL'INDUSTRIA 5", "txt_indirizzoIA", "VIA DELL'ORO 1");
+                    Clic(ac, "toolStripButton1_Click");
+                    Assert.False(ac.Visible);
+                    Assert.Equal("VIA DELL'INDUSTRIA 5", Db.Scalar(Db2026, "select via from cliente where cf = '09876543210'"));
+                    Assert.Equal("VIA DELL'ORO 1", Db.Scalar(Db2026, "select via from cliente where cf = '11122233344'"));
+
+                    // A second movement of the same companies updates their rows and the agent's branch.
+                    ac = Veicolo(main, "CD457EF", "ZFA17600000000012");
+                    ProprietarioAzienda(ac);
+                    IncaricatoAzienda(ac);
+                    Riempi(ac, "txt_indirizzoPC", "VIA DELL'INDUSTRIA 6", "txt_indirizzoIA", "VIA DELL'ORO 2", "txt_indirizzoFilialeIA", "VIA DELL'ARGINE 4");
                     Clic(ac, "toolStripButton1_Click");
                     Assert.False(ac.Visible);
                 });
+                Assert.Equal("VIA DELL'INDUSTRIA 6", Db.Scalar(Db2026, "select via from cliente where cf = '09876543210'"));
+                Assert.Equal("VIA DELL'ORO 2", Db.Scalar(Db2026, "select via from cliente where cf = '11122233344'"));
+                Assert.Equal("VIA DELL'ARGINE 4", Db.Scalar(Db2026, "select sedi_concessionario.via from movimenti inner join sedi_concessionario on movimenti.id_sede_conc = sedi_concessionario.id inner join veicoli on movimenti.id_veicolo = veicoli.id where veicoli.targa = 'CD457EF'"));
                 int veicolo = (int)Db.Scalar(Db2026, "select id from veicoli where targa = 'CD456EF'");
                 Assert.Equal("TRASPORTI BIANCHI SRL", Db.Scalar(Db2026, "select cliente.rag_soc from movimenti inner join proprietario on movimenti.id_prop = proprietario.id inner join cliente on proprietario.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and proprietario.descrizione = 'Proprietario Azienda'", veicolo));
                 Assert.Equal("AGENZIA PRATICHE SPA", Db.Scalar(Db2026, "select cliente.rag_soc from movimenti inner join incaricato on movimenti.id_inc = incaricato.id inner join cliente on incaricato.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and incaricato.descrizione = 'Incaricato Azienda'", veicolo));

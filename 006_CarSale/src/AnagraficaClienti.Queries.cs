@@ -433,7 +433,7 @@ namespace CarSale
 			}
 		}
 
-		public void insert(string queryIns)
+		public void insert(string queryIns, params SqlParameter[] parametri)
 		{
 
 			//creo l'istanza della classe connect
@@ -447,6 +447,7 @@ namespace CarSale
 
 				con.Open();
 				SqlCommand insert = new SqlCommand(queryIns, con);
+				insert.Parameters.AddRange(parametri);
 				insert.ExecuteNonQuery();
 				con.Close();
 			}

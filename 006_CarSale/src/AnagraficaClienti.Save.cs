@@ -43,7 +43,7 @@ namespace CarSale
                 // PROPRIETARIO PRIVATO  
                 if (txt_CognomePP.Text != "")
                 {
-                    cognomePP = txt_CognomePP.Text.Replace("'", "`");
+                    cognomePP = txt_CognomePP.Text;
                 }
                 else
                 {
@@ -52,7 +52,7 @@ namespace CarSale
                 }
                 if (txt_NomePP.Text != "")
                 {
-                    nomePP = txt_NomePP.Text.Replace("'", "`");
+                    nomePP = txt_NomePP.Text;
                 }
                 else
                 {
@@ -61,7 +61,7 @@ namespace CarSale
                 }
                 if (txt_IndResidenzaPP.Text != "")
                 {
-                    viaPP = txt_IndResidenzaPP.Text.Replace("'", "`");
+                    viaPP = txt_IndResidenzaPP.Text;
                 }
                 else
                 {
@@ -70,7 +70,7 @@ namespace CarSale
                 }
                 if (txt_ComuneResPP.Text != "")
                 {
-                    cittaPP = txt_ComuneResPP.Text.Replace("'", "`");
+                    cittaPP = txt_ComuneResPP.Text;
                 }
                 else
                 {
@@ -88,7 +88,7 @@ namespace CarSale
                 }
                 if (txt_ProvResPP.Text != "")
                 {
-                    provinciaPP = txt_ProvResPP.Text.Replace("'", "`");
+                    provinciaPP = txt_ProvResPP.Text;
                 }
                 else
                 {
@@ -97,7 +97,7 @@ namespace CarSale
                 }
                 if (txt_LuogoNascitaPP.Text != "")
                 {
-                    luogo_nPP = txt_LuogoNascitaPP.Text.Replace("'", "`");
+                    luogo_nPP = txt_LuogoNascitaPP.Text;
                 }
                 else
                 {
@@ -106,7 +106,7 @@ namespace CarSale
                 }
                 if (txt_ProvLuogoNascitaPP.Text != "")
                 {
-                    prov_luogo_nPP = txt_ProvLuogoNascitaPP.Text.Replace("'", "`");
+                    prov_luogo_nPP = txt_ProvLuogoNascitaPP.Text;
                 }
                 else
                 {
@@ -142,7 +142,7 @@ namespace CarSale
                 }
                 if (txt_tipoDocumentoPP.Text != "")
                 {
-                    tipo_docPP = txt_tipoDocumentoPP.Text.Replace("'", "`");
+                    tipo_docPP = txt_tipoDocumentoPP.Text;
                 }
                 else
                 {
@@ -160,7 +160,7 @@ namespace CarSale
                 }
                 if (txt_NumDocumentoPP.Text != "")
                 {
-                    nr_docPP = txt_NumDocumentoPP.Text.Replace("'", "`");
+                    nr_docPP = txt_NumDocumentoPP.Text;
                 }
                 else
                 {
@@ -169,7 +169,7 @@ namespace CarSale
                 }
                 if (txt_rilasciatoDaPP.Text != "")
                 {
-                    doc_EnteRilPP = txt_rilasciatoDaPP.Text.Replace("'", "`");
+                    doc_EnteRilPP = txt_rilasciatoDaPP.Text;
                 }
                 else
                 {
@@ -178,7 +178,7 @@ namespace CarSale
                 }
                 if (txt_ComuneRilascioPP.Text != "")
                 {
-                    doc_ComuneRilPP = txt_ComuneRilascioPP.Text.Replace("'", "`");
+                    doc_ComuneRilPP = txt_ComuneRilascioPP.Text;
                 }
                 else
                 {
@@ -201,11 +201,11 @@ namespace CarSale
                 {
                     stranieroPP = "0";
                 }
-                string sql = "select distinct cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cf = '" + txt_CFCalcolato.Text + "' and proprietario.descrizione = 'Proprietario Privato'";
-                idProp = get(sql);
+                string sql = "select distinct cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cf = @cf and proprietario.descrizione = 'Proprietario Privato'";
+                idProp = get(sql, new SqlParameter("@cf", txt_CFCalcolato.Text));
                 
-                string sql13 = "select distinct cliente.id from cliente inner join incaricato on cliente.id=incaricato.id_cliente where cf = '" + txt_CFCalcolato.Text + "' and incaricato.descrizione = 'Incaricato Privato'";
-                int idInc13 = get(sql13);
+                string sql13 = "select distinct cliente.id from cliente inner join incaricato on cliente.id=incaricato.id_cliente where cf = @cf and incaricato.descrizione = 'Incaricato Privato'";
+                int idInc13 = get(sql13, new SqlParameter("@cf", txt_CFCalcolato.Text));
 
                 if (idProp != 0)
                 {
@@ -213,8 +213,8 @@ namespace CarSale
                     switch (dialog)
                     {
                         case DialogResult.OK:
-                            string update1 = "update cliente set nome = '" + nomePP + "', cognome = '" + cognomePP + "', rag_soc = '" + rag_socPP + "', cf_rap = '" + cf_rapPP + "', cf = '" + cfPP + "', pi = '" + piPP + "', via = '" + viaPP + "', cap = '" + capPP + "', citta = '" + cittaPP + "', provincia = '" + provinciaPP + "', tel = '" + telPP + "', cell = '" + cellPP + "', fax = '" + faxPP + "', email = '" + emailPP + "', tipo_doc = '" + tipo_docPP + "', nr_doc = '" + nr_docPP + "', doc_del = '" + doc_delPP + "', doc_EnteRil = '" + doc_EnteRilPP + "', doc_ComuneRil = '" + doc_ComuneRilPP + "', data_n = '" + data_nPP + "', luogo_n = '" + luogo_nPP + "', prov_luogo_nascita = '" + prov_luogo_nPP + "', straniero = '" + stranieroPP + "', sesso = '" + sessoPP +"'  where cf = '" + cfPP + "'";
-                            update(update1);
+                            string update1 = "update cliente set nome = @nome, cognome = @cognome, rag_soc = @rag_soc, cf_rap = @cf_rap, cf = @cf, pi = @pi, via = @via, cap = @cap, citta = @citta, provincia = @provincia, tel = @tel, cell = @cell, fax = @fax, email = @email, tipo_doc = @tipo_doc, nr_doc = @nr_doc, doc_del = @doc_del, doc_EnteRil = @doc_EnteRil, doc_ComuneRil = @doc_ComuneRil, data_n = @data_n, luogo_n = @luogo_n, prov_luogo_nascita = @prov_luogo_nascita, straniero = @straniero, sesso = @sesso  where cf = @cf";
+                            update(update1, new SqlParameter("@nome", nomePP), new SqlParameter("@cognome", cognomePP), new SqlParameter("@rag_soc", rag_socPP), new SqlParameter("@cf_rap", cf_rapPP), new SqlParameter("@cf", cfPP), new SqlParameter("@pi", piPP), new SqlParameter("@via", viaPP), new SqlParameter("@cap", capPP), new SqlParameter("@citta", cittaPP), new SqlParameter("@provincia", provinciaPP), new SqlParameter("@tel", telPP), new SqlParameter("@cell", cellPP), new SqlParameter("@fax", faxPP), new SqlParameter("@email", emailPP), new SqlParameter("@tipo_doc", tipo_docPP), new SqlParameter("@nr_doc", nr_docPP), new SqlParameter("@doc_del", doc_delPP), new SqlParameter("@doc_EnteRil", doc_EnteRilPP), new SqlParameter("@doc_ComuneRil", doc_ComuneRilPP), new SqlParameter("@data_n", data_nPP), new SqlParameter("@luogo_n", luogo_nPP), new SqlParameter("@prov_luogo_nascita", prov_luogo_nPP), new SqlParameter("@straniero", stranieroPP), new SqlParameter("@sesso", sessoPP));
                             sql5 = "select id from proprietario where id_cliente = " + idProp + " and proprietario.descrizione = 'Proprietario Privato'";
                             an.idProprietario = getUltimoId(sql5);
                             break;
@@ -232,8 +232,8 @@ namespace CarSale
                 }
                 else if (tuttoOk == true)
                 {
-                    insert1 = "insert into cliente(nome, cognome, rag_soc, cf_rap, cf, pi, via, cap, citta, provincia, tel, cell, fax, email, tipo_doc, nr_doc, doc_del, doc_EnteRil, doc_ComuneRil, data_n, luogo_n, prov_luogo_nascita, straniero, sesso) values ('" + nomePP + "', '" + cognomePP + "', '" + rag_socPP + "', '" + cf_rapPP + "', '" + cfPP + "', '" + piPP + "', '" + viaPP + "', '" + capPP + "', '" + cittaPP + "', '" + provinciaPP + "', '" + telPP + "', '" + cellPP + "', '" + faxPP + "', '" + emailPP + "', '" + tipo_docPP + "', '" + nr_docPP + "', '" + doc_delPP + "', '" + doc_EnteRilPP + "', '" + doc_ComuneRilPP + "', '" + data_nPP + "', '" + luogo_nPP + "', '" + prov_luogo_nPP + "', '" + stranieroPP + "', '" + sessoPP + "')";
-                    insert(insert1);
+                    insert1 = "insert into cliente(nome, cognome, rag_soc, cf_rap, cf, pi, via, cap, citta, provincia, tel, cell, fax, email, tipo_doc, nr_doc, doc_del, doc_EnteRil, doc_ComuneRil, data_n, luogo_n, prov_luogo_nascita, straniero, sesso) values (@nome, @cognome, @rag_soc, @cf_rap, @cf, @pi, @via, @cap, @citta, @provincia, @tel, @cell, @fax, @email, @tipo_doc, @nr_doc, @doc_del, @doc_EnteRil, @doc_ComuneRil, @data_n, @luogo_n, @prov_luogo_nascita, @straniero, @sesso)";
+                    insert(insert1, new SqlParameter("@nome", nomePP), new SqlParameter("@cognome", cognomePP), new SqlParameter("@rag_soc", rag_socPP), new SqlParameter("@cf_rap", cf_rapPP), new SqlParameter("@cf", cfPP), new SqlParameter("@pi", piPP), new SqlParameter("@via", viaPP), new SqlParameter("@cap", capPP), new SqlParameter("@citta", cittaPP), new SqlParameter("@provincia", provinciaPP), new SqlParameter("@tel", telPP), new SqlParameter("@cell", cellPP), new SqlParameter("@fax", faxPP), new SqlParameter("@email", emailPP), new SqlParameter("@tipo_doc", tipo_docPP), new SqlParameter("@nr_doc", nr_docPP), new SqlParameter("@doc_del", doc_delPP), new SqlParameter("@doc_EnteRil", doc_EnteRilPP), new SqlParameter("@doc_ComuneRil", doc_ComuneRilPP), new SqlParameter("@data_n", data_nPP), new SqlParameter("@luogo_n", luogo_nPP), new SqlParameter("@prov_luogo_nascita", prov_luogo_nPP), new SqlParameter("@straniero", stranieroPP), new SqlParameter("@sesso", sessoPP));
                     sql5 = "select max(id) from cliente";
                     idClientePP = getUltimoId(sql5);
 
@@ -258,7 +258,7 @@ namespace CarSale
                 // PROPRIETARIO AZIENDA
                 if (txt_ragSocPC.Text != "")
                 {
-                    rag_socPA = txt_ragSocPC.Text.Replace("'", "`");
+                    rag_socPA = txt_ragSocPC.Text;
                 }
                 else
                 {
@@ -267,7 +267,7 @@ namespace CarSale
                 }
                 if (txt_cfPC.Text != "")
                 {
-                    cfPA = txt_cfPC.Text.Replace("'", "`");
+                    cfPA = txt_cfPC.Text;
                 }
                 else
                 {
@@ -276,7 +276,7 @@ namespace CarSale
                 }
                 if (txt_partIvaPC.Text != "")
                 {
-                    piPA = txt_partIvaPC.Text.Replace("'", "`");
+                    piPA = txt_partIvaPC.Text;
                 }
                 else
                 {
@@ -285,7 +285,7 @@ namespace CarSale
                 }
                 if (txt_indirizzoPC.Text != "")
                 {
-                    viaPA = txt_indirizzoPC.Text.Replace("'", "`");
+                    viaPA = txt_indirizzoPC.Text;
                 }
                 else
                 {
@@ -303,7 +303,7 @@ namespace CarSale
                 }
                if (txt_capPC.Text != "")
                 {
-                    capPA = txt_capPC.Text.Replace("'", "`");
+                    capPA = txt_capPC.Text;
                 }
                 else
                 {
@@ -312,7 +312,7 @@ namespace CarSale
                 }
                 if (txt_provPC.Text != "")
                 {
-                    provinciaPA = txt_provPC.Text.Replace("'", "`");
+                    provinciaPA = txt_provPC.Text;
                 }
                 else
                 {
@@ -321,7 +321,7 @@ namespace CarSale
                 }
                 if (txt_telPC.Text != "")
                 {
-                    telPA = txt_telPC.Text.Replace("'", "`");
+                    telPA = txt_telPC.Text;
 
                 }
                 if (txt_faxPC.Text != "")
@@ -331,7 +331,7 @@ namespace CarSale
                 }
                 if (txt_cognRapLegPC.Text != "")
                 {
-                    cognomePA = txt_cognRapLegPC.Text.Replace("'", "`");
+                    cognomePA = txt_cognRapLegPC.Text;
                 }
                 else
                 {
@@ -340,7 +340,7 @@ namespace CarSale
                 }
                 if (txt_nomeRapLegPC.Text != "")
                 {
-                    nomePA = txt_nomeRapLegPC.Text.Replace("'", "`");
+                    nomePA = txt_nomeRapLegPC.Text;
                 }
                 else
                 {
@@ -349,7 +349,7 @@ namespace CarSale
                 }
                 if (txt_luogNascRapLegPC.Text != "")
                 {
-                    luogo_nPA = txt_luogNascRapLegPC.Text.Replace("'", "`");
+                    luogo_nPA = txt_luogNascRapLegPC.Text;
                 }
                 else
                 {
@@ -358,7 +358,7 @@ namespace CarSale
                 }
                 if (txt_provLuogNascRapLegPC.Text != "")
                 {
-                    prov_luogo_nPA = txt_provLuogNascRapLegPC.Text.Replace("'", "`");
+                    prov_luogo_nPA = txt_provLuogNascRapLegPC.Text;
                 }
                 else
                 {
@@ -367,7 +367,7 @@ namespace CarSale
                 }
                 if (setDataNPA == true)
                 {
-                    data_nPA = txt_dataNRapLegPC.Text.Replace("'", "`");
+                    data_nPA = txt_dataNRapLegPC.Text;
                 }
                 else
                 {
@@ -376,7 +376,7 @@ namespace CarSale
                 }
                 if (txt_sessoRappLegPC.Text != "")
                 {
-                    sessoPA = txt_sessoRappLegPC.Text.Replace("'", "`");
+                    sessoPA = txt_sessoRappLegPC.Text;
                 }
                 else
                 {
@@ -385,7 +385,7 @@ namespace CarSale
                 } 
                 if (txt_cfRapPC.Text != "")
                 {
-                    cf_rapPA = txt_cfRapPC.Text.Replace("'", "`");
+                    cf_rapPA = txt_cfRapPC.Text;
                 }
                 else
                 {
@@ -394,7 +394,7 @@ namespace CarSale
                 }
                 if (txt_tipoDocRapLegPC.Text != "")
                 {
-                    tipo_docPA = txt_tipoDocRapLegPC.Text.Replace("'", "`");
+                    tipo_docPA = txt_tipoDocRapLegPC.Text;
                 }
                 else
                 {
@@ -412,7 +412,7 @@ namespace CarSale
                 }
                 if (txt_numDocRapLegPC.Text != "")
                 {
-                    nr_docPA = txt_numDocRapLegPC.Text.Replace("'", "`");
+                    nr_docPA = txt_numDocRapLegPC.Text;
                 }
                 else
                 {
@@ -421,7 +421,7 @@ namespace CarSale
                 }
                 if (txt_rilasciatoDaPC.Text != "")
                 {
-                    doc_EnteRilPA = txt_rilasciatoDaPC.Text.Replace("'", "`");
+                    doc_EnteRilPA = txt_rilasciatoDaPC.Text;
                 }
                 else
                 {
@@ -430,7 +430,7 @@ namespace CarSale
                 }
                 if (txt_ComuneRilascioPC.Text != "")
                 {
-                    doc_ComuneRilPA = txt_ComuneRilascioPC.Text.Replace("'", "`");
+                    doc_ComuneRilPA = txt_ComuneRilascioPC.Text;
                 }
                 else
                 {
@@ -438,19 +438,19 @@ namespace CarSale
                     tuttoOk = false;
                 }
 
-                string sql = "select distinct cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cf = '" + txt_cfPC.Text + "' and proprietario.descrizione = 'Proprietario Azienda'";
-                idProp = get(sql);
+                string sql = "select distinct cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cf = @cf and proprietario.descrizione = 'Proprietario Azienda'";
+                idProp = get(sql, new SqlParameter("@cf", txt_cfPC.Text));
 
-                string sql3 = "select distinct cliente.id from cliente inner join incaricato on cliente.id=incaricato.id_cliente where cf = '" + txt_cfPC.Text + "' and incaricato.descrizione = 'Incaricato Azienda'";
-                int idInc3 = get(sql3);
+                string sql3 = "select distinct cliente.id from cliente inner join incaricato on cliente.id=incaricato.id_cliente where cf = @cf and incaricato.descrizione = 'Incaricato Azienda'";
+                int idInc3 = get(sql3, new SqlParameter("@cf", txt_cfPC.Text));
 
                 int idProp3 = 0;
-                string sql4 = "select cliente.id from cliente where cliente.pi = '" + txt_partIvaPC.Text + "'";
-                idProp3 = get(sql4);
+                string sql4 = "select cliente.id from cliente where cliente.pi = @pi";
+                idProp3 = get(sql4, new SqlParameter("@pi", txt_partIvaPC.Text));
 
                 idProp2 = 0;
-                string sql12 = "select cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cf_rap = '" + txt_cfRapPC.Text + "' and proprietario.descrizione = 'Proprietario Azienda'";
-                idProp2 = get(sql12);
+                string sql12 = "select cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cf_rap = @cf_rap and proprietario.descrizione = 'Proprietario Azienda'";
+                idProp2 = get(sql12, new SqlParameter("@cf_rap", txt_cfRapPC.Text));
 
                 if (idProp != 0 || idProp2 != 0 || idProp3 != 0)//aggiorna record appena trovato
                 {
@@ -458,8 +458,8 @@ namespace CarSale
                     switch (dialog)
                     {
                         case DialogResult.OK:
-                            string update3 = "update cliente set nome = '" + nomePA + "', cognome = '" + cognomePA + "', rag_soc = '" + rag_socPA + "', cf_rap = '" + cf_rapPA + "', cf = '" + txt_cfPC.Text + "', pi = '" + piPA + "', via = '" + viaPA + "', cap = '" + capPA + "', citta = '" + cittaPA + "', provincia = '" + provinciaPA + "', tel = '" + telPA + "', cell = '" + cellPA + "', fax = '" + faxPA + "', email = '" + emailPA + "', tipo_doc = '" + tipo_docPA + "', nr_doc = '" + nr_docPA + "', doc_del = '" + doc_delPA + "', doc_EnteRil = '" + doc_EnteRilPA + "', doc_ComuneRil = '" + doc_ComuneRilPA + "', data_n = '" + data_nPA + "', luogo_n = '" + luogo_nPA + "', prov_luogo_nascita = '" + prov_luogo_nPA + "', straniero = '" + stranieroPA + "', sesso = '" + sessoPA + "'  where cf = '" + cfPA + "'";
-                            update(update3);
+                            string update3 = "update cliente set nome = @nome, cognome = @cognome, rag_soc = @rag_soc, cf_rap = @cf_rap, cf = @cf, pi = @pi, via = @via, cap = @cap, citta = @citta, provincia = @provincia, tel = @tel, cell = @cell, fax = @fax, email = @email, tipo_doc = @tipo_doc, nr_doc = @nr_doc, doc_del = @doc_del, doc_EnteRil = @doc_EnteRil, doc_ComuneRil = @doc_ComuneRil, data_n = @data_n, luogo_n = @luogo_n, prov_luogo_nascita = @prov_luogo_nascita, straniero = @straniero, sesso = @sesso  where cf = @cfPA";
+                            update(update3, new SqlParameter("@nome", nomePA), new SqlParameter("@cognome", cognomePA), new SqlParameter("@rag_soc", rag_socPA), new SqlParameter("@cf_rap", cf_rapPA), new SqlParameter("@cf", txt_cfPC.Text), new SqlParameter("@pi", piPA), new SqlParameter("@via", viaPA), new SqlParameter("@cap", capPA), new SqlParameter("@citta", cittaPA), new SqlParameter("@provincia", provinciaPA), new SqlParameter("@tel", telPA), new SqlParameter("@cell", cellPA), new SqlParameter("@fax", faxPA), new SqlParameter("@email", emailPA), new SqlParameter("@tipo_doc", tipo_docPA), new SqlParameter("@nr_doc", nr_docPA), new SqlParameter("@doc_del", doc_delPA), new SqlParameter("@doc_EnteRil", doc_EnteRilPA), new SqlParameter("@doc_ComuneRil", doc_ComuneRilPA), new SqlParameter("@data_n", data_nPA), new SqlParameter("@luogo_n", luogo_nPA), new SqlParameter("@prov_luogo_nascita", prov_luogo_nPA), new SqlParameter("@straniero", stranieroPA), new SqlParameter("@sesso", sessoPA), new SqlParameter("@cfPA", cfPA));
                             sql5 = "select id from proprietario where id_cliente = " + idProp;
                             an.idProprietario = getUltimoId(sql5);
                             break;
@@ -477,8 +477,8 @@ namespace CarSale
                 }
                 else if (tuttoOk == true)
                 {
-                    insert1 = "insert into cliente(nome, cognome, rag_soc, cf_rap, cf, pi, via, cap, citta, provincia, tel, cell, fax, email, tipo_doc, nr_doc, doc_del, doc_EnteRil, doc_ComuneRil, data_n, luogo_n, prov_luogo_nascita, straniero, sesso) values ('" + nomePA + "', '" + cognomePA + "', '" + rag_socPA + "', '" + cf_rapPA + "', '" + cfPA + "', '" + piPA + "', '" + viaPA + "', '" + capPA + "', '" + cittaPA + "', '" + provinciaPA + "', '" + telPA + "', '" + cellPA + "', '" + faxPA + "', '" + emailPA + "', '" + tipo_docPA + "', '" + nr_docPA + "', '" + doc_delPA + "', '" + doc_EnteRilPA + "', '" + doc_ComuneRilPA + "', '" + data_nPA + "', '" + luogo_nPA + "', '" + prov_luogo_nPA + "', '" + stranieroPA + "', '" + sessoPA + "')";
-                    insert(insert1);
+                    insert1 = "insert into cliente(nome, cognome, rag_soc, cf_rap, cf, pi, via, cap, citta, provincia, tel, cell, fax, email, tipo_doc, nr_doc, doc_del, doc_EnteRil, doc_ComuneRil, data_n, luogo_n, prov_luogo_nascita, straniero, sesso) values (@nome, @cognome, @rag_soc, @cf_rap, @cf, @pi, @via, @cap, @citta, @provincia, @tel, @cell, @fax, @email, @tipo_doc, @nr_doc, @doc_del, @doc_EnteRil, @doc_ComuneRil, @data_n, @luogo_n, @prov_luogo_nascita, @straniero, @sesso)";
+                    insert(insert1, new SqlParameter("@nome", nomePA), new SqlParameter("@cognome", cognomePA), new SqlParameter("@rag_soc", rag_socPA), new SqlParameter("@cf_rap", cf_rapPA), new SqlParameter("@cf", cfPA), new SqlParameter("@pi", piPA), new SqlParameter("@via", viaPA), new SqlParameter("@cap", capPA), new SqlParameter("@citta", cittaPA), new SqlParameter("@provincia", provinciaPA), new SqlParameter("@tel", telPA), new SqlParameter("@cell", cellPA), new SqlParameter("@fax", faxPA), new SqlParameter("@email", emailPA), new SqlParameter("@tipo_doc", tipo_docPA), new SqlParameter("@nr_doc", nr_docPA), new SqlParameter("@doc_del", doc_delPA), new SqlParameter("@doc_EnteRil", doc_EnteRilPA), new SqlParameter("@doc_ComuneRil", doc_ComuneRilPA), new SqlParameter("@data_n", data_nPA), new SqlParameter("@luogo_n", luogo_nPA), new SqlParameter("@prov_luogo_nascita", prov_luogo_nPA), new SqlParameter("@straniero", stranieroPA), new SqlParameter("@sesso", sessoPA));
                     sql5 = "select max(id) from cliente";
                     idClientePA = getUltimoId(sql5);
 
@@ -494,7 +494,7 @@ namespace CarSale
             {
                 if (txt_ragSocIA.Text != "")
                 {
-                    rag_socIA = txt_ragSocIA.Text.Replace("'", "`");
+                    rag_socIA = txt_ragSocIA.Text;
                 }
                 else
                 {
@@ -503,7 +503,7 @@ namespace CarSale
                 }
                 if (txt_cfIA.Text != "")
                 {
-                    cfIA = txt_cfIA.Text.Replace("'", "`");
+                    cfIA = txt_cfIA.Text;
                 }
                 else
                 {
@@ -512,7 +512,7 @@ namespace CarSale
                 }
                 if (txt_partIvaIA.Text != "")
                 {
-                    piIA = txt_partIvaIA.Text.Replace("'", "`");
+                    piIA = txt_partIvaIA.Text;
                 }
                 else
                 {
@@ -521,7 +521,7 @@ namespace CarSale
                 }
                 if (txt_indirizzoIA.Text != "")
                 {
-                    viaIA = txt_indirizzoIA.Text.Replace("'", "`");
+                    viaIA = txt_indirizzoIA.Text;
                 }
                 else
                 {
@@ -539,7 +539,7 @@ namespace CarSale
                 }
                 if (txt_capIA.Text != "")
                 {
-                    capIA = txt_capIA.Text.Replace("'", "`");
+                    capIA = txt_capIA.Text;
                 }
                 else
                 {
@@ -548,7 +548,7 @@ namespace CarSale
                 }
                 if (txt_provIA.Text != "")
                 {
-                    provinciaIA = txt_provIA.Text.Replace("'", "`");
+                    provinciaIA = txt_provIA.Text;
                 }
                 else
                 {
@@ -557,7 +557,7 @@ namespace CarSale
                 }
                 if (txt_telIA.Text != "")
                 {
-                    telIA = txt_telIA.Text.Replace("'", "`");
+                    telIA = txt_telIA.Text;
 
                 }
                 if (txt_faxIA.Text != "")
@@ -568,7 +568,7 @@ namespace CarSale
                 {
                     if (txt_descrFilialeIA.Text != "")
                     {
-                        descrFil = txt_descrFilialeIA.Text.Replace("'", "`");
+                        descrFil = txt_descrFilialeIA.Text;
                     }
                     else
                     {
@@ -577,7 +577,7 @@ namespace CarSale
                     }
                     if (txt_indirizzoFilialeIA.Text != "")
                     {
-                        viaFil = txt_indirizzoFilialeIA.Text.Replace("'", "`");
+                        viaFil = txt_indirizzoFilialeIA.Text;
                     }
                     else
                     {
@@ -586,7 +586,7 @@ namespace CarSale
                     }
                     if (txt_comuneFilialeIA.Text != "")
                     {
-                        cittaFil = txt_comuneFilialeIA.Text.Replace("'", "`");
+                        cittaFil = txt_comuneFilialeIA.Text;
                     }
                     else
                     {
@@ -595,7 +595,7 @@ namespace CarSale
                     }
                     if (txt_capFilialeIA.Text != "")
                     {
-                        capFil = txt_capFilialeIA.Text.Replace("'", "`");
+                        capFil = txt_capFilialeIA.Text;
                     }
                     else
                     {
@@ -604,7 +604,7 @@ namespace CarSale
                     }
                     if (txt_provFilialeIA.Text != "")
                     {
-                        provFil = txt_provFilialeIA.Text.Replace("'", "`");
+                        provFil = txt_provFilialeIA.Text;
                     }
                     else
                     {
@@ -613,17 +613,17 @@ namespace CarSale
                     }
                     if (txt_telFilialeIA.Text != "")
                     {
-                        telFil = txt_telFilialeIA.Text.Replace("'", "`");
+                        telFil = txt_telFilialeIA.Text;
 
                     }
                     if (txt_faxFilialeIA.Text != "")
                     {
-                        faxFil = txt_faxFilialeIA.Text.Replace("'", "`");
+                        faxFil = txt_faxFilialeIA.Text;
 
                     }
                     if (txt_emailFilialeIA.Text != "")
                     {
-                        emailFil = txt_emailFilialeIA.Text.Replace("'", "`");
+                        emailFil = txt_emailFilialeIA.Text;
                     }
                     else
                     {
@@ -634,16 +634,16 @@ namespace CarSale
 
                
                 idInc = 0;
-                string sql6 = "select distinct cliente.id from cliente inner join incaricato on cliente.id=incaricato.id_cliente where cf = '" + txt_cfIA.Text + "' and incaricato.descrizione = 'Incaricato Azienda'";
-                idInc = get(sql6);
+                string sql6 = "select distinct cliente.id from cliente inner join incaricato on cliente.id=incaricato.id_cliente where cf = @cf and incaricato.descrizione = 'Incaricato Azienda'";
+                idInc = get(sql6, new SqlParameter("@cf", txt_cfIA.Text));
 
-                string sql10 = "select distinct cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cf = '" + txt_cfIA.Text + "' and proprietario.descrizione = 'Proprietario Azienda'";
-                int idProp10 = get(sql10);
+                string sql10 = "select distinct cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cf = @cf and proprietario.descrizione = 'Proprietario Azienda'";
+                int idProp10 = get(sql10, new SqlParameter("@cf", txt_cfIA.Text));
              
                 string sql7 = "";
 
-                sql7 = "select distinct sedi_concessionario.id from sedi_concessionario inner join cliente on cliente.id=sedi_concessionario.id_cliente where cliente.cf = '" + txt_cfIA.Text + "'";
-                int idSediConc7 = get(sql7);
+                sql7 = "select distinct sedi_concessionario.id from sedi_concessionario inner join cliente on cliente.id=sedi_concessionario.id_cliente where cliente.cf = @cf";
+                int idSediConc7 = get(sql7, new SqlParameter("@cf", txt_cfIA.Text));
 
                 if (idInc != 0)
                 {
@@ -651,20 +651,20 @@ namespace CarSale
                     switch (dialog)
                     {
                         case DialogResult.OK:
-                            string update2 = "update cliente set rag_soc = '" + rag_socIA + "', cf = '" + txt_cfIA.Text + "', pi = '" + piIA + "', via = '" + viaIA + "', cap = '" + capIA + "', citta = '" + cittaIA + "', provincia = '" + provinciaIA + "', tel = '" + telIA + "', fax = '" + faxIA + "' where cliente.id = " + idInc + "";
-                            update(update2);
+                            string update2 = "update cliente set rag_soc = @rag_soc, cf = @cf, pi = @pi, via = @via, cap = @cap, citta = @citta, provincia = @provincia, tel = @tel, fax = @fax where cliente.id = " + idInc + "";
+                            update(update2, new SqlParameter("@rag_soc", rag_socIA), new SqlParameter("@cf", txt_cfIA.Text), new SqlParameter("@pi", piIA), new SqlParameter("@via", viaIA), new SqlParameter("@cap", capIA), new SqlParameter("@citta", cittaIA), new SqlParameter("@provincia", provinciaIA), new SqlParameter("@tel", telIA), new SqlParameter("@fax", faxIA));
                             if (radioBtnFiliale.Checked.Equals(true))
                             {
                                 if (idSediConc7 != 0)
                                 {
-                                    string updateSede = "update sedi_concessionario set descrizione = '" + txt_descrFilialeIA.Text + "', via = '" + txt_indirizzoFilialeIA.Text + "', citta = '" + txt_comuneFilialeIA.Text + "', cap = '" + txt_capFilialeIA.Text + "', prov = '" + txt_provFilialeIA.Text + "', tel = '" + txt_telFilialeIA.Text + "', fax = '" + txt_faxFilialeIA.Text + "', email = '" + txt_emailFilialeIA.Text + "' where sedi_concessionario.id = " + idSediConc7 + "";
-                                    update(updateSede);
+                                    string updateSede = "update sedi_concessionario set descrizione = @descrizione, via = @via, citta = @citta, cap = @cap, prov = @prov, tel = @tel, fax = @fax, email = @email where sedi_concessionario.id = " + idSediConc7 + "";
+                                    update(updateSede, new SqlParameter("@descrizione", txt_descrFilialeIA.Text), new SqlParameter("@via", txt_indirizzoFilialeIA.Text), new SqlParameter("@citta", txt_comuneFilialeIA.Text), new SqlParameter("@cap", txt_capFilialeIA.Text), new SqlParameter("@prov", txt_provFilialeIA.Text), new SqlParameter("@tel", txt_telFilialeIA.Text), new SqlParameter("@fax", txt_faxFilialeIA.Text), new SqlParameter("@email", txt_emailFilialeIA.Text));
 
                                 }
                                 else
                                 {
-                                    string insert = "insert into sedi_concessionario(descrizione, via, citta, cap, prov, tel, fax, email, id_cliente) values('" + descrFil + "' ,'" + viaFil + "' ,'" + cittaFil + "' ,'" + capFil + "' ,'" + provFil + "' ,'" + telFil + "' ,'" + faxFil + "' ,'" + emailFil + "' ," + idInc + ")";
-                                    this.insert(insert);
+                                    string insert = "insert into sedi_concessionario(descrizione, via, citta, cap, prov, tel, fax, email, id_cliente) values(@descrizione, @via, @citta, @cap, @prov, @tel, @fax, @email, " + idInc + ")";
+                                    this.insert(insert, new SqlParameter("@descrizione", descrFil), new SqlParameter("@via", viaFil), new SqlParameter("@citta", cittaFil), new SqlParameter("@cap", capFil), new SqlParameter("@prov", provFil), new SqlParameter("@tel", telFil), new SqlParameter("@fax", faxFil), new SqlParameter("@email", emailFil));
                                 }
                                 string sql9 = "select sedi_concessionario.id from sedi_concessionario where id_cliente = " + idInc + "";
                                 idSede = getUltimoId(sql9);
@@ -707,14 +707,14 @@ namespace CarSale
                 }
                 else if (tuttoOk == true)
                 {
-                    insert1 = "insert into cliente(rag_soc, cf, pi, via, cap, citta, provincia, tel, fax) values ('" + rag_socIA + "', '" + cfIA + "', '" + piIA + "', '" + viaIA + "', '" + capIA + "', '" + cittaIA + "', '" + provinciaIA + "', '" + telIA + "', '" + faxIA + "')";
-                    insert(insert1);
+                    insert1 = "insert into cliente(rag_soc, cf, pi, via, cap, citta, provincia, tel, fax) values (@rag_soc, @cf, @pi, @via, @cap, @citta, @provincia, @tel, @fax)";
+                    insert(insert1, new SqlParameter("@rag_soc", rag_socIA), new SqlParameter("@cf", cfIA), new SqlParameter("@pi", piIA), new SqlParameter("@via", viaIA), new SqlParameter("@cap", capIA), new SqlParameter("@citta", cittaIA), new SqlParameter("@provincia", provinciaIA), new SqlParameter("@tel", telIA), new SqlParameter("@fax", faxIA));
                     sql5 = "select max(id) from cliente";
                     idClienteIA = getUltimoId(sql5);
                     if (radioBtnFiliale.Checked)
                     {
-                        string insert = "insert into sedi_concessionario(descrizione, via, citta, cap, prov, tel, fax, email, id_cliente) values('" + descrFil + "' ,'" + viaFil + "' ,'" + cittaFil + "' ,'" + capFil + "' ,'" + provFil + "' ,'" + telFil + "' ,'" + faxFil + "' ,'" + emailFil + "' ," + idClienteIA + ")";
-                        this.insert(insert);
+                        string insert = "insert into sedi_concessionario(descrizione, via, citta, cap, prov, tel, fax, email, id_cliente) values(@descrizione, @via, @citta, @cap, @prov, @tel, @fax, @email, " + idClienteIA + ")";
+                        this.insert(insert, new SqlParameter("@descrizione", descrFil), new SqlParameter("@via", viaFil), new SqlParameter("@citta", cittaFil), new SqlParameter("@cap", capFil), new SqlParameter("@prov", provFil), new SqlParameter("@tel", telFil), new SqlParameter("@fax", faxFil), new SqlParameter("@email", emailFil));
                         string sql9 = "select sedi_concessionario.id from sedi_concessionario where id_cliente = " + idClienteIA + "";
                         idSede = getUltimoId(sql9);
                         an.idSedeConcessionario = idSede;
@@ -732,7 +732,7 @@ namespace CarSale
             {
                 if (txt_cognomeIP.Text != "")
                 {
-                    cognomeIP = txt_cognomeIP.Text.Replace("'", "`");
+                    cognomeIP = txt_cognomeIP.Text;
                 }
                 else
                 {
@@ -741,7 +741,7 @@ namespace CarSale
                 }
                 if (txt_nomeIP.Text != "")
                 {
-                    nomeIP = txt_nomeIP.Text.Replace("'", "`");
+                    nomeIP = txt_nomeIP.Text;
                 }
                 else
                 {
@@ -750,7 +750,7 @@ namespace CarSale
                 }
                 if (txt_IndirResIP.Text != "")
                 {
-                    viaIP = txt_IndirResIP.Text.Replace("'", "`");
+                    viaIP = txt_IndirResIP.Text;
                 }
                 else
                 {
@@ -759,7 +759,7 @@ namespace CarSale
                 }
                 if (txt_comuneResIP.Text != "")
                 {
-                    cittaIP = txt_comuneResIP.Text.Replace("'", "`");
+                    cittaIP = txt_comuneResIP.Text;
                 }
                 else
                 {
@@ -777,7 +777,7 @@ namespace CarSale
                 }
                 if (txt_provResIP.Text != "")
                 {
-                    provinciaIP = txt_provResIP.Text.Replace("'", "`");
+                    provinciaIP = txt_provResIP.Text;
                 }
                 else
                 {
@@ -786,7 +786,7 @@ namespace CarSale
                 }
                 if (txt_luogoNIP.Text != "")
                 {
-                    luogo_nIP = txt_luogoNIP.Text.Replace("'", "`");
+                    luogo_nIP = txt_luogoNIP.Text;
                 }
                 else
                 {
@@ -795,7 +795,7 @@ namespace CarSale
                 }
                 if (txt_provLuogoNIP.Text != "")
                 {
-                    prov_luogo_nIP = txt_provLuogoNIP.Text.Replace("'", "`");
+                    prov_luogo_nIP = txt_provLuogoNIP.Text;
                 }
                 else
                 {
@@ -831,7 +831,7 @@ namespace CarSale
                 }
                 if (txt_tipoDocIP.Text != "")
                 {
-                    tipo_docIP = txt_tipoDocIP.Text.Replace("'", "`");
+                    tipo_docIP = txt_tipoDocIP.Text;
                 }
                 else
                 {
@@ -849,7 +849,7 @@ namespace CarSale
                 }
                 if (txt_numDocIP.Text != "")
                 {
-                    nr_docIP = txt_numDocIP.Text.Replace("'", "`");
+                    nr_docIP = txt_numDocIP.Text;
                 }
                 else
                 {
@@ -858,7 +858,7 @@ namespace CarSale
                 }
                 if (txt_RilasciatoDaIP.Text != "")
                 {
-                    doc_EnteRilIP = txt_RilasciatoDaIP.Text.Replace("'", "`");
+                    doc_EnteRilIP = txt_RilasciatoDaIP.Text;
                 }
                 else
                 {
@@ -867,7 +867,7 @@ namespace CarSale
                 } 
                 if (txt_ComuneRilascioIP.Text != "")
                 {
-                    doc_ComuneRilIP = txt_ComuneRilascioIP.Text.Replace("'", "`");
+                    doc_ComuneRilIP = txt_ComuneRilascioIP.Text;
                 }
                 else
                 {
@@ -891,11 +891,11 @@ namespace CarSale
                     stranieroIP = "0";
                 }
 
-                string sql1 = "select distinct cliente.id from cliente inner join incaricato on cliente.id=incaricato.id_cliente where cf = '" + txt_cfIP.Text + "' and incaricato.descrizione = 'Incaricato Privato'";
-                idInc = get(sql1);
+                string sql1 = "select distinct cliente.id from cliente inner join incaricato on cliente.id=incaricato.id_cliente where cf = @cf and incaricato.descrizione = 'Incaricato Privato'";
+                idInc = get(sql1, new SqlParameter("@cf", txt_cfIP.Text));
 
-                string sql2 = "select distinct cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cf = '" + txt_cfIP.Text + "' and proprietario.descrizione = 'Proprietario Privato'";
-                idProp2 = get(sql2);
+                string sql2 = "select distinct cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cf = @cf and proprietario.descrizione = 'Proprietario Privato'";
+                idProp2 = get(sql2, new SqlParameter("@cf", txt_cfIP.Text));
                
                 if (idInc != 0)
                 {
@@ -903,8 +903,8 @@ namespace CarSale
                     switch (dialog)
                     {
                         case DialogResult.OK:
-                            string update5 = "update cliente set nome = '" + nomeIP + "', cognome = '" + cognomeIP + "', rag_soc = '" + rag_socIP + "', cf_rap = '" + cf_rapIP + "', cf = '" + cfIP + "', pi = '" + piIP + "', via = '" + viaIP + "', cap = '" + capIP + "', citta = '" + cittaIP + "', provincia = '" + provinciaIP + "', tel = '" + telIP + "', cell = '" + cellIP + "', fax = '" + faxIP + "', email = '" + emailIP + "', tipo_doc = '" + tipo_docIP + "', nr_doc = '" + nr_docIP + "', doc_del = '" + doc_delIP + "', doc_EnteRil = '" + doc_EnteRilIP + "', doc_ComuneRil = '" + doc_ComuneRilIP + "', data_n = '" + data_nIP + "', luogo_n = '" + luogo_nIP + "', prov_luogo_nascita = '" + prov_luogo_nIP + "', straniero = '" + stranieroIP + "', sesso = '" + sessoIP + "'  where cf = '" + cfIP + "'";
-                            update(update5);
+                            string update5 = "update cliente set nome = @nome, cognome = @cognome, rag_soc = @rag_soc, cf_rap = @cf_rap, cf = @cf, pi = @pi, via = @via, cap = @cap, citta = @citta, provincia = @provincia, tel = @tel, cell = @cell, fax = @fax, email = @email, tipo_doc = @tipo_doc, nr_doc = @nr_doc, doc_del = @doc_del, doc_EnteRil = @doc_EnteRil, doc_ComuneRil = @doc_ComuneRil, data_n = @data_n, luogo_n = @luogo_n, prov_luogo_nascita = @prov_luogo_nascita, straniero = @straniero, sesso = @sesso  where cf = @cf";
+                            update(update5, new SqlParameter("@nome", nomeIP), new SqlParameter("@cognome", cognomeIP), new SqlParameter("@rag_soc", rag_socIP), new SqlParameter("@cf_rap", cf_rapIP), new SqlParameter("@cf", cfIP), new SqlParameter("@pi", piIP), new SqlParameter("@via", viaIP), new SqlParameter("@cap", capIP), new SqlParameter("@citta", cittaIP), new SqlParameter("@provincia", provinciaIP), new SqlParameter("@tel", telIP), new SqlParameter("@cell", cellIP), new SqlParameter("@fax", faxIP), new SqlParameter("@email", emailIP), new SqlParameter("@tipo_doc", tipo_docIP), new SqlParameter("@nr_doc", nr_docIP), new SqlParameter("@doc_del", doc_delIP), new SqlParameter("@doc_EnteRil", doc_EnteRilIP), new SqlParameter("@doc_ComuneRil", doc_ComuneRilIP), new SqlParameter("@data_n", data_nIP), new SqlParameter("@luogo_n", luogo_nIP), new SqlParameter("@prov_luogo_nascita", prov_luogo_nIP), new SqlParameter("@straniero", stranieroIP), new SqlParameter("@sesso", sessoIP));
                             sql5 = "select id from incaricato where id_cliente = " + idInc;
                             idInc = getUltimoId(sql5);
                             an.idIncaricato = idInc;
@@ -924,8 +924,8 @@ namespace CarSale
                 }
                 else if (tuttoOk == true)
                 {
-                    insert1 = "insert into cliente(nome, cognome, rag_soc, cf_rap, cf, pi, via, cap, citta, provincia, tel, cell, fax, email, tipo_doc, nr_doc, doc_del, doc_EnteRil, doc_ComuneRil, data_n, luogo_n, prov_luogo_nascita, straniero, sesso) values ('" + nomeIP + "', '" + cognomeIP + "', '" + rag_socIP + "', '" + cf_rapIP + "', '" + cfIP + "', '" + piIP + "', '" + viaIP + "', '" + capIP + "', '" + cittaIP + "', '" + provinciaIP + "', '" + telIP + "', '" + cellIP + "', '" + faxIP + "', '" + emailIP + "', '" + tipo_docIP + "', '" + nr_docIP + "', '" + doc_delIP + "', '" + doc_EnteRilIP + "', '" + doc_ComuneRilIP + "', '" + data_nIP + "', '" + luogo_nIP + "', '" + prov_luogo_nIP + "', '" + stranieroIP + "', '" + sessoIP + "')";
-                    insert(insert1);
+                    insert1 = "insert into cliente(nome, cognome, rag_soc, cf_rap, cf, pi, via, cap, citta, provincia, tel, cell, fax, email, tipo_doc, nr_doc, doc_del, doc_EnteRil, doc_ComuneRil, data_n, luogo_n, prov_luogo_nascita, straniero, sesso) values (@nome, @cognome, @rag_soc, @cf_rap, @cf, @pi, @via, @cap, @citta, @provincia, @tel, @cell, @fax, @email, @tipo_doc, @nr_doc, @doc_del, @doc_EnteRil, @doc_ComuneRil, @data_n, @luogo_n, @prov_luogo_nascita, @straniero, @sesso)";
+                    insert(insert1, new SqlParameter("@nome", nomeIP), new SqlParameter("@cognome", cognomeIP), new SqlParameter("@rag_soc", rag_socIP), new SqlParameter("@cf_rap", cf_rapIP), new SqlParameter("@cf", cfIP), new SqlParameter("@pi", piIP), new SqlParameter("@via", viaIP), new SqlParameter("@cap", capIP), new SqlParameter("@citta", cittaIP), new SqlParameter("@provincia", provinciaIP), new SqlParameter("@tel", telIP), new SqlParameter("@cell", cellIP), new SqlParameter("@fax", faxIP), new SqlParameter("@email", emailIP), new SqlParameter("@tipo_doc", tipo_docIP), new SqlParameter("@nr_doc", nr_docIP), new SqlParameter("@doc_del", doc_delIP), new SqlParameter("@doc_EnteRil", doc_EnteRilIP), new SqlParameter("@doc_ComuneRil", doc_ComuneRilIP), new SqlParameter("@data_n", data_nIP), new SqlParameter("@luogo_n", luogo_nIP), new SqlParameter("@prov_luogo_nascita", prov_luogo_nIP), new SqlParameter("@straniero", stranieroIP), new SqlParameter("@sesso", sessoIP));
                     sql5 = "select max(id) from cliente";
                     idClienteIP = getUltimoId(sql5);
                     insert7 = "insert into incaricato(descrizione, id_cliente) values('Incaricato Privato' ," + idClienteIP + ")";
