@@ -85,6 +85,7 @@ namespace Tests
                         f.Dispose();
             });
             Ui.MessageBoxAnswer = DialogResult.OK;
+            Ui.Answer = null;
         }
 
         /// <summary>From the main window: a vehicle with its look-ups, saved as far as the owner/agent form, which is returned.</summary>
@@ -297,6 +298,7 @@ namespace Tests
                     Assert.Equal("RSSMRA85T10A562S", ac.txt_CFCalcolato.Text);
                     IncaricatoPrivato(ac, "VERDI", "VRDNNA90E60L219X");
                     Riempi(ac, "txt_IndirResIP", "VIA DELL'ARTE 2");
+                    ac.an.notaPra_txt.Text = "CONSEGNATA ALL'AGENZIA";
                     Clic(ac, "toolStripButton1_Click");
                     Assert.False(ac.Visible);
                     Assert.Equal("VIA DELL'ARTE 2", Db.Scalar(Db2026, "select via from cliente where cf = 'VRDNNA90E60L219X'"));
@@ -320,6 +322,7 @@ namespace Tests
                 Assert.Equal("VERDI", Db.Scalar(Db2026, "select cliente.cognome from movimenti inner join incaricato on movimenti.id_inc = incaricato.id inner join cliente on incaricato.id_cliente = cliente.id where movimenti.id_veicolo = @p0 and incaricato.descrizione = 'Incaricato Privato'", veicolo));
                 Assert.Equal("R-AB123CD", Db.Scalar(Db2026, "select raccoglitore.descrizione from raccoglitore inner join movimenti on raccoglitore.id_movimento = movimenti.id where movimenti.id_veicolo = @p0", veicolo));
                 Assert.Equal("demolizione", Db.Scalar(Db2026, "select intervento from movimenti where id_veicolo = @p0", veicolo));
+                Assert.Equal("CONSEGNATA ALL'AGENZIA", Db.Scalar(Db2026, "select note_pra from movimenti where id_veicolo = @p0", veicolo));
             }
             finally { ChiudiTutto(); }
         }
@@ -446,6 +449,13 @@ namespace Tests
                     Assert.Equal("ROSSI", riaperta.txt_CognomePP.Text);
                     Assert.Equal("VERDI", riaperta.txt_cognomeIP.Text);
                     Assert.Equal("", riaperta.txt_cellIP.Text + riaperta.txt_CellPP.Text);
+
+                    // Saved again from the owner/agent form, the movement keeps its PRA data.
+                    Ui.Answer = m => m.StartsWith("Movimento già presente") ? DialogResult.Yes : DialogResult.OK;
+                    int messaggi = Messaggi().Count;
+                    Clic(riaperta, "toolStripButton1_Click");
+                    Assert.False(riaperta.Visible);
+                    Assert.Contains(Messaggi().Skip(messaggi), m => m.StartsWith("Movimento già presente"));
                 });
                 Assert.Equal("RIC-77", Db.Scalar(Db2026, "select ric_pra from movimenti where id = @p0", numero));
                 Assert.Equal("RITIRATA DALL'AGENZIA", Db.Scalar(Db2026, "select note_pra from movimenti where id = @p0", numero));

@@ -17,6 +17,8 @@ namespace Tests
         static readonly HashSet<Form> seen = new HashSet<Form>();
         public static readonly List<string> Messages = new List<string>();
         public static DialogResult MessageBoxAnswer = DialogResult.OK;
+        /// <summary>When set, answers each message box by its text instead of MessageBoxAnswer.</summary>
+        public static Func<string, DialogResult> Answer;
         public static Func<Form, bool> OnOpen;
 
         static Ui()
@@ -52,9 +54,10 @@ namespace Tests
                 {
                     seen.Add(f);
                     var testo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string messaggio = testo != null ? (string)testo.GetValue(f) : f.Text;
                     lock (Messages)
-                        Messages.Add(testo != null ? (string)testo.GetValue(f) : f.Text);
-                    f.DialogResult = MessageBoxAnswer;
+                        Messages.Add(messaggio);
+                    f.DialogResult = Answer != null ? Answer(messaggio) : MessageBoxAnswer;
                     f.Close();
                 }
                 else if (f.Modal && OnOpen != null && OnOpen(f))

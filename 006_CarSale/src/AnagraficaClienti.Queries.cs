@@ -90,17 +90,14 @@ namespace CarSale
 
 				if (this.an.formulario_txt.Text != ""){
 					this.formulario = this.an.formulario_txt.Text;
-					formulario = formulario.Replace("'", "`");
 				}
 
 				if (this.an.dataCarico_txt.Text != ""){
 					this.dataCarico = an.dataCarico_txt.Text;
-					dataCarico = dataCarico.Replace("'", "`");
 				}
 
 				if (an.txt_oraCarico.Text != ""){
 					this.oraCarico = an.txt_oraCarico.Text;
-					oraCarico = oraCarico.Replace("'", "`");
 				}
 
 				if (an.DemolizRadioBtn.Checked){
@@ -115,35 +112,28 @@ namespace CarSale
 
 				if (an.dataInterv_txt.Text != ""){
 					this.dataInterv = an.dataInterv_txt.Text;
-					dataInterv = dataInterv.Replace("'", "`");
 				}
 				if (an.setDataConsPra){
 					this.dataConsPra = an.dataConsPra_txt.Text;
-					dataConsPra = dataConsPra.Replace("'", "`");
 				}
 
 				if (an.ricevPra_txt.Text != ""){
 					this.ricevutaPra = an.ricevPra_txt.Text;
-					ricevutaPra = ricevutaPra.Replace("'", "`");
 				}
 
 				if (an.pra_txt.Text != ""){
 					this.pra = an.pra_txt.Text;
-					pra = pra.Replace("'", "`");
 				}
 				if (an.nrRicPra_txt.Text != ""){
 					this.nrRicPra = an.nrRicPra_txt.Text;
-					nrRicPra = nrRicPra.Replace("'", "`");
 				}
 
 				if (an.setDataRadiaz){
 					this.dataRadiaz = an.dataRadiaz_txt.Text;
-					dataRadiaz = dataRadiaz.Replace("'", "`");
 				}
 
 				if (an.notaPra_txt.Text != ""){
 					this.notePra = an.notaPra_txt.Text;
-					notePra = notePra.Replace("'", "`");
 				}
 
 				//query di select del mov 
@@ -166,75 +156,75 @@ namespace CarSale
 								if (this.an.idIncaricato != 0 && an.idSedeConcessionario != 0){
 									strSQLUp = "update movimenti set id_prop = " + an.idProprietario + ", id_inc = " + an.idIncaricato + 
 										", id_sede_conc = " + an.idSedeConcessionario + ", id_veicolo = " + an.idVeicolo +
-										", formulario = '" + this.formulario + "', data_carico = '" + this.dataCarico +
-										"', ora_carico = '" + this.oraCarico + "', intervento = '" + tipoInterv + "', data_inter = '" + dataInterv +
-										"', data_con_pra = '" + dataConsPra + "', ric_pra = '" + ricevutaPra + "', pra = '" + pra + "', nr_ric_pra = '" + nrRicPra
-										+ "', data_rad = '" + dataRadiaz + "', id_importo = '" + an.idImporto + "', note_pra = '" +
-										notePra + "' where movimenti.id = @idMovimento";
+										", formulario = @formulario, data_carico = @dataCarico" +
+										", ora_carico = @oraCarico, intervento = '" + tipoInterv + "', data_inter = @dataInterv" +
+										", data_con_pra = @dataConsPra, ric_pra = @ricevutaPra, pra = @pra, nr_ric_pra = @nrRicPra"
+										+ ", data_rad = @dataRadiaz, id_importo = '" + an.idImporto + "', note_pra = " +
+										"@notePra where movimenti.id = @idMovimento";
 								}
 								else if (an.idIncaricato != 0){
 									strSQLUp = "update movimenti set id_prop = " + an.idProprietario + ", id_inc = " + an.idIncaricato +
-										", id_veicolo = " + an.idVeicolo + ", formulario = '" + this.formulario + "', data_carico = '" + this.dataCarico +
-										"', ora_carico = '" + this.oraCarico + "', intervento = '" + tipoInterv + "', data_inter = '" + dataInterv +
-										"', data_con_pra = '" + dataConsPra + "', ric_pra = '" + ricevutaPra + "', pra = '" + pra + "', nr_ric_pra = '" + nrRicPra
-										+ "', data_rad = '" + dataRadiaz + "', id_importo = '" + an.idImporto + "', note_pra = '" +
-										notePra + "' where movimenti.id = @idMovimento";
+										", id_veicolo = " + an.idVeicolo + ", formulario = @formulario, data_carico = @dataCarico" +
+										", ora_carico = @oraCarico, intervento = '" + tipoInterv + "', data_inter = @dataInterv" +
+										", data_con_pra = @dataConsPra, ric_pra = @ricevutaPra, pra = @pra, nr_ric_pra = @nrRicPra"
+										+ ", data_rad = @dataRadiaz, id_importo = '" + an.idImporto + "', note_pra = " +
+										"@notePra where movimenti.id = @idMovimento";
 								}
 								else if (an.idSedeConcessionario != 0){
 									strSQLUp = "update movimenti set id_prop = " + an.idProprietario + ", id_sede_conc = " + an.idSedeConcessionario +
-										", id_veicolo = " + an.idVeicolo + ", formulario = '" + this.formulario + "', data_carico = '" + this.dataCarico +
-										"', ora_carico = '" + this.oraCarico + "', intervento = '" + tipoInterv + "', data_inter = '" + dataInterv +
-										"', data_con_pra = '" + dataConsPra + "', ric_pra = '" + ricevutaPra + "', pra = '" + pra + "', nr_ric_pra = '" + nrRicPra
-										+ "', data_rad = '" + dataRadiaz + "', id_importo = '" + an.idImporto + "', note_pra = '" +
-										notePra + "' where movimenti.id = @idMovimento";
+										", id_veicolo = " + an.idVeicolo + ", formulario = @formulario, data_carico = @dataCarico" +
+										", ora_carico = @oraCarico, intervento = '" + tipoInterv + "', data_inter = @dataInterv" +
+										", data_con_pra = @dataConsPra, ric_pra = @ricevutaPra, pra = @pra, nr_ric_pra = @nrRicPra"
+										+ ", data_rad = @dataRadiaz, id_importo = '" + an.idImporto + "', note_pra = " +
+										"@notePra where movimenti.id = @idMovimento";
 								}
 								else {
 									strSQLUp = "update movimenti set id_prop = " + an.idProprietario +
-										", id_veicolo = " + an.idVeicolo + ", formulario = '" + this.formulario + "', data_carico = '" + this.dataCarico +
-										"', ora_carico = '" + this.oraCarico + "', intervento = '" + tipoInterv + "', data_inter = '" + dataInterv +
-										"', data_con_pra = '" + dataConsPra + "', ric_pra = '" + ricevutaPra + "', pra = '" + pra + "', nr_ric_pra = '" + nrRicPra
-										+ "', data_rad = '" + dataRadiaz + "', id_importo = '" + an.idImporto + "', note_pra = '" +
-										notePra + "' where movimenti.id = @idMovimento";
+										", id_veicolo = " + an.idVeicolo + ", formulario = @formulario, data_carico = @dataCarico" +
+										", ora_carico = @oraCarico, intervento = '" + tipoInterv + "', data_inter = @dataInterv" +
+										", data_con_pra = @dataConsPra, ric_pra = @ricevutaPra, pra = @pra, nr_ric_pra = @nrRicPra"
+										+ ", data_rad = @dataRadiaz, id_importo = '" + an.idImporto + "', note_pra = " +
+										"@notePra where movimenti.id = @idMovimento";
 								}
 							}
 							else {
 								if (an.idIncaricato != 0 && an.idSedeConcessionario != 0){
 									strSQLUp = "update movimenti set id_prop = " + an.idProprietario + ", id_inc = " + an.idIncaricato + 
 										", id_sede_conc = " + an.idSedeConcessionario + ", id_veicolo = " + an.idVeicolo +
-										", formulario = '" + this.formulario + "', data_carico = '" + this.dataCarico +
-										"', ora_carico = '" + this.oraCarico + "', intervento = '" + tipoInterv + "', data_inter = '" + dataInterv +
-										"', data_con_pra = '" + dataConsPra + "', ric_pra = '" + ricevutaPra + "', pra = '" + pra + "', nr_ric_pra = '" + nrRicPra
-										+ "', data_rad = '" + dataRadiaz + "', note_pra = '" +
-										notePra + "' where movimenti.id = @idMovimento";
+										", formulario = @formulario, data_carico = @dataCarico" +
+										", ora_carico = @oraCarico, intervento = '" + tipoInterv + "', data_inter = @dataInterv" +
+										", data_con_pra = @dataConsPra, ric_pra = @ricevutaPra, pra = @pra, nr_ric_pra = @nrRicPra"
+										+ ", data_rad = @dataRadiaz, note_pra = " +
+										"@notePra where movimenti.id = @idMovimento";
 								}
 								else if (an.idIncaricato != 0){
 									strSQLUp = "update movimenti set id_prop = " + an.idProprietario + ", id_inc = " + an.idIncaricato +
-										", id_veicolo = " + an.idVeicolo + ", formulario = '" + this.formulario + "', data_carico = '" + this.dataCarico +
-										"', ora_carico = '" + this.oraCarico + "', intervento = '" + tipoInterv + "', data_inter = '" + dataInterv +
-										"', data_con_pra = '" + dataConsPra + "', ric_pra = '" + ricevutaPra + "', pra = '" + pra + "', nr_ric_pra = '" + nrRicPra
-										+ "', data_rad = '" + dataRadiaz + "', note_pra = '" +
-										notePra + "' where movimenti.id = @idMovimento";
+										", id_veicolo = " + an.idVeicolo + ", formulario = @formulario, data_carico = @dataCarico" +
+										", ora_carico = @oraCarico, intervento = '" + tipoInterv + "', data_inter = @dataInterv" +
+										", data_con_pra = @dataConsPra, ric_pra = @ricevutaPra, pra = @pra, nr_ric_pra = @nrRicPra"
+										+ ", data_rad = @dataRadiaz, note_pra = " +
+										"@notePra where movimenti.id = @idMovimento";
 								}
 								else if (an.idSedeConcessionario != 0){
 									strSQLUp = "update movimenti set id_prop = " + an.idProprietario + ", id_sede_conc = " + an.idSedeConcessionario +
-										", id_veicolo = " + an.idVeicolo + ", formulario = '" + this.formulario + "', data_carico = '" + this.dataCarico +
-										"', ora_carico = '" + this.oraCarico + "', intervento = '" + tipoInterv + "', data_inter = '" + dataInterv +
-										"', data_con_pra = '" + dataConsPra + "', ric_pra = '" + ricevutaPra + "', pra = '" + pra + "', nr_ric_pra = '" + nrRicPra
-										+ "', data_rad = '" + dataRadiaz + "', note_pra = '" +
-										notePra + "' where movimenti.id = @idMovimento";
+										", id_veicolo = " + an.idVeicolo + ", formulario = @formulario, data_carico = @dataCarico" +
+										", ora_carico = @oraCarico, intervento = '" + tipoInterv + "', data_inter = @dataInterv" +
+										", data_con_pra = @dataConsPra, ric_pra = @ricevutaPra, pra = @pra, nr_ric_pra = @nrRicPra"
+										+ ", data_rad = @dataRadiaz, note_pra = " +
+										"@notePra where movimenti.id = @idMovimento";
 								}
 								else {
 									strSQLUp = "update movimenti set id_prop = " + an.idProprietario +
-										", id_veicolo = " + an.idVeicolo + ", formulario = '" + this.formulario + "', data_carico = '" + this.dataCarico +
-										"', ora_carico = '" + this.oraCarico + "', intervento = '" + tipoInterv + "', data_inter = '" + dataInterv +
-										"', data_con_pra = '" + dataConsPra + "', ric_pra = '" + ricevutaPra + "', pra = '" + pra + "', nr_ric_pra = '" + nrRicPra
-										+ "', data_rad = '" + dataRadiaz + "', note_pra = '" +
-										notePra + "' where movimenti.id = @idMovimento";
+										", id_veicolo = " + an.idVeicolo + ", formulario = @formulario, data_carico = @dataCarico" +
+										", ora_carico = @oraCarico, intervento = '" + tipoInterv + "', data_inter = @dataInterv" +
+										", data_con_pra = @dataConsPra, ric_pra = @ricevutaPra, pra = @pra, nr_ric_pra = @nrRicPra"
+										+ ", data_rad = @dataRadiaz, note_pra = " +
+										"@notePra where movimenti.id = @idMovimento";
 								}
 							}
 
 
-							this.update(strSQLUp, new SqlParameter("@idMovimento", an.numMovimento_txt.Text));
+							this.update(strSQLUp, new SqlParameter("@idMovimento", an.numMovimento_txt.Text), new SqlParameter("@formulario", this.formulario), new SqlParameter("@dataCarico", this.dataCarico), new SqlParameter("@oraCarico", this.oraCarico), new SqlParameter("@dataInterv", dataInterv), new SqlParameter("@dataConsPra", dataConsPra), new SqlParameter("@ricevutaPra", ricevutaPra), new SqlParameter("@pra", pra), new SqlParameter("@nrRicPra", nrRicPra), new SqlParameter("@dataRadiaz", dataRadiaz), new SqlParameter("@notePra", notePra));
 
 							this.insertRaccoglitore(this.an.numMovimento_txt.Text, an.raccoglitore_txt.Text);
 							break;
@@ -256,81 +246,82 @@ namespace CarSale
 						if (this.an.idIncaricato != 0 && an.idSedeConcessionario != 0){
 							strSQL = "insert into movimenti(id_prop,id_inc,id_sede_conc, id_veicolo, formulario, data_carico, ora_carico, " +
 								"intervento, data_inter, data_con_pra, ric_pra, pra, nr_ric_pra, data_rad, id_importo, note_pra) values (" 
-								+ an.idProprietario + "," + an.idIncaricato + "," + an.idSedeConcessionario + "," + an.idVeicolo + ",'" + this.formulario + "','" 
-								+ this.dataCarico + "','" + this.oraCarico + "', '" + tipoInterv + "', '" 
-								+ dataInterv + "', '" + dataConsPra + "', '" + ricevutaPra + "', '" + pra + "', '"
-								+ nrRicPra + "', '" + dataRadiaz + "', '" + an.idImporto + "', '" +
-								notePra + "')";
+								+ an.idProprietario + "," + an.idIncaricato + "," + an.idSedeConcessionario + "," + an.idVeicolo + ",@formulario," 
+								+ "@dataCarico,@oraCarico, '" + tipoInterv + "', " 
+								+ "@dataInterv, @dataConsPra, @ricevutaPra, @pra, "
+								+ "@nrRicPra, @dataRadiaz, '" + an.idImporto + "', " +
+								"@notePra)";
 						}
 						else if (this.an.idIncaricato != 0){
 							strSQL = "insert into movimenti(id_prop,id_inc, id_veicolo, formulario, data_carico, ora_carico, " +
 								"intervento, data_inter, data_con_pra, ric_pra, pra, nr_ric_pra, data_rad, id_importo, note_pra) values (" 
-								+ an.idProprietario + "," + an.idIncaricato + "," + an.idVeicolo + ", '" + this.formulario + "','" 
-								+ this.dataCarico + "','" + this.oraCarico + "', '" + tipoInterv + "', '" 
-								+ dataInterv + "', '" + dataConsPra + "', '" + ricevutaPra + "', '" + pra + "', '"
-								+ nrRicPra + "', '" + dataRadiaz + "', '" + an.idImporto + "', '" +
-								notePra + "')";
+								+ an.idProprietario + "," + an.idIncaricato + "," + an.idVeicolo + ", @formulario," 
+								+ "@dataCarico,@oraCarico, '" + tipoInterv + "', " 
+								+ "@dataInterv, @dataConsPra, @ricevutaPra, @pra, "
+								+ "@nrRicPra, @dataRadiaz, '" + an.idImporto + "', " +
+								"@notePra)";
 						}
 						else if (this.an.idSedeConcessionario != 0){
 							strSQL = "insert into movimenti(id_prop,id_sede_conc, id_veicolo, formulario, data_carico, ora_carico, " +
 								"intervento, data_inter, data_con_pra, ric_pra, pra, nr_ric_pra, data_rad, id_importo, note_pra) values (" 
-								+ an.idProprietario + "," + an.idSedeConcessionario + "," + an.idVeicolo + ", '" + this.formulario + "','" 
-								+ this.dataCarico + "','" + this.oraCarico + "', '" + tipoInterv + "', '" 
-								+ dataInterv + "', '" + dataConsPra + "', '" + ricevutaPra + "', '" + pra + "', '"
-								+ nrRicPra + "', '" + dataRadiaz + "', '" + an.idImporto + "', '" +
-								notePra + "')";
+								+ an.idProprietario + "," + an.idSedeConcessionario + "," + an.idVeicolo + ", @formulario," 
+								+ "@dataCarico,@oraCarico, '" + tipoInterv + "', " 
+								+ "@dataInterv, @dataConsPra, @ricevutaPra, @pra, "
+								+ "@nrRicPra, @dataRadiaz, '" + an.idImporto + "', " +
+								"@notePra)";
 						}
 						else {
 							strSQL = "insert into movimenti(id_prop, id_veicolo, formulario, data_carico, ora_carico, " +
 								"intervento, data_inter, data_con_pra, ric_pra, pra, nr_ric_pra, data_rad, id_importo, note_pra) values (" 
-								+ an.idProprietario + "," + an.idVeicolo + ", '" + this.formulario + "','" 
-								+ this.dataCarico + "','" + this.oraCarico + "', '" + tipoInterv + "', '" 
-								+ dataInterv + "', '" + dataConsPra + "', '" + ricevutaPra + "', '" + pra + "', '"
-								+ nrRicPra + "', '" + dataRadiaz + "', '" + an.idImporto + "', '" +
-								notePra + "')";
+								+ an.idProprietario + "," + an.idVeicolo + ", @formulario," 
+								+ "@dataCarico,@oraCarico, '" + tipoInterv + "', " 
+								+ "@dataInterv, @dataConsPra, @ricevutaPra, @pra, "
+								+ "@nrRicPra, @dataRadiaz, '" + an.idImporto + "', " +
+								"@notePra)";
 						}
 					}
 					else {
 						if (this.an.idIncaricato != 0 && an.idSedeConcessionario != 0){
 							strSQL = "insert into movimenti(id_prop,id_inc,id_sede_conc, id_veicolo, formulario, data_carico, ora_carico, " +
 								"intervento, data_inter, data_con_pra, ric_pra, pra, nr_ric_pra, data_rad, note_pra) values (" 
-								+ an.idProprietario + "," + an.idIncaricato + "," + an.idSedeConcessionario + "," + an.idVeicolo + ",'" + this.formulario + "','" 
-								+ this.dataCarico + "','" + this.oraCarico + "', '" + tipoInterv + "', '" 
-								+ dataInterv + "', '" + dataConsPra + "', '" + ricevutaPra + "', '" + pra + "', '"
-								+ nrRicPra + "', '" + dataRadiaz + "', '" +
-								notePra + "')";
+								+ an.idProprietario + "," + an.idIncaricato + "," + an.idSedeConcessionario + "," + an.idVeicolo + ",@formulario," 
+								+ "@dataCarico,@oraCarico, '" + tipoInterv + "', " 
+								+ "@dataInterv, @dataConsPra, @ricevutaPra, @pra, "
+								+ "@nrRicPra, @dataRadiaz, " +
+								"@notePra)";
 						}
 						else if (this.an.idIncaricato != 0){
 							strSQL = "insert into movimenti(id_prop,id_inc, id_veicolo, formulario, data_carico, ora_carico, " +
 								"intervento, data_inter, data_con_pra, ric_pra, pra, nr_ric_pra, data_rad, note_pra) values (" 
-								+ an.idProprietario + "," + an.idIncaricato + "," + an.idVeicolo + ", '" + this.formulario + "','" 
-								+ this.dataCarico + "','" + this.oraCarico + "', '" + tipoInterv + "', '" 
-								+ dataInterv + "', '" + dataConsPra + "', '" + ricevutaPra + "', '" + pra + "', '"
-								+ nrRicPra + "', '" + dataRadiaz + "', '" +
-								notePra + "')";
+								+ an.idProprietario + "," + an.idIncaricato + "," + an.idVeicolo + ", @formulario," 
+								+ "@dataCarico,@oraCarico, '" + tipoInterv + "', " 
+								+ "@dataInterv, @dataConsPra, @ricevutaPra, @pra, "
+								+ "@nrRicPra, @dataRadiaz, " +
+								"@notePra)";
 						}
 						else if (this.an.idSedeConcessionario != 0){
 							strSQL = "insert into movimenti(id_prop,id_sede_conc, id_veicolo, formulario, data_carico, ora_carico, " +
 								"intervento, data_inter, data_con_pra, ric_pra, pra, nr_ric_pra, data_rad, note_pra) values (" 
-								+ an.idProprietario + "," + an.idSedeConcessionario + "," + an.idVeicolo + ", '" + this.formulario + "','" 
-								+ this.dataCarico + "','" + this.oraCarico + "', '" + tipoInterv + "', '" 
-								+ dataInterv + "', '" + dataConsPra + "', '" + ricevutaPra + "', '" + pra + "', '"
-								+ nrRicPra + "', '" + dataRadiaz + "', '" +
-								notePra + "')";
+								+ an.idProprietario + "," + an.idSedeConcessionario + "," + an.idVeicolo + ", @formulario," 
+								+ "@dataCarico,@oraCarico, '" + tipoInterv + "', " 
+								+ "@dataInterv, @dataConsPra, @ricevutaPra, @pra, "
+								+ "@nrRicPra, @dataRadiaz, " +
+								"@notePra)";
 						}
 						else {
 							strSQL = "insert into movimenti(id_prop, id_veicolo, formulario, data_carico, ora_carico, " +
 								"intervento, data_inter, data_con_pra, ric_pra, pra, nr_ric_pra, data_rad, note_pra) values (" 
-								+ an.idProprietario + "," + an.idVeicolo + ", '" + this.formulario + "','" 
-								+ this.dataCarico + "','" + this.oraCarico + "', '" + tipoInterv + "', '" 
-								+ dataInterv + "', '" + dataConsPra + "', '" + ricevutaPra + "', '" + pra + "', '"
-								+ nrRicPra + "', '" + dataRadiaz + "', '" +
-								notePra + "')";
+								+ an.idProprietario + "," + an.idVeicolo + ", @formulario," 
+								+ "@dataCarico,@oraCarico, '" + tipoInterv + "', " 
+								+ "@dataInterv, @dataConsPra, @ricevutaPra, @pra, "
+								+ "@nrRicPra, @dataRadiaz, " +
+								"@notePra)";
 						}
 					}
 
 					con.Open();
 					SqlCommand insert = new SqlCommand(strSQL, con);
+					insert.Parameters.AddRange(new SqlParameter[] { new SqlParameter("@formulario", this.formulario), new SqlParameter("@dataCarico", this.dataCarico), new SqlParameter("@oraCarico", this.oraCarico), new SqlParameter("@dataInterv", dataInterv), new SqlParameter("@dataConsPra", dataConsPra), new SqlParameter("@ricevutaPra", ricevutaPra), new SqlParameter("@pra", pra), new SqlParameter("@nrRicPra", nrRicPra), new SqlParameter("@dataRadiaz", dataRadiaz), new SqlParameter("@notePra", notePra) });
 					insert.ExecuteNonQuery();
 					con.Close();
 				}
