@@ -207,6 +207,12 @@ namespace Tests
                     Assert.Equal("MARIO ROSSI", login.main.barStaticItem6.Caption);
                     Assert.Equal("AUTODEMOLIZIONI ROSSI SRL", login.main.barStaticItem8.Caption);
                     Assert.Equal(Anno, login.main.annoMainForm.Text);
+                    foreach (object c in new[] { Activator.CreateInstance(typeof(Login).Assembly.GetType("CarSale.Connect"), login.main), Activator.CreateInstance(typeof(Login).Assembly.GetType("CarSale.ConnectDefault"), Anno) })
+                    {
+                        MethodInfo agente = c.GetType().GetMethod("agente");
+                        Assert.NotEqual(0, agente.Invoke(c, new object[] { "admin", "segreta" }));
+                        Assert.Equal(0, agente.Invoke(c, new object[] { "admin", "sbagliata" }));
+                    }
 
                     login.main.BtnGestioneAutodemolizioni.PerformClick();
                     AnagraficaAutoveicoli an = Aperta<AnagraficaAutoveicoli>();

@@ -24,8 +24,7 @@ namespace CarSale {
         }
 
         /// <summary>
-        /// This is 0 until a login matches. A failed login on the same instance still returns the
-        /// id from an earlier match.
+        /// The id of the user matched by the last agente call, 0 when that login failed.
         /// </summary>
         public int id_agente = 0;
         //controllo agente/login
@@ -39,6 +38,7 @@ namespace CarSale {
             // The reader is never closed here, so the connection stays open after the method
             // returns.
             dr = cmd.ExecuteReader();
+            id_agente = 0;
             if (dr.Read()) {
                 id_agente = dr.GetInt32(0);
             }

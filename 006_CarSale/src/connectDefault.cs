@@ -30,6 +30,7 @@ namespace CarSale
                 myQuery.Parameters.AddWithValue("@login", login ?? "");
                 myQuery.Parameters.AddWithValue("@pw", pw ?? "");
                 dr = myQuery.ExecuteReader(CommandBehavior.CloseConnection);
+                id_agente = 0;
                 if (dr.Read())
                 {
                     id_agente = dr.GetInt32(0);
