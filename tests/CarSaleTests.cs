@@ -228,6 +228,7 @@ namespace Tests
         {
             try
             {
+                Db.Execute(Db2026, "update azienda set Nr_ccia = 'RM-555', data_iscr_albo = '01/02/2003', Nr_iscr_albo = 'RM/100' where PI = '01234567890'");
                 Ui.Run(() =>
                 {
                     MainWindow main = Accedi();
@@ -240,6 +241,7 @@ namespace Tests
                     Invoca(cerca, "dataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
                     Assert.Equal("AUTODEMOLIZIONI ROSSI SRL", g.txt_ragSocAz.Text);
                     Assert.Equal("10000", g.txt_capitaleAz.Text);
+                    Assert.Equal("RM-555 01/02/2003 RM/100", g.txt_nrCciaAz.Text + " " + g.txt_dataIscrAlboAz.Text + " " + g.txt_nrIscrAlboAz.Text);
 
                     g.txt_telAz.Text = "06999888";
                     g.txt_nrIscrAlboAz.Text = "RM/123";
