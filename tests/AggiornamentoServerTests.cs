@@ -92,7 +92,8 @@ namespace Tests
                         catch (SocketException) { if (i > 50) throw; System.Threading.Thread.Sleep(100); }
                     }
                     s.ReceiveTimeout = 10000;
-                    Assert.StartsWith("SERVER ", Receive(s));
+                    string saluto = Receive(s);
+                    Assert.StartsWith("SERVER ", saluto);
 
                     Send(s, "SERVER_LISTING LISTINO");
                     string elenco = Receive(s);
@@ -108,12 +109,24 @@ namespace Tests
                     Send(s, "BEGINSEND ./listino.txt x");
                     Assert.Equal("12345", Receive(s));
 
-                    using (var via = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                    // clients that connect at once are each greeted on their own socket
+                    var altri = new Socket[8];
+                    for (int k = 0; k < altri.Length; k++)
                     {
-                        via.Connect("127.0.0.1", 8090);
-                        via.ReceiveTimeout = 10000;
-                        Receive(via);
-                        Assert.Equal(2, server.total_clients_connected);
+                        altri[k] = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                        altri[k].Connect("127.0.0.1", 8090);
+                        altri[k].ReceiveTimeout = 10000;
+                    }
+                    foreach (var via in altri)
+                        Assert.Equal(saluto, Receive(via));
+                    Assert.Equal(9, server.total_clients_connected);
+                    foreach (var via in altri)
+                    {
+                        // one at a time: the handlers count down without a lock
+                        int connessi = server.total_clients_connected;
+                        via.Close();
+                        for (int i = 0; i < 50 && server.total_clients_connected == connessi; i++)
+                            System.Threading.Thread.Sleep(20);
                     }
                     for (int i = 0; i < 50 && server.total_clients_connected != 1; i++)
                         System.Threading.Thread.Sleep(20);

@@ -203,8 +203,8 @@ namespace AggiornamentoServer
                     if (clientsock.Connected)
                     {
 	                    total_clients_connected++;
-	                    Thread clientthread = new Thread(new ThreadStart(listenclient));
-	                    clientthread.Start();
+	                    Thread clientthread = new Thread(new ParameterizedThreadStart(listenclient));
+	                    clientthread.Start(clientsock);
 	                }
                 }
             }catch(SocketException)
@@ -218,9 +218,9 @@ namespace AggiornamentoServer
         /// <summary>
         /// Client Listener
         /// </summary>
-        private void listenclient()
+        private void listenclient(object sock)
         {
-            Socket msgsock = clientsock;
+            Socket msgsock = (Socket)sock;
             
             string server_msg = server;
             byte []send_reply = Encoding.ASCII.GetBytes ("SERVER " + server_msg);
