@@ -606,6 +606,7 @@ namespace sincronizzazione
                 // without MARS serves one open reader at a time, so web work inside the loop has
                 // to use separate connections.
                 SqlDataReader rdc = cmdc.ExecuteReader();
+                List<int> interessiweb = new List<int>();
                 while (rdc.Read())
                 {
                     // Columns 1 to 23 are read with GetString, so a NULL in any of them throws and
@@ -756,13 +757,10 @@ namespace sincronizzazione
                             cmdvi.ExecuteNonQuery();
 
                             //segno il veicolo di interesse come sincronizzato sul sito web
-                            SqlConnection connDbvi = dt.ConnettiDBWeb();
-                            // This update runs on a fresh web connection, outside transactionweb,
-                            // because connDbweb is busy with rdc. The flag is committed at once
-                            // and stays set even if the pass is rolled back later.
-                            connDbvi.Open();
-                            new SqlCommand("update veicoli_interesse set sincronizzato='1' where id = " + id_veicoli_interesse, connDbvi).ExecuteNonQuery();
-                            connDbvi.Close();
+                            // connDbweb is busy with rdc, so the id is kept and the flag is set
+                            // inside transactionweb once rdc is closed: it is committed after the
+                            // local insert, and rolled back with it.
+                            interessiweb.Add(id_veicoli_interesse);
                         }
 
                     }
@@ -836,12 +834,9 @@ namespace sincronizzazione
                             cmdmi.ExecuteNonQuery();
 
                             //segno la moto di interesse come sincronizzata sul sito web
-                            SqlConnection connDbmi = dt.ConnettiDBWeb();
-                            connDbmi.Open();
                             // Motorcycle interests are flagged in the same veicoli_interesse
                             // table, using the id from column 6.
-                            new SqlCommand("update veicoli_interesse set sincronizzato='1' where id = " + id_veicoli_interesse, connDbmi).ExecuteNonQuery();
-                            connDbmi.Close();
+                            interessiweb.Add(id_veicoli_interesse);
                             
                             #endregion"
                         }
@@ -856,6 +851,8 @@ namespace sincronizzazione
 
 
                 rdc.Close();
+                foreach (int id_vi in interessiweb)
+                    new SqlCommand("update veicoli_interesse set sincronizzato='1' where id = " + id_vi, connDbweb, transactionweb).ExecuteNonQuery();
                 #endregion
                 int cont = 0;
                 foreach (int n in clientiweb)
@@ -866,6 +863,7 @@ namespace sincronizzazione
 
                     SqlCommand cmddd = new SqlCommand("exec cerca_appuntamenti_cliente2 " + n + "," + id_sede_conc_web + "", connDbweb, transactionweb);
                     SqlDataReader rddd = cmddd.ExecuteReader();
+                    List<int> appuntamentiweb = new List<int>();
                     while (rddd.Read())
                     {
                         Int32 id = 0;
@@ -908,17 +906,10 @@ namespace sincronizzazione
 
                         #region "modifico appuntamento su sito web"
 
-                        //connessionr dt web
-                        SqlConnection connDbweb1 = dt.ConnettiDBWeb();
-                        // modifica_appuntamenti runs on its own connection, outside
-                        // transactionweb, because rddd holds connDbweb. The change is committed at
-                        // once, whatever happens to the local insert afterwards.
-                        connDbweb1.Open();
-
-                        //modifico su sito web
-                        new SqlCommand("exec modifica_appuntamenti " + id + "", connDbweb1).ExecuteNonQuery();
-                        connDbweb1.Close();
-
+                        // rddd holds connDbweb, so the id is kept and modifica_appuntamenti runs
+                        // inside transactionweb once rddd is closed: it is committed after the
+                        // local insert, and rolled back with it.
+                        appuntamentiweb.Add(id);
 
                         #endregion
 
@@ -927,6 +918,10 @@ namespace sincronizzazione
 
 
                     rddd.Close();
+
+                    //modifico su sito web
+                    foreach (int id_app in appuntamentiweb)
+                        new SqlCommand("exec modifica_appuntamenti " + id_app + "", connDbweb, transactionweb).ExecuteNonQuery();
 
                     cont++;
 
