@@ -202,7 +202,7 @@ namespace AggiornamentoServer
                 
                     if (clientsock.Connected)
                     {
-	                    total_clients_connected++;
+	                    Interlocked.Increment(ref total_clients_connected);
 	                    Thread clientthread = new Thread(new ParameterizedThreadStart(listenclient));
 	                    clientthread.Start(clientsock);
 	                }
@@ -336,7 +336,7 @@ namespace AggiornamentoServer
             finally
             {
                 // however the client leaves, it is no longer connected
-                total_clients_connected--;
+                Interlocked.Decrement(ref total_clients_connected);
             }
         }
 
