@@ -224,7 +224,7 @@ namespace CarSale
 							}
 
 
-							this.update(strSQLUp, new SqlParameter("@idMovimento", an.numMovimento_txt.Text), new SqlParameter("@formulario", this.formulario), new SqlParameter("@dataCarico", this.dataCarico), new SqlParameter("@oraCarico", this.oraCarico), new SqlParameter("@dataInterv", dataInterv), new SqlParameter("@dataConsPra", dataConsPra), new SqlParameter("@ricevutaPra", ricevutaPra), new SqlParameter("@pra", pra), new SqlParameter("@nrRicPra", nrRicPra), new SqlParameter("@dataRadiaz", dataRadiaz), new SqlParameter("@notePra", notePra));
+							this.update(strSQLUp, parametriMovimento(new SqlParameter("@idMovimento", an.numMovimento_txt.Text)));
 
 							this.insertRaccoglitore(this.an.numMovimento_txt.Text, an.raccoglitore_txt.Text);
 							break;
@@ -321,7 +321,7 @@ namespace CarSale
 
 					con.Open();
 					SqlCommand insert = new SqlCommand(strSQL, con);
-					insert.Parameters.AddRange(new SqlParameter[] { new SqlParameter("@formulario", this.formulario), new SqlParameter("@dataCarico", this.dataCarico), new SqlParameter("@oraCarico", this.oraCarico), new SqlParameter("@dataInterv", dataInterv), new SqlParameter("@dataConsPra", dataConsPra), new SqlParameter("@ricevutaPra", ricevutaPra), new SqlParameter("@pra", pra), new SqlParameter("@nrRicPra", nrRicPra), new SqlParameter("@dataRadiaz", dataRadiaz), new SqlParameter("@notePra", notePra) });
+					insert.Parameters.AddRange(parametriMovimento());
 					insert.ExecuteNonQuery();
 					con.Close();
 				}
@@ -446,6 +446,31 @@ namespace CarSale
 			{
 				MessageBox.Show(e.Message);
 			}
+		}
+
+		/// <summary>
+		/// I parametri del testo digitato del movimento, per il suo insert o update, seguiti da altri.
+		/// </summary>
+		private SqlParameter[] parametriMovimento(params SqlParameter[] altri)
+		{
+			SqlParameter[] parametri = { new SqlParameter("@formulario", this.formulario), new SqlParameter("@dataCarico", this.dataCarico), new SqlParameter("@oraCarico", this.oraCarico), new SqlParameter("@dataInterv", dataInterv), new SqlParameter("@dataConsPra", dataConsPra), new SqlParameter("@ricevutaPra", ricevutaPra), new SqlParameter("@pra", pra), new SqlParameter("@nrRicPra", nrRicPra), new SqlParameter("@dataRadiaz", dataRadiaz), new SqlParameter("@notePra", notePra) };
+			Array.Resize(ref parametri, parametri.Length + altri.Length);
+			altri.CopyTo(parametri, parametri.Length - altri.Length);
+			return parametri;
+		}
+
+		/// <summary>
+		/// I parametri @nome ... @sesso delle colonne di cliente che insert e update di un proprietario o
+		/// incaricato scrivono, con i valori nello stesso ordine, seguiti da altri.
+		/// </summary>
+		private static SqlParameter[] parametriCliente(string[] valori, params SqlParameter[] altri)
+		{
+			string[] nomi = { "@nome", "@cognome", "@rag_soc", "@cf_rap", "@cf", "@pi", "@via", "@cap", "@citta", "@provincia", "@tel", "@cell", "@fax", "@email", "@tipo_doc", "@nr_doc", "@doc_del", "@doc_EnteRil", "@doc_ComuneRil", "@data_n", "@luogo_n", "@prov_luogo_nascita", "@straniero", "@sesso" };
+			SqlParameter[] parametri = new SqlParameter[nomi.Length + altri.Length];
+			for (int i = 0; i < nomi.Length; i++)
+				parametri[i] = new SqlParameter(nomi[i], valori[i]);
+			altri.CopyTo(parametri, nomi.Length);
+			return parametri;
 		}
 
 		private void txt_CapResidenza_TextChanged(object sender, System.EventArgs e)
