@@ -121,13 +121,7 @@ namespace Tests
                         Assert.Equal(saluto, Receive(via));
                     Assert.Equal(9, server.total_clients_connected);
                     foreach (var via in altri)
-                    {
-                        // one at a time: the handlers count down without a lock
-                        int connessi = server.total_clients_connected;
                         via.Close();
-                        for (int i = 0; i < 50 && server.total_clients_connected == connessi; i++)
-                            System.Threading.Thread.Sleep(20);
-                    }
                     for (int i = 0; i < 50 && server.total_clients_connected != 1; i++)
                         System.Threading.Thread.Sleep(20);
                     Assert.Equal(1, server.total_clients_connected);
