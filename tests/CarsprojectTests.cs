@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -158,6 +159,19 @@ namespace Tests
             Assert.Equal(0, Convert.ToInt32(Db.Scalar("carsproject", "SELECT count(*) FROM utenti WHERE login = 't005_unico' OR email = 't005_unico@example.com'")));
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("carsproject", "SELECT count(*) FROM utenti WHERE login = 't005_doppio' OR email = 't005_doppio@example.com'")));
             Chiudi(agenti, principale);
+        }
+
+        [Fact]
+        public void DataTransactionHoldsTheInsertsOnItsConnectionUntilClosed()
+        {
+            var dt = new dati(Server);
+            dt.apriTransazione();
+            SqlConnection conn = dt.getConn();
+            Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT @@trancount", conn).ExecuteScalar()));
+            new SqlCommand("INSERT INTO utenti (nome, cognome, ruolo, email, telefono, id_sede, login, password, privilegi) VALUES ('NOME', 'T005', 'VENDITORE', 't005_trans@example.com', '0612', 0, 't005_trans', 'pw', 'User')", conn).ExecuteNonQuery();
+            dt.chiudiTransazione();
+            Assert.Equal(ConnectionState.Closed, conn.State);
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("carsproject", "SELECT count(*) FROM utenti WHERE login = 't005_trans'")));
         }
 
         [Fact]

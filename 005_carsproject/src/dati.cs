@@ -178,7 +178,7 @@ namespace carsproject
         }
 
         /// <summary>
-        /// Apro la transazione per l'inserimento dei dati
+        /// Apro la transazione per l'inserimento dei dati: la connessione (getConn) resta aperta fino a chiudiTransazione
         /// </summary>
         public void apriTransazione()
         {
@@ -188,7 +188,6 @@ namespace carsproject
                 conn.Open();
                 SqlCommand comando = new SqlCommand("begin transaction", conn);
                 comando.ExecuteNonQuery();
-                conn.Close();
             }
             catch
             {
@@ -197,14 +196,13 @@ namespace carsproject
         }
 
         /// <summary>
-        /// Chiudo la transazione per l'inserimento dei dati
+        /// Chiudo la transazione per l'inserimento dei dati, sulla connessione aperta da apriTransazione
         /// </summary>
         public void chiudiTransazione()
         {
             try
             {
-                SqlConnection conn = ConnettiDB();
-                conn.Open();
+                SqlConnection conn = conn_DB;
                 SqlCommand comando = new SqlCommand("if @@error=0 commit transaction else rollback transaction", conn);
                 comando.ExecuteNonQuery();
                 conn.Close();
