@@ -1001,10 +1001,12 @@ namespace sincronizzazione
                     }
                     rdcc.Close();
 
-                    // rdm holds connDb's reader until the loop ends, so local reads and updates
-                    // inside the loop use fresh local connections.
+                    // rdm holds connDb's reader until the loop ends, so local reads inside the
+                    // loop use fresh local connections, and the ids are kept so that the local
+                    // flags are set inside transaction once the reader is closed.
                     SqlCommand cmdm = new SqlCommand("select * from motocicli_da_esportare()", connDb, transaction);
                     SqlDataReader rdm = cmdm.ExecuteReader();
+                    List<int> motoinserite = new List<int>();
                     while (rdm.Read())
                     {
                         #region "inserimento motocicli web"
@@ -1110,17 +1112,15 @@ namespace sincronizzazione
 
                         new SqlCommand("exec insert_motocicli_agente '" + idutenteweb_moto + "'," + idmweb, connDbweb, transactionweb).ExecuteNonQuery();
 
-                        // The local flag is set on its own connection, outside transaction. It is
-                        // committed immediately and stays set even if the web inserts are rolled
-                        // back later.
-                        SqlConnection connDbmoto2 = dt.ConnettiDB();
-                        connDbmoto2.Open();
-                        new SqlCommand("exec settasincronizzato_moto " + idmoto, connDbmoto2).ExecuteNonQuery();
-                        connDbmoto2.Close();
+                        // The local flag is set inside transaction once rdm is closed, so it is
+                        // rolled back with the web inserts if the pass fails later.
+                        motoinserite.Add(idmoto);
 
                         #endregion
                     }
                     rdm.Close();
+                    foreach (int id_m in motoinserite)
+                        new SqlCommand("exec settasincronizzato_moto " + id_m, connDb, transaction).ExecuteNonQuery();
 
                     // Every sold motorcycle with pubblico 'true' is flagged again on each pass.
                     // Repeating the update leaves the same value.
@@ -1137,6 +1137,7 @@ namespace sincronizzazione
 
                     SqlCommand cmdmm = new SqlCommand("select * from motocicli_da_esportare_mod()", connDb, transaction);
                     SqlDataReader rdmm = cmdmm.ExecuteReader();
+                    List<int> motomodificate = new List<int>();
                     while (rdmm.Read())
                     {
                         #region "modifica motocicli web"
@@ -1228,17 +1229,17 @@ namespace sincronizzazione
                         cmdmmf.Parameters.Add("@foto3", SqlDbType.VarBinary).Value = (object)fm3 ?? DBNull.Value;
                         cmdmmf.ExecuteNonQuery();
 
-                        SqlConnection connDbmoto4 = dt.ConnettiDB();
-                        connDbmoto4.Open();
-                        new SqlCommand("exec settasincronizzato_moto " + idmoto, connDbmoto4).ExecuteNonQuery();
-                        connDbmoto4.Close();
+                        motomodificate.Add(idmoto);
 
                         #endregion
                     }
                     rdmm.Close();
+                    foreach (int id_m in motomodificate)
+                        new SqlCommand("exec settasincronizzato_moto " + id_m, connDb, transaction).ExecuteNonQuery();
 
                     SqlCommand cmdme = new SqlCommand("select * from motocicli_da_esportare_elim()", connDb, transaction);
                     SqlDataReader rdme = cmdme.ExecuteReader();
+                    List<int> motoeliminate = new List<int>();
                     while (rdme.Read())
                     {
                         #region "elimina motocicli web"
@@ -1256,14 +1257,13 @@ namespace sincronizzazione
                         }
                         rdme0.Close();
 
-                        SqlConnection connDbmoto5 = dt.ConnettiDB();
-                        connDbmoto5.Open();
-                        new SqlCommand("exec settasincronizzato_moto " + idmoto, connDbmoto5).ExecuteNonQuery();
-                        connDbmoto5.Close();
+                        motoeliminate.Add(idmoto);
 
                         #endregion
                     }
                     rdme.Close();
+                    foreach (int id_m in motoeliminate)
+                        new SqlCommand("exec settasincronizzato_moto " + id_m, connDb, transaction).ExecuteNonQuery();
 
                     #endregion
 
@@ -1298,6 +1298,7 @@ namespace sincronizzazione
                     // portescorrevoli.
                     SqlCommand cmd3q = new SqlCommand("select * from veicoli_da_esportare()", connDb, transaction);
                     SqlDataReader rd3q = cmd3q.ExecuteReader();
+                    List<int> veicoliinseriti = new List<int>();
                     int id_veicolo_pc = 1;
                     while (rd3q.Read())
                     {
@@ -1413,18 +1414,18 @@ namespace sincronizzazione
                         new SqlCommand("exec insert_veicoli_agente '" + idutenteweb2 + "'," + idvweb + "", connDbweb, transactionweb).ExecuteNonQuery();
 
                         //agetto modifiche effettuate
-                        SqlConnection connDbvec23 = dt.ConnettiDB();
-                        connDbvec23.Open();
                         // New vehicles are marked by a direct update that also clears modificato,
-                        // on a fresh connection outside transaction.
-                        new SqlCommand("update veicoli set sincronizzato='1', modificato='0' where id = " + idclient1 + "", connDbvec23).ExecuteNonQuery();
-                        connDbvec23.Close();
+                        // inside transaction once rd3q is closed, so it is rolled back with the
+                        // web inserts if the pass fails later.
+                        veicoliinseriti.Add(idclient1);
 
                         id_veicolo_pc++;
                         #endregion
 
                     }
                     rd3q.Close();
+                    foreach (int id_v in veicoliinseriti)
+                        new SqlCommand("update veicoli set sincronizzato='1', modificato='0' where id = " + id_v + "", connDb, transaction).ExecuteNonQuery();
 
                     // Sold vehicles follow the same rule: every row flagged pubblico is sent again
                     // on each pass.
@@ -1444,6 +1445,7 @@ namespace sincronizzazione
 
                     SqlCommand cmd3qmod = new SqlCommand("select * from veicoli_da_esportare_mod()", connDb, transaction);
                     SqlDataReader rd3qmod = cmd3qmod.ExecuteReader();
+                    List<int> veicolimodificati = new List<int>();
                     while (rd3qmod.Read())
                     {
 
@@ -1547,17 +1549,16 @@ namespace sincronizzazione
                         cmd773.Parameters.Add("@foto6", SqlDbType.VarBinary).Value = (object)f6 ?? DBNull.Value;
                         cmd773.ExecuteNonQuery();
 
-                        SqlConnection connDbvec2 = dt.ConnettiDB();
-                        connDbvec2.Open();
                         // Modified vehicles are marked through settasincronizzato instead of a
                         // direct update.
-                        new SqlCommand("exec settasincronizzato " + idclient1 + "", connDbvec2).ExecuteNonQuery();
-                        connDbvec2.Close();
+                        veicolimodificati.Add(idclient1);
 
                         #endregion
 
                     }
                     rd3qmod.Close();
+                    foreach (int id_v in veicolimodificati)
+                        new SqlCommand("exec settasincronizzato " + id_v + "", connDb, transaction).ExecuteNonQuery();
 
                     #endregion"
 
@@ -1565,6 +1566,7 @@ namespace sincronizzazione
 
                     SqlCommand cmd3qcancellati = new SqlCommand("select * from veicoli_da_esportare_elim()", connDb, transaction);
                     SqlDataReader rd3qcancellati = cmd3qcancellati.ExecuteReader();
+                    List<int> veicolieliminati = new List<int>();
 
                     while (rd3qcancellati.Read())
                     {
@@ -1585,17 +1587,15 @@ namespace sincronizzazione
                         }
                         rd722.Close();
 
-                        SqlConnection connDbvec3 = dt.ConnettiDB();
-                        connDbvec3.Open();
-                        new SqlCommand("exec settasincronizzato " + idclient1 + "", connDbvec3).ExecuteNonQuery();
-
-                        connDbvec3.Close();
+                        veicolieliminati.Add(idclient1);
 
                         #endregion
 
                     }
 
                     rd3qcancellati.Close();
+                    foreach (int id_v in veicolieliminati)
+                        new SqlCommand("exec settasincronizzato " + id_v + "", connDb, transaction).ExecuteNonQuery();
 
                     #endregion
                     #endregion
