@@ -621,8 +621,9 @@ namespace carsproject
                     if (!dr.IsDBNull(19))
                         targa_txt.Text = dr.GetString(19);
                     {
-                        // "Se" is treated the same as the placeholder and as an empty category.
-                        if (dr.GetString(20).Equals("Se")  || dr.GetString(20).Equals("") || dr.GetString(20).Equals("Seleziona..."))
+                        // A null category and "Se" are treated the same as the placeholder and
+                        // as an empty category.
+                        if (dr.IsDBNull(20) || dr.GetString(20).Equals("Se")  || dr.GetString(20).Equals("") || dr.GetString(20).Equals("Seleziona..."))
                         {
                             categoria_cb.Text = "Seleziona...";
                             categoria_cb.ForeColor = Color.DarkGray;

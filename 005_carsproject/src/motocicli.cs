@@ -472,9 +472,9 @@ namespace carsproject
                     if (!read.IsDBNull(17)) id_ub = read.GetInt32(17);
                     if (!read.IsDBNull(18)) this.tempi_cb.Text = read.GetString(18);
                     if (!read.IsDBNull(19)) this.targa_txt.Text = read.GetString(19);
-                    // Column 20 is read without a null check. "Se", an empty string and
-                    // "Seleziona..." all count as no category chosen and show the grey prompt.
-                    if (read.GetString(20).Equals("Se") || read.GetString(20).Equals("") || read.GetString(20).Equals("Seleziona..."))
+                    // A null column 20, "Se", an empty string and "Seleziona..." all count as no
+                    // category chosen and show the grey prompt.
+                    if (read.IsDBNull(20) || read.GetString(20).Equals("Se") || read.GetString(20).Equals("") || read.GetString(20).Equals("Seleziona..."))
                     {
                         this.categoria_cb.Text = "Seleziona...";
                         categoria_cb.ForeColor = Color.DarkGray;
