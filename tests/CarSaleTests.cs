@@ -263,6 +263,12 @@ namespace Tests
             try
             {
                 Db.Execute(Db2026, "insert into cliente (nome, cognome, cf) values ('GINO', 'ANNUALE', 'NNLGNI80A01H501X')");
+                // After a deleted row each table has a gap in its ids; the rows after it are referred to by id.
+                foreach (string t in new[] { "cliente", "marche", "azienda" })
+                    Db.Execute(Db2026, "insert into " + t + " default values; delete from " + t + " where id = (select max(id) from " + t + ")");
+                Db.Execute(Db2026, "insert into cliente (nome, cognome, cf) values ('PINA', 'ANNUALE', 'NNLPNI80A41H501X'); insert into proprietario (descrizione, id_cliente) values ('Proprietario Privato', (select max(id) from cliente))");
+                Db.Execute(Db2026, "insert into marche (descrizione) values ('DACIA'); insert into modelli (id_marca, descrizione) values ((select max(id) from marche), 'SANDERO')");
+                Db.Execute(Db2026, "insert into azienda (rag_soc) values ('FILIALE ANNUALE SRL'); insert into utenti (login, id_azienda) values ('annuale', (select max(id) from azienda))");
                 int clienti = (int)Db.Scalar(Db2026, "select count(*) from cliente");
                 int messaggi = Messaggi().Count;
                 Ui.Run(() =>
@@ -281,6 +287,9 @@ namespace Tests
                     Assert.Equal(Db.Scalar(Db2026, "select count(*) from " + t), Db.Scalar("CARSALE0012027", "select count(*) from " + t));
                 Assert.Equal(clienti, Db.Scalar("CARSALE0012027", "select count(*) from cliente"));
                 Assert.Equal("FIAT", Db.Scalar("CARSALE0012027", "select descrizione from marche where id = 5"));
+                Assert.Equal("NNLPNI80A41H501X", Db.Scalar("CARSALE0012027", "select cliente.cf from proprietario inner join cliente on proprietario.id_cliente = cliente.id where cliente.cognome = 'ANNUALE'"));
+                Assert.Equal("DACIA", Db.Scalar("CARSALE0012027", "select marche.descrizione from modelli inner join marche on modelli.id_marca = marche.id where modelli.descrizione = 'SANDERO'"));
+                Assert.Equal("FILIALE ANNUALE SRL", Db.Scalar("CARSALE0012027", "select azienda.rag_soc from utenti inner join azienda on utenti.id_azienda = azienda.id where utenti.login = 'annuale'"));
                 Assert.Equal("10000", Db.Scalar("CARSALE0012027", "select capitale from azienda"));
                 Assert.Equal(1, Db.Scalar("CARSALE0012027", "select count(*) from clausole"));
                 Assert.Equal(3, Db.Scalar("CARSALE0012027", "select count(*) from importi_pra"));
@@ -288,6 +297,7 @@ namespace Tests
             finally
             {
                 ChiudiTutto();
+                Db.Execute(Db2026, "delete from utenti where login = 'annuale'; delete from azienda where rag_soc = 'FILIALE ANNUALE SRL'");
                 if (prima != null) File.WriteAllText(annoIni, prima);
             }
         }

@@ -170,8 +170,8 @@ namespace CarSale
                // generaTabelle gave the table.
                popolaComuni(dbParam.DatabaseName);
                // Marche is reseeded and filled before modelli because popolaModelli copies
-               // id_marca unchanged. The model rows point at the right brands only when the new
-               // brand ids equal the origin ones.
+               // id_marca unchanged. The model rows point at the right brands because
+               // popolaMarche copies the origin brand ids.
                impostaIdMarche(dbParam.DatabaseName);
                popolaMarche(dbParam.DatabaseName);
                impostaIdModelli(dbParam.DatabaseName);
@@ -194,8 +194,8 @@ namespace CarSale
                if (checkBox1.Checked)
                {
                    // Clients are reseeded and copied before proprietario and incaricato. Those two
-                   // tables copy id_cliente unchanged, which only matches when the new client ids
-                   // equal the origin ones.
+                   // tables copy id_cliente unchanged, which matches because popolaClienti copies
+                   // the origin client ids too.
                    setIdTabellaClienti(dbParam.DatabaseName);
                    popolaClienti(dbParam.DatabaseName);
                    popolaProprietario(dbParam.DatabaseName);
@@ -642,8 +642,8 @@ namespace CarSale
                 conn_db_d.Open();
                 string minSql = "select min(id) from cliente";
                 min_id = get(minSql);
-                // The new cliente table has never held rows, so the first client inserted by
-                // popolaClienti takes min_id itself.
+                // The new cliente table has never held rows, so a first client inserted without
+                // an id would take min_id itself. popolaClienti copies the origin ids.
                 string resetID = "DBCC CHECKIDENT ('cliente', RESEED, " + min_id + ")";
                 SqlCommand comReseed = new SqlCommand(resetID, conn_db_d);
                 comReseed.ExecuteNonQuery();
@@ -668,14 +668,18 @@ namespace CarSale
                 // This is a single INSERT ... SELECT with three-part names, run on the origin
                 // connection. It works only because both databases sit on the same server
                 // instance. No row loop is used here, so the progress bar does not move.
-                string str = "INSERT INTO ["+dbDestinazione+"].[dbo].[cliente] ([nome],[cognome],[rag_soc],[cf_rap],[data_n],[luogo_n],[cf] "
+                // The id is copied too (IDENTITY_INSERT), so each client keeps its origin id even
+                // where the origin ids have gaps, and proprietario and incaricato still match.
+                string str = "SET IDENTITY_INSERT ["+dbDestinazione+"].[dbo].[cliente] ON; "
+               + "INSERT INTO ["+dbDestinazione+"].[dbo].[cliente] ([id],[nome],[cognome],[rag_soc],[cf_rap],[data_n],[luogo_n],[cf] "
                + ",[pi],[via],[cap],[citta],[provincia],[tel],[cell],[fax],[email] "
                + ",[tipo_doc],[nr_doc],[doc_del],[doc_ComuneRil],[doc_EnteRil],[prov_luogo_nascita] "
                + ",[straniero],[sesso]) "
-               + " SELECT [nome],[cognome],[rag_soc],[cf_rap],[data_n],[luogo_n],[cf],[pi] "
+               + " SELECT [id],[nome],[cognome],[rag_soc],[cf_rap],[data_n],[luogo_n],[cf],[pi] "
                + ",[via],[cap],[citta],[provincia],[tel],[cell],[fax],[email],[tipo_doc] "
                + ",[nr_doc],[doc_del],[doc_ComuneRil],[doc_EnteRil],[prov_luogo_nascita] "
-               + ",[straniero],[sesso] FROM ["+nomeDBcorrente+"].[dbo].[cliente]";
+               + ",[straniero],[sesso] FROM ["+nomeDBcorrente+"].[dbo].[cliente]; "
+               + "SET IDENTITY_INSERT ["+dbDestinazione+"].[dbo].[cliente] OFF";
 
                 SqlCommand com = new SqlCommand(str, conn_db_o);
                 com.ExecuteNonQuery();
@@ -698,8 +702,8 @@ namespace CarSale
                conn_db_o = connetti_origine(server, nomeDBcorrente);
                conn_db_o.Open();
               
-               // id_cliente is copied unchanged, so it depends on the client ids set by
-               // setIdTabellaClienti and popolaClienti.
+               // id_cliente is copied unchanged, so it depends on the client ids that
+               // popolaClienti copies from the origin.
                string str = "INSERT INTO ["+dbDestinazione+"].[dbo].[proprietario]" +
                        "([descrizione],[id_cliente]) " +
                        "SELECT [descrizione],[id_cliente] FROM [" + nomeDBcorrente + "].[dbo].[proprietario]";
@@ -800,9 +804,8 @@ namespace CarSale
                         login = dr_o.GetString(7);
                         password = dr_o.GetString(8);
                         cell = dr_o.GetString(9);
-                        // id_azienda is copied unchanged. It only points at the right company
-                        // because azienda was reseeded to the origin's minimum id before being
-                        // filled.
+                        // id_azienda is copied unchanged. It points at the right company
+                        // because popolaAzienda copies the origin company ids.
                         id_Azienda = dr_o.GetInt32(10);
                         str = "insert into utenti(nome, cognome, ruolo, privilegio, tel, email, interno, login, password, cell, " +
                             "id_azienda) " +
@@ -918,12 +921,14 @@ namespace CarSale
                         sito = dr_o.GetString(19);
                         anno = dr_o.GetString(20);
                         note = dr_o.GetString(21);
-                        str = "INSERT INTO azienda(rag_soc, PI, CF, ccia, Nr_ccia, data_aut_reg, nr_aut_reg, data_iscr_albo, Nr_iscr_albo, responsabile, " +
+                        // The id is copied too, as utenti copies id_azienda unchanged.
+                        str = "SET IDENTITY_INSERT azienda ON; INSERT INTO azienda(id, rag_soc, PI, CF, ccia, Nr_ccia, data_aut_reg, nr_aut_reg, data_iscr_albo, Nr_iscr_albo, responsabile, " +
                             "via, cap, citta, provincia, tel, cell, fax, email, sito, anno, note, capitale) " +
-                            "VALUES(@rag_soc, @PI, @CF, @ccia, @Nr_ccia, @data_aut_reg, @nr_aut_reg, @data_iscr_albo, @Nr_iscr_albo, " +
-                            "@responsabile, @via, @cap, @citta, @provincia, @tel, @cell, @fax, @email, @sito, @anno, @note, @capitale)";
+                            "VALUES(@id, @rag_soc, @PI, @CF, @ccia, @Nr_ccia, @data_aut_reg, @nr_aut_reg, @data_iscr_albo, @Nr_iscr_albo, " +
+                            "@responsabile, @via, @cap, @citta, @provincia, @tel, @cell, @fax, @email, @sito, @anno, @note, @capitale); SET IDENTITY_INSERT azienda OFF";
 
                         SqlCommand cmd1 = new SqlCommand(str, conn_db_d);
+                        cmd1.Parameters.AddWithValue("@id", dr_o.GetInt32(0));
                         cmd1.Parameters.AddWithValue("@rag_soc", rag_soc);
                         cmd1.Parameters.AddWithValue("@PI", PI);
                         cmd1.Parameters.AddWithValue("@CF", CF);
@@ -1080,8 +1085,8 @@ namespace CarSale
                 conn_db_d = connetti_destinaz(server, dbDestinazione);
                 conn_db_d.Open();
 
-                // On the fresh table the first brand gets id 5, the next 6, and so on. This
-                // matches the origin only where origin brand ids also start at 5 and have no gaps.
+                // On the fresh table a first brand inserted without an id would get 5. popolaMarche
+                // copies the origin ids, so the new brand ids equal the origin ones.
                 string resetID = "DBCC CHECKIDENT (\"marche\", RESEED, 5);";
 
                 SqlCommand comReseed = new SqlCommand(resetID, conn_db_d);
@@ -1131,9 +1136,11 @@ namespace CarSale
 
                         int id = dr_o.GetInt32(0);
                         descr = dr_o.GetString(1);
-                        str = "insert into marche(descrizione) values(@descrizione)";
+                        // The id is copied too, as modelli copies id_marca unchanged.
+                        str = "SET IDENTITY_INSERT marche ON; insert into marche(id, descrizione) values(@id, @descrizione); SET IDENTITY_INSERT marche OFF";
 
                         SqlCommand cmd1 = new SqlCommand(str, conn_db_d);
+                        cmd1.Parameters.AddWithValue("@id", id);
                         cmd1.Parameters.AddWithValue("@descrizione", descr);
                         cmd1.ExecuteNonQuery();
 
@@ -1215,7 +1222,7 @@ namespace CarSale
 
                         int id = dr_o.GetInt32(0);
                         // id_marca is copied as it is, not remapped. It depends on the brand ids
-                        // produced by impostaIdMarche and popolaMarche.
+                        // that popolaMarche copies from the origin.
                         id_marca = dr_o.GetInt32(1);
                         descr = dr_o.GetString(2);
                         str = "insert into modelli(id_marca, descrizione) values(@id_marca, @descrizione)";
