@@ -299,6 +299,43 @@ namespace Tests
         }
 
         [Fact]
+        public void AccentedNotesComeBackAsTypedFromANewOrEditedCustomerOrProspect()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            Anagrafica(c, "TCLIACCENTI");
+            Ui.Run(() => C<RichTextBox>(c, "note_txt").Text = "Città: già richiamato");
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(c, "salva");
+            Ui.MessageBoxAnswer = DialogResult.OK;
+            TrovaCliente(c, "TCLIACCENTI");
+            Assert.Equal("Città: già richiamato", Ui.Run(() => C<RichTextBox>(c, "note_txt").Text.Trim()));
+            Ui.Run(() => C<RichTextBox>(c, "note_txt").Text = "Però più tardi");
+            Clic(c, "salva");
+            TrovaCliente(c, "TCLIACCENTI");
+            Assert.Equal("Però più tardi", Ui.Run(() => C<RichTextBox>(c, "note_txt").Text.Trim()));
+            Ui.Run(() => c.Close());
+
+            var p = Apri<Cliente_potenziale1>("clientiPotenzialiBtn");
+            AnagraficaPotenziale(p, "TCLIPOTACCENTI");
+            Ui.Run(() => C<RichTextBox>(p, "altro_txt").Text = "Città: già richiamato");
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(p, "salva");
+            Ui.MessageBoxAnswer = DialogResult.OK;
+            foreach (string nota in new[] { "Città: già richiamato", "Però più tardi" })
+            {
+                Cerca("TCLIPOTACCENTI");
+                Ui.Run(() => C<TextEdit>(p, "nome_txt").Focus());
+                Clic(p, "cerca");
+                Ui.OnOpen = null;
+                Assert.Equal(nota, Ui.Run(() => C<RichTextBox>(p, "altro_txt").Text.Trim()));
+                Ui.Run(() => C<RichTextBox>(p, "altro_txt").Text = "Però più tardi");
+                Clic(p, "salva");
+            }
+            Ui.Run(() => p.Close());
+        }
+
+        [Fact]
         public void ACampaignOutcomeIsTickedAndAnAppointmentFixed()
         {
             Clear();

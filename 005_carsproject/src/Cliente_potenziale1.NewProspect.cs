@@ -75,7 +75,7 @@ namespace carsproject
                 {
                     modalita = combomodalita.SelectedItem.ToString().Trim();
                 }
-                string note = altro_txt.Rtf.Replace("'", "`");
+                string note = altro_txt.Rtf;
                 int idconta = 0;
                 
                 string login = "cliente_potenziale";

@@ -68,7 +68,7 @@ namespace carsproject
             }
 
             // The notes are saved as RTF markup, not plain text.
-            string altro = altro_txt.Rtf.Replace("'", "`");
+            string altro = altro_txt.Rtf;
             string mail = mail_txt.Text;
             string tel = tel_txt.Text;
             string tel2 = tel2_txt.Text;

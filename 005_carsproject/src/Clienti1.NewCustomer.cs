@@ -344,9 +344,8 @@ namespace carsproject
                 }
 
 
-                // The note is stored as RTF markup, not plain text, with apostrophes turned into
-                // backticks.
-                String notee = note_txt.Rtf.Replace("'", "`"); ;
+                // The note is stored as RTF markup, not plain text.
+                String notee = note_txt.Rtf; ;
                 String escluso_sms = "0";
                 String escluso_lettera = "0";
                 String escluso_fax = "0";

@@ -338,7 +338,7 @@ namespace carsproject
             }
 
             // The notes are saved as RTF markup, not plain text.
-            note = note_txt.Rtf.Replace("'", "`");
+            note = note_txt.Rtf;
 
             nome = nome_txt.Text.Replace("'", "`");
             cognome = cognome_txt.Text.Replace("'", "`");
