@@ -125,6 +125,55 @@ namespace Tests
         }
 
         [Fact]
+        public void ADocumentOpensAsItsOwnCustomersOrProspectsWhenAnotherHasOneOfTheSameName()
+        {
+            Clear();
+            string aperto = Path.Combine(Application.StartupPath, "doc", "tcli_omonimo.txt");
+            var c = Apri<Clienti1>("clientiBtn");
+            foreach (string cognome in new[] { "TCLIDOCUNO", "TCLIDOCDUE" })
+            {
+                Pagina(c, "xtraTabControl1", "xtraTabPage1");
+                Anagrafica(c, cognome);
+                Ui.FileRisposta(Testo("tcli_omonimo.txt", "documento " + cognome));
+                Pagina(c, "xtraTabControl1", "documentiAllegatiTab");
+                Clic(c, "allegaBtn");
+                Ui.OnOpen = null;
+                Ui.MessageBoxAnswer = DialogResult.Yes;
+                Clic(c, "salva");
+                Ui.MessageBoxAnswer = DialogResult.OK;
+            }
+            TrovaCliente(c, "TCLIDOCDUE");
+            Pagina(c, "xtraTabControl1", "documentiAllegatiTab");
+            Ui.Run(() => C<ListView>(c, "listView1").Items[0].Selected = true);
+            Clic(c, "apriDocumentoBtn");
+            Assert.Equal("documento TCLIDOCDUE", File.ReadAllText(aperto));
+            Ui.Run(() => c.Close());
+
+            var p = Apri<Cliente_potenziale1>("clientiPotenzialiBtn");
+            foreach (string cognome in new[] { "TCLIPOTDOCUNO", "TCLIPOTDOCDUE" })
+            {
+                Pagina(p, "xtraTabControl1", "xtraTabPage1");
+                AnagraficaPotenziale(p, cognome);
+                Ui.FileRisposta(Testo("tcli_omonimo.txt", "documento " + cognome));
+                Pagina(p, "xtraTabControl1", "xtraTabPage6");
+                Clic(p, "allegaBtn");
+                Ui.OnOpen = null;
+                Ui.MessageBoxAnswer = DialogResult.Yes;
+                Clic(p, "salva");
+                Ui.MessageBoxAnswer = DialogResult.OK;
+            }
+            Cerca("TCLIPOTDOCDUE");
+            Ui.Run(() => C<TextEdit>(p, "nome_txt").Focus());
+            Clic(p, "cerca");
+            Ui.OnOpen = null;
+            Pagina(p, "xtraTabControl1", "xtraTabPage6");
+            Ui.Run(() => C<ListView>(p, "listView1").Items[0].Selected = true);
+            Clic(p, "apriDocumentoBtn");
+            Assert.Equal("documento TCLIPOTDOCDUE", File.ReadAllText(aperto));
+            Ui.Run(() => p.Close());
+        }
+
+        [Fact]
         public void ACustomerBornInAnotherProvinceGetsTheWholeTaxCodeTheResidenceProvincePreferredAmongTownsOfOneName()
         {
             Clear();

@@ -261,10 +261,11 @@ namespace carsproject
 
                         foreach (ListViewItem item in listView1.SelectedItems)
                         {
-                            // The lookup filters on [File] alone, not on the client. If several
+                            // The lookup filters on this client and [File]. If several of its
                             // rows share the name, the first one returned is used.
                             SqlCommand selectCommand = new SqlCommand("SELECT [Binary] FROM " +
-                                "[carsproject].[dbo].[documenti_clientePot] where [File] = @file", con, trans);
+                                "[carsproject].[dbo].[documenti_clientePot] where id_cliente_pot = @id_cliente_pot and [File] = @file", con, trans);
+                            selectCommand.Parameters.AddWithValue("@id_cliente_pot", id_cliente_pot);
                             selectCommand.Parameters.AddWithValue("@file", item.SubItems[0].Text);
                             SqlDataReader sqlq = selectCommand.ExecuteReader();
                             dt.Load(sqlq);

@@ -496,10 +496,11 @@ namespace carsproject
                         // Write Bytes as a File
                         foreach (ListViewItem item in listView1.SelectedItems)
                         {
-                            // Rows are matched on the file name in the first list column alone, so
-                            // the name shown in the list must equal the stored [File] value
-                            // exactly.
-                            SqlCommand cmdDoc = new SqlCommand("SELECT [Binary] FROM [documenti_cliente] where [File] = @file", conn, sqlTran);
+                            // Rows are matched on this customer and the file name in the first list
+                            // column, so the name shown in the list must equal the stored [File]
+                            // value exactly.
+                            SqlCommand cmdDoc = new SqlCommand("SELECT [Binary] FROM [documenti_cliente] where id_cliente = @id_cliente and [File] = @file", conn, sqlTran);
+                            cmdDoc.Parameters.AddWithValue("@id_cliente", id_cliente);
                             cmdDoc.Parameters.AddWithValue("@file", item.SubItems[0].Text);
                             SqlDataReader myReader = cmdDoc.ExecuteReader();
                             myDataTable.Load(myReader);
