@@ -464,8 +464,8 @@ namespace carsproject
                     cancella.ExecuteNonQuery();
 
 
-                // A failed insert is only reported. The loop still reads the max id and attaches
-                // documents, and the save goes on to Commit unless a later step throws.
+                // A failed insert is reported, then the transaction is rolled back and nothing is
+                // saved.
                 try
                 {
                     SqlCommand insert = new SqlCommand("insert into veicoli_interesse (id_cliente, data, id_agente, prev_caricato,id_modello, id_tipol, prezzo, alimentazione, cavalli, cilindrata, n_porte, anno_imm, id_veicolo, colore, km_percorsi, targa) values (@id_cliente,@data, @id_agente, @prev_caricato, @id_modello, @id_tipol, @prezzo, @alimentazione, @cavalli, @cilindrata, @n_porte, @immatricolazione, @id_veicolo, @colore, @km_percorsi, @targa)", connessione, transazione);
@@ -491,6 +491,9 @@ namespace carsproject
                 catch (Exception exc)
                 {
                     MessageBox.Show(exc.ToString());
+                    transazione.Rollback();
+                    connessione.Close();
+                    return;
                 }
 
                 //Ricava valore Id del Veicolo Interesse
