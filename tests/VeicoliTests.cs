@@ -422,6 +422,29 @@ namespace Tests
         }
 
         [Fact]
+        public void AMotorbikeWhoseLoadFailsLeavesNoTransactionOpen()
+        {
+            Clear();
+            // no purchase date (the column's default): the load stops on it with its message
+            Db.Execute("carsproject", "INSERT INTO motocicli (id_modello, id_tipologia, cambio, immatricolazione, categoria, targa) VALUES ((SELECT max(id) FROM modelli_moto), (SELECT max(id) FROM tipologia_moto), 'Manuale', '03/2020', 'MC', 'TM007GG')");
+            int id = Id("SELECT id FROM motocicli WHERE targa = 'TM007GG'");
+            var m = Apri<motocicli>("motocicliBtn");
+            // as the motorbike search hands the chosen bike to the form; the rollback after the message
+            // still throws here, as the bike's reader is open, so only the release is checked
+            Record.Exception(() => Ui.Run(() => { m.id_moto = id; m.popola("select * from cerca_moto(" + id + ")"); }));
+            Assert.Contains("FormatException", string.Join("|", Shown()));
+            // the load's connection is closed and its transaction over: a write rolled back elsewhere is undone
+            using (var conn = Db.Open("carsproject"))
+            {
+                var tran = conn.BeginTransaction();
+                new System.Data.SqlClient.SqlCommand("INSERT INTO marche_moto (descrizione) VALUES ('TVEI ANNULLATA')", conn, tran).ExecuteNonQuery();
+                tran.Rollback();
+            }
+            Assert.Equal(0, Id("SELECT count(*) FROM marche_moto WHERE descrizione = 'TVEI ANNULLATA'"));
+            Ui.Run(() => m.Close());
+        }
+
+        [Fact]
         public void ASoldMotorbikeMovesToTheSoldOnesWithItsOwnerAndTheCustomerFormOpens()
         {
             Clear();

@@ -670,7 +670,10 @@ namespace carsproject
                 MessageBox.Show(ex.ToString());
                 trans.Rollback();
             }
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
         }
 
         /// <summary>
