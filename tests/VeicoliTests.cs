@@ -183,6 +183,32 @@ namespace Tests
             Ui.Run(() => v.Close());
         }
 
+        /// <summary>No load left its connection and transaction open: a write rolled back on another connection is undone.</summary>
+        static bool NessunaTransazioneAperta()
+        {
+            using (var conn = Db.Open("carsproject"))
+            {
+                var tran = conn.BeginTransaction();
+                new System.Data.SqlClient.SqlCommand("INSERT INTO marche (descrizione) VALUES ('TVEI ANNULLATA')", conn, tran).ExecuteNonQuery();
+                tran.Rollback();
+            }
+            return Id("SELECT count(*) FROM marche WHERE descrizione = 'TVEI ANNULLATA'") == 0;
+        }
+
+        [Fact]
+        public void ACarWhoseLoadFailsLeavesNoTransactionOpen()
+        {
+            Clear();
+            // no purchase date (the column's default): the load stops on it
+            Db.Execute("carsproject", "INSERT INTO veicoli (id_modello, id_tipologia, immatricolazione, targa, categoria) VALUES ((SELECT max(id) FROM modelli), 1, '03/2020', 'TV008HH', 'AV')");
+            int id = Id("SELECT id FROM veicoli WHERE targa = 'TV008HH'");
+            var v = Apri<Veicoli1>("automobiliBtn");
+            // as the car search hands the chosen car to the form; the load's error still reaches the caller, so only the release is checked
+            Record.Exception(() => Ui.Run(() => { v.id_veicolo = id; v.popola("select * from cerca_veicolo(" + id + ")"); }));
+            Assert.True(NessunaTransazioneAperta());
+            Ui.Run(() => v.Close());
+        }
+
         [Fact]
         public void ASoldCarMovesToTheSoldOnesAndTheCustomerFormOpensForTheBuyer()
         {
@@ -433,14 +459,7 @@ namespace Tests
             // still throws here, as the bike's reader is open, so only the release is checked
             Record.Exception(() => Ui.Run(() => { m.id_moto = id; m.popola("select * from cerca_moto(" + id + ")"); }));
             Assert.Contains("FormatException", string.Join("|", Shown()));
-            // the load's connection is closed and its transaction over: a write rolled back elsewhere is undone
-            using (var conn = Db.Open("carsproject"))
-            {
-                var tran = conn.BeginTransaction();
-                new System.Data.SqlClient.SqlCommand("INSERT INTO marche_moto (descrizione) VALUES ('TVEI ANNULLATA')", conn, tran).ExecuteNonQuery();
-                tran.Rollback();
-            }
-            Assert.Equal(0, Id("SELECT count(*) FROM marche_moto WHERE descrizione = 'TVEI ANNULLATA'"));
+            Assert.True(NessunaTransazioneAperta());
             Ui.Run(() => m.Close());
         }
 
