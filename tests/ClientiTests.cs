@@ -306,6 +306,38 @@ namespace Tests
         }
 
         [Fact]
+        public void AQuoteOfOneCustomerGoesToNoLaterCustomerPickingTheSameVehicle()
+        {
+            Clear();
+            var c = Apri<Clienti1>("clientiBtn");
+            int primo = NuovoCliente(c, "TCLIPRIMO");
+            TrovaCliente(c, "TCLIPRIMO");
+            Pagina(c, "xtraTabControl1", "xtraTabPage3");
+            Cerca("TC001AA");
+            Clic(c, "caricaVeicInteresseBtn");
+            Ui.Run(() => { var griglia = C<DataGridView>(c, "veicoliInteresseDatagrid"); griglia.CurrentCell = griglia.Rows[0].Cells[1]; griglia.Rows[0].Selected = true; });
+            Ui.FileRisposta(Testo("tcli_preventivo_primo.txt", "preventivo TCLIPRIMO"));
+            Clic(c, "aggiungiPreventivoBtn");
+            Ui.OnOpen = null;
+            Clic(c, "salva");
+            Assert.Equal(1, Id("SELECT count(*) FROM documentiVeicoliInteresse WHERE id_cliente = @p0", primo));
+
+            // the next new customer in the form picks the same car and gets none of that quote
+            Pagina(c, "xtraTabControl1", "xtraTabPage1");
+            Anagrafica(c, "TCLISECONDO");
+            Pagina(c, "xtraTabControl1", "xtraTabPage3");
+            Cerca("TC001AA");
+            Clic(c, "caricaVeicInteresseBtn");
+            Ui.OnOpen = null;
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(c, "salva");
+            int secondo = Id("SELECT id FROM clienti WHERE cognome = 'TCLISECONDO'");
+            Assert.Equal(Id("SELECT id FROM veicoli WHERE targa = 'TC001AA'"), Id("SELECT id_veicolo FROM veicoli_interesse WHERE id_cliente = @p0", secondo));
+            Assert.Equal(0, Id("SELECT count(*) FROM documentiVeicoliInteresse WHERE id_cliente = @p0", secondo));
+            Ui.Run(() => c.Close());
+        }
+
+        [Fact]
         public void ACustomerIsDeleted()
         {
             Clear();
@@ -489,6 +521,40 @@ namespace Tests
             Ui.MessageBoxAnswer = DialogResult.Yes;
             Clic(p, "eliminaClientePotBtn");
             Assert.Equal(0, Id("SELECT count(*) FROM cliente_potenziale WHERE id = @p0", id));
+            Ui.Run(() => p.Close());
+        }
+
+        [Fact]
+        public void AQuoteOfOneProspectGoesToNoLaterProspectPickingTheSameVehicle()
+        {
+            Clear();
+            var p = Apri<Cliente_potenziale1>("clientiPotenzialiBtn");
+            int primo = NuovoPotenziale(p, "TCLIPOTPRIMO");
+            Cerca("TCLIPOTPRIMO");
+            Ui.Run(() => C<TextEdit>(p, "nome_txt").Focus());
+            Clic(p, "cerca");
+            Pagina(p, "xtraTabControl1", "xtraTabPage3");
+            Cerca("TC001AA");
+            Clic(p, "caricaVeicInteresseBtn");
+            Ui.Run(() => { var griglia = C<DataGridView>(p, "veicoliInteresseDatagrid"); griglia.CurrentCell = griglia.Rows[0].Cells[1]; griglia.Rows[0].Selected = true; });
+            Ui.FileRisposta(Testo("tcli_preventivo_potprimo.txt", "preventivo TCLIPOTPRIMO"));
+            Clic(p, "aggiungiPreventivoBtn");
+            Ui.OnOpen = null;
+            Clic(p, "salva");
+            Assert.Equal(1, Id("SELECT count(*) FROM documentiVeicoliInteresse WHERE id_cliente_pot = @p0", primo));
+
+            // the next new prospect in the form picks the same car and gets none of that quote
+            Pagina(p, "xtraTabControl1", "xtraTabPage1");
+            AnagraficaPotenziale(p, "TCLIPOTSECONDO");
+            Pagina(p, "xtraTabControl1", "xtraTabPage3");
+            Cerca("TC001AA");
+            Clic(p, "caricaVeicInteresseBtn");
+            Ui.OnOpen = null;
+            Ui.MessageBoxAnswer = DialogResult.Yes;
+            Clic(p, "salva");
+            int secondo = Id("SELECT id FROM cliente_potenziale WHERE cognome = 'TCLIPOTSECONDO'");
+            Assert.Equal(Id("SELECT id FROM veicoli WHERE targa = 'TC001AA'"), Id("SELECT id_veicolo FROM veicoli_interesse WHERE id_cliente_pot = @p0", secondo));
+            Assert.Equal(0, Id("SELECT count(*) FROM documentiVeicoliInteresse WHERE id_cliente_pot = @p0", secondo));
             Ui.Run(() => p.Close());
         }
 

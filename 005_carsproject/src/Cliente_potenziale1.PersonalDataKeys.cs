@@ -75,8 +75,9 @@ namespace carsproject
         private void Cliente_potenziale1_FormClosed(object sender, FormClosedEventArgs e)
         {
             // The State check means a connection left open by an earlier save or search gets
-            // closed, and one that is already closed is left untouched.
-            if (conn_GLOBALE.State.Equals(System.Data.ConnectionState.Open)) { conn_GLOBALE.Close(); }
+            // closed, once the documents staged for the vehicles of interest are deleted, and one
+            // that is already closed is left untouched.
+            if (conn_GLOBALE.State.Equals(System.Data.ConnectionState.Open)) { cancellaDocumentiInteresse(); conn_GLOBALE.Close(); }
             //Removendo os arquivos na pasta doc
             System.IO.DirectoryInfo directory = new System.IO.DirectoryInfo(Application.StartupPath + @"\doc");
             // Nothing is left to empty when the doc folder under the startup path is missing. Only

@@ -121,6 +121,7 @@ namespace carsproject
 
             listView1.Items.Clear();
 
+            cancellaDocumentiInteresse();
             veicoliInteresseDatagrid.Rows.Clear();
             motoInteresseDatagrid.Rows.Clear();
 
@@ -208,10 +209,9 @@ namespace carsproject
             emailCk.Checked = false;
             emailCk.Enabled = false;
 
-            // Closing conn_GLOBALE ends its session. A global temporary table it created is
-            // dropped once no other session uses it, so documents staged for the saved customer go
-            // away. The two statements after reopening recreate the tables empty for the next
-            // customer.
+            // Closing conn_GLOBALE does not empty the ## tables, which every session shares and a
+            // pooled connection keeps, so cancellaDocumentiInteresse has deleted this form's staged
+            // rows above. The two statements after reopening create the tables if they are gone.
             if (conn_GLOBALE.State.Equals(ConnectionState.Open))
             {
                 conn_GLOBALE.Close();
@@ -227,6 +227,28 @@ namespace carsproject
             // Index 0 resets the customer type to private.
             tipologiaCliente.SelectedIndex = 0;
             nome_txt.Focus();
+        }
+
+        /// <summary>
+        /// Deletes the documents staged in the ## tables for the vehicles and motorcycles of
+        /// interest in the grids. The tables are shared by every session and outlive
+        /// conn_GLOBALE's Close, so rows left there would be saved with the next customer who
+        /// picks the same vehicle.
+        /// </summary>
+        private void cancellaDocumentiInteresse()
+        {
+            foreach (DataGridViewRow dgvr in veicoliInteresseDatagrid.Rows)
+            {
+                SqlCommand cancella = new SqlCommand("delete from ##docVeicoliInteresse where id_veicInteresse = @id", conn_GLOBALE);
+                cancella.Parameters.AddWithValue("@id", dgvr.Cells[0].Value.ToString());
+                cancella.ExecuteNonQuery();
+            }
+            foreach (DataGridViewRow dgvr in motoInteresseDatagrid.Rows)
+            {
+                SqlCommand cancella = new SqlCommand("delete from ##docMotoInteresse where id_motoInteresse = @id", conn_GLOBALE);
+                cancella.Parameters.AddWithValue("@id", dgvr.Cells[0].Value.ToString());
+                cancella.ExecuteNonQuery();
+            }
         }
 
         // VERIFICA SE TUTTI I CAMPI OBBLIGATORI SONO ESATTI
@@ -690,7 +712,7 @@ namespace carsproject
                         trans.Commit();
                         MessageBox.Show("Cliente inserito Correttamente!", "Complimenti", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // azzera runs only after a successful commit. It clears the form and
-                        // restarts conn_GLOBALE, which discards the staged document rows.
+                        // deletes the staged document rows of the saved vehicles.
                         azzera();
 
 

@@ -234,10 +234,12 @@ namespace carsproject
 
         private void Clienti1_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The shared connection is closed together with the form. The check skips the call
-            // when it is already closed.
+            // The shared connection is closed together with the form, after the documents staged
+            // for its vehicles of interest are deleted. The check skips both when it is already
+            // closed.
             if (this.conn_GLOBALE.State.Equals(ConnectionState.Open))
             {
+                this.cancellaDocumentiInteresse();
                 this.conn_GLOBALE.Close();
             }
             // Every file directly inside the doc folder under the startup path is deleted when the
