@@ -650,7 +650,7 @@ namespace carsproject
             listView1.Items.Clear();
 
             //veicoli interesse
-            cancellaDocumentiInteresse();
+            Clienti1.cancellaDocumentiInteresse(conn_GLOBALE, veicoliInteresseDatagrid, motoInteresseDatagrid);
             veicoliInteresseDatagrid.Rows.Clear();
             //moto interesse
             motoInteresseDatagrid.Rows.Clear();
@@ -733,27 +733,6 @@ namespace carsproject
             lng = "";
             // Index 0 is saved as a private client by inserisci.
             tipologiaCliente.SelectedIndex = 0;
-        }
-        /// <summary>
-        /// Deletes the documents staged in the ## tables for the vehicles and motorcycles of
-        /// interest in the grids. The tables are shared by every session and outlive
-        /// conn_GLOBALE's Close, so rows left there would be saved with the next client who picks
-        /// the same vehicle.
-        /// </summary>
-        private void cancellaDocumentiInteresse()
-        {
-            foreach (DataGridViewRow row in veicoliInteresseDatagrid.Rows)
-            {
-                SqlCommand cancella = new SqlCommand("delete from ##docVeicoliInteresse where id_veicInteresse = @id", conn_GLOBALE);
-                cancella.Parameters.AddWithValue("@id", row.Cells[0].Value.ToString());
-                cancella.ExecuteNonQuery();
-            }
-            foreach (DataGridViewRow row in motoInteresseDatagrid.Rows)
-            {
-                SqlCommand cancella = new SqlCommand("delete from ##docMotoInteresse where id_motoInteresse = @id", conn_GLOBALE);
-                cancella.Parameters.AddWithValue("@id", row.Cells[0].Value.ToString());
-                cancella.ExecuteNonQuery();
-            }
         }
         /// <summary>
         /// Computes the tax code from name, surname, sex, birth date, birthplace and pr_txt.

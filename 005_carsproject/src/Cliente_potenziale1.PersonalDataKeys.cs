@@ -77,7 +77,7 @@ namespace carsproject
             // The State check means a connection left open by an earlier save or search gets
             // closed, once the documents staged for the vehicles of interest are deleted, and one
             // that is already closed is left untouched.
-            if (conn_GLOBALE.State.Equals(System.Data.ConnectionState.Open)) { cancellaDocumentiInteresse(); conn_GLOBALE.Close(); }
+            if (conn_GLOBALE.State.Equals(System.Data.ConnectionState.Open)) { Clienti1.cancellaDocumentiInteresse(conn_GLOBALE, veicoliInteresseDatagrid, motoInteresseDatagrid); conn_GLOBALE.Close(); }
             //Removendo os arquivos na pasta doc
             System.IO.DirectoryInfo directory = new System.IO.DirectoryInfo(Application.StartupPath + @"\doc");
             // Nothing is left to empty when the doc folder under the startup path is missing. Only

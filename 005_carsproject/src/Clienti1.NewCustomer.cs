@@ -121,7 +121,7 @@ namespace carsproject
 
             listView1.Items.Clear();
 
-            cancellaDocumentiInteresse();
+            cancellaDocumentiInteresse(conn_GLOBALE, veicoliInteresseDatagrid, motoInteresseDatagrid);
             veicoliInteresseDatagrid.Rows.Clear();
             motoInteresseDatagrid.Rows.Clear();
 
@@ -231,21 +231,21 @@ namespace carsproject
 
         /// <summary>
         /// Deletes the documents staged in the ## tables for the vehicles and motorcycles of
-        /// interest in the grids. The tables are shared by every session and outlive
-        /// conn_GLOBALE's Close, so rows left there would be saved with the next customer who
-        /// picks the same vehicle.
+        /// interest in the grids (of this form or of Cliente_potenziale1). The tables are shared by
+        /// every session and outlive conn_GLOBALE's Close, so rows left there would be saved with
+        /// the next customer who picks the same vehicle.
         /// </summary>
-        private void cancellaDocumentiInteresse()
+        internal static void cancellaDocumentiInteresse(SqlConnection conn, DataGridView veicoli, DataGridView moto)
         {
-            foreach (DataGridViewRow dgvr in veicoliInteresseDatagrid.Rows)
+            foreach (DataGridViewRow dgvr in veicoli.Rows)
             {
-                SqlCommand cancella = new SqlCommand("delete from ##docVeicoliInteresse where id_veicInteresse = @id", conn_GLOBALE);
+                SqlCommand cancella = new SqlCommand("delete from ##docVeicoliInteresse where id_veicInteresse = @id", conn);
                 cancella.Parameters.AddWithValue("@id", dgvr.Cells[0].Value.ToString());
                 cancella.ExecuteNonQuery();
             }
-            foreach (DataGridViewRow dgvr in motoInteresseDatagrid.Rows)
+            foreach (DataGridViewRow dgvr in moto.Rows)
             {
-                SqlCommand cancella = new SqlCommand("delete from ##docMotoInteresse where id_motoInteresse = @id", conn_GLOBALE);
+                SqlCommand cancella = new SqlCommand("delete from ##docMotoInteresse where id_motoInteresse = @id", conn);
                 cancella.Parameters.AddWithValue("@id", dgvr.Cells[0].Value.ToString());
                 cancella.ExecuteNonQuery();
             }

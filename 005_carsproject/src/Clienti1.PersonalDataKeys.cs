@@ -239,7 +239,7 @@ namespace carsproject
             // closed.
             if (this.conn_GLOBALE.State.Equals(ConnectionState.Open))
             {
-                this.cancellaDocumentiInteresse();
+                cancellaDocumentiInteresse(this.conn_GLOBALE, this.veicoliInteresseDatagrid, this.motoInteresseDatagrid);
                 this.conn_GLOBALE.Close();
             }
             // Every file directly inside the doc folder under the startup path is deleted when the
