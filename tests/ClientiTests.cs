@@ -102,10 +102,7 @@ namespace Tests
             Ui.Run(() => C<ComboBoxEdit>(c, "anni_possesso_txt").SelectedIndex = 0);
             Clic(c, "aggiungiAutoPossedutaBtn");
 
-            Pagina(c, "xtraTabControl1", "xtraTabPage3");
-            Cerca("TC001AA");
-            Clic(c, "caricaVeicInteresseBtn");
-            Ui.OnOpen = null;
+            VeicoloInteresse(c);
 
             Ui.FileRisposta(Testo("tcli_patente.txt", "patente TCLIROSSI"));
             Pagina(c, "xtraTabControl1", "documentiAllegatiTab");
@@ -191,6 +188,15 @@ namespace Tests
         }
 
         /// <summary>A private customer saved from a new form; its id.</summary>
+        /// <summary>Adds the car TC001AA to the form's vehicles of interest, through the car search of its third page.</summary>
+        static void VeicoloInteresse(Form form)
+        {
+            Pagina(form, "xtraTabControl1", "xtraTabPage3");
+            Cerca("TC001AA");
+            Clic(form, "caricaVeicInteresseBtn");
+            Ui.OnOpen = null;
+        }
+
         static int NuovoCliente(Clienti1 c, string cognome)
         {
             Anagrafica(c, cognome);
@@ -267,10 +273,7 @@ namespace Tests
             Clear();
             var c = Apri<Clienti1>("clientiBtn");
             Anagrafica(c, "TCLIPREVENTIVO");
-            Pagina(c, "xtraTabControl1", "xtraTabPage3");
-            Cerca("TC001AA");
-            Clic(c, "caricaVeicInteresseBtn");
-            Ui.OnOpen = null;
+            VeicoloInteresse(c);
             Ui.MessageBoxAnswer = DialogResult.Yes;
             Clic(c, "salva");
             Ui.MessageBoxAnswer = DialogResult.OK;
@@ -312,9 +315,7 @@ namespace Tests
             var c = Apri<Clienti1>("clientiBtn");
             int primo = NuovoCliente(c, "TCLIPRIMO");
             TrovaCliente(c, "TCLIPRIMO");
-            Pagina(c, "xtraTabControl1", "xtraTabPage3");
-            Cerca("TC001AA");
-            Clic(c, "caricaVeicInteresseBtn");
+            VeicoloInteresse(c);
             Ui.Run(() => { var griglia = C<DataGridView>(c, "veicoliInteresseDatagrid"); griglia.CurrentCell = griglia.Rows[0].Cells[1]; griglia.Rows[0].Selected = true; });
             Ui.FileRisposta(Testo("tcli_preventivo_primo.txt", "preventivo TCLIPRIMO"));
             Clic(c, "aggiungiPreventivoBtn");
@@ -325,10 +326,7 @@ namespace Tests
             // the next new customer in the form picks the same car and gets none of that quote
             Pagina(c, "xtraTabControl1", "xtraTabPage1");
             Anagrafica(c, "TCLISECONDO");
-            Pagina(c, "xtraTabControl1", "xtraTabPage3");
-            Cerca("TC001AA");
-            Clic(c, "caricaVeicInteresseBtn");
-            Ui.OnOpen = null;
+            VeicoloInteresse(c);
             Ui.MessageBoxAnswer = DialogResult.Yes;
             Clic(c, "salva");
             int secondo = Id("SELECT id FROM clienti WHERE cognome = 'TCLISECONDO'");
@@ -533,9 +531,7 @@ namespace Tests
             Cerca("TCLIPOTPRIMO");
             Ui.Run(() => C<TextEdit>(p, "nome_txt").Focus());
             Clic(p, "cerca");
-            Pagina(p, "xtraTabControl1", "xtraTabPage3");
-            Cerca("TC001AA");
-            Clic(p, "caricaVeicInteresseBtn");
+            VeicoloInteresse(p);
             Ui.Run(() => { var griglia = C<DataGridView>(p, "veicoliInteresseDatagrid"); griglia.CurrentCell = griglia.Rows[0].Cells[1]; griglia.Rows[0].Selected = true; });
             Ui.FileRisposta(Testo("tcli_preventivo_potprimo.txt", "preventivo TCLIPOTPRIMO"));
             Clic(p, "aggiungiPreventivoBtn");
@@ -546,10 +542,7 @@ namespace Tests
             // the next new prospect in the form picks the same car and gets none of that quote
             Pagina(p, "xtraTabControl1", "xtraTabPage1");
             AnagraficaPotenziale(p, "TCLIPOTSECONDO");
-            Pagina(p, "xtraTabControl1", "xtraTabPage3");
-            Cerca("TC001AA");
-            Clic(p, "caricaVeicInteresseBtn");
-            Ui.OnOpen = null;
+            VeicoloInteresse(p);
             Ui.MessageBoxAnswer = DialogResult.Yes;
             Clic(p, "salva");
             int secondo = Id("SELECT id FROM cliente_potenziale WHERE cognome = 'TCLIPOTSECONDO'");
