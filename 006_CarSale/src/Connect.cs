@@ -202,6 +202,8 @@ namespace CarSale {
                 return ds;
             } catch (SqlException) {
                 return null;
+            } finally {
+                if (conn_DB != null) conn_DB.Close();
             }
         }
 
