@@ -406,6 +406,12 @@ namespace Tests
                     Assert.Contains("Marca", Messaggi().Last());
                     Assert.False(Campo<AnagraficaClienti>(an, "anagraficaClienti").Visible);
 
+                    // F6 in the load time saves before the certificate prints; without a binder nothing is saved.
+                    int messaggi = Messaggi().Count;
+                    Invoca(an, "txt_oraCarico_KeyDown", an.txt_oraCarico, new KeyEventArgs(Keys.F6));
+                    Assert.Contains("Campi Obbligatori:\nRaccoglitore\n", Messaggi().Skip(messaggi));
+                    Aperta<PreviewForm>().Dispose();
+
                     AnagraficaClienti ac = Veicolo(main, "NUOVA02", "ZZTELAIO00000003");
                     IncaricatoPrivato(ac, "NERI", "NRENNA90E60L219X");
                     ac.txt_nomeIP.Text = "";
@@ -428,7 +434,7 @@ namespace Tests
                 });
                 Assert.Equal(movimenti, Db.Scalar(Db2026, "select count(*) from movimenti"));
                 Assert.Equal(0, Db.Scalar(Db2026, "select count(*) from cliente where cognome = 'NERI'"));
-                Assert.Equal(0, Db.Scalar(Db2026, "select count(*) from veicoli where targa = 'NUOVA02'"));
+                Assert.Equal(0, Db.Scalar(Db2026, "select count(*) from veicoli where targa in ('NUOVA01', 'NUOVA02')"));
             }
             finally { ChiudiTutto(); }
         }

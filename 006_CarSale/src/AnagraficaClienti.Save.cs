@@ -28,6 +28,11 @@ namespace CarSale
             tuttoOk = true;
             errore = "";
             messaggioErrore = "";
+            if (an.raccoglitore_txt.Text == "")
+            {
+                errore += "Raccoglitore" + "\n";
+                tuttoOk = false;
+            }
 
             if (radioBtnPP.Checked == true)
             {
