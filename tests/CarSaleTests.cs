@@ -350,6 +350,7 @@ namespace Tests
         {
             try
             {
+                Db.Execute(Db2026, "insert into cliente (rag_soc, cf, pi, cf_rap) values ('OFFICINA GIALLI SRL', '05555555550', '05555555555', 'GLLPLA70A01A944X'); insert into proprietario (descrizione, id_cliente) values ('Proprietario Azienda', (select max(id) from cliente))");
                 Ui.Run(() =>
                 {
                     MainWindow main = Accedi();
@@ -369,7 +370,16 @@ namespace Tests
                     Riempi(ac, "txt_indirizzoPC", "VIA DELL'INDUSTRIA 6", "txt_indirizzoIA", "VIA DELL'ORO 2", "txt_indirizzoFilialeIA", "VIA DELL'ARGINE 4");
                     Clic(ac, "toolStripButton1_Click");
                     Assert.False(ac.Visible);
+
+                    // An owner company found by its VAT number, its tax code now typed right, is updated and linked.
+                    ac = Veicolo(main, "CD458EF", "ZFA17600000000022");
+                    ProprietarioAzienda(ac);
+                    Riempi(ac, "txt_ragSocPC", "OFFICINA GIALLI SRL", "txt_cfPC", "05555555555", "txt_partIvaPC", "05555555555", "txt_cfRapPC", "GLLPLA70A01A944X");
+                    Clic(ac, "toolStripButton1_Click");
+                    Assert.False(ac.Visible);
                 });
+                Assert.Equal("05555555555", Db.Scalar(Db2026, "select cf from cliente where pi = '05555555555'"));
+                Assert.Equal("OFFICINA GIALLI SRL", Db.Scalar(Db2026, "select cliente.rag_soc from movimenti inner join proprietario on movimenti.id_prop = proprietario.id inner join cliente on proprietario.id_cliente = cliente.id inner join veicoli on movimenti.id_veicolo = veicoli.id where veicoli.targa = 'CD458EF'"));
                 Assert.Equal("VIA DELL'INDUSTRIA 6", Db.Scalar(Db2026, "select via from cliente where cf = '09876543210'"));
                 Assert.Equal("VIA DELL'ORO 2", Db.Scalar(Db2026, "select via from cliente where cf = '11122233344'"));
                 Assert.Equal("VIA DELL'ARGINE 4", Db.Scalar(Db2026, "select sedi_concessionario.via from movimenti inner join sedi_concessionario on movimenti.id_sede_conc = sedi_concessionario.id inner join veicoli on movimenti.id_veicolo = veicoli.id where veicoli.targa = 'CD457EF'"));

@@ -450,7 +450,7 @@ namespace CarSale
                 int idInc3 = get(sql3, new SqlParameter("@cf", txt_cfPC.Text));
 
                 int idProp3 = 0;
-                string sql4 = "select cliente.id from cliente where cliente.pi = @pi";
+                string sql4 = "select cliente.id from cliente inner join proprietario on cliente.id=proprietario.id_cliente where cliente.pi = @pi and proprietario.descrizione = 'Proprietario Azienda'";
                 idProp3 = get(sql4, new SqlParameter("@pi", txt_partIvaPC.Text));
 
                 idProp2 = 0;
@@ -463,8 +463,12 @@ namespace CarSale
                     switch (dialog)
                     {
                         case DialogResult.OK:
-                            string update3 = "update cliente set nome = @nome, cognome = @cognome, rag_soc = @rag_soc, cf_rap = @cf_rap, cf = @cf, pi = @pi, via = @via, cap = @cap, citta = @citta, provincia = @provincia, tel = @tel, cell = @cell, fax = @fax, email = @email, tipo_doc = @tipo_doc, nr_doc = @nr_doc, doc_del = @doc_del, doc_EnteRil = @doc_EnteRil, doc_ComuneRil = @doc_ComuneRil, data_n = @data_n, luogo_n = @luogo_n, prov_luogo_nascita = @prov_luogo_nascita, straniero = @straniero, sesso = @sesso  where cf = @cfPA";
-                            update(update3, parametriCliente(new string[] { nomePA, cognomePA, rag_socPA, cf_rapPA, txt_cfPC.Text, piPA, viaPA, capPA, cittaPA, provinciaPA, telPA, cellPA, faxPA, emailPA, tipo_docPA, nr_docPA, doc_delPA, doc_EnteRilPA, doc_ComuneRilPA, data_nPA, luogo_nPA, prov_luogo_nPA, stranieroPA, sessoPA }, new SqlParameter("@cfPA", cfPA)));
+                            if (idProp == 0)
+                            {
+                                idProp = idProp3 != 0 ? idProp3 : idProp2;
+                            }
+                            string update3 = "update cliente set nome = @nome, cognome = @cognome, rag_soc = @rag_soc, cf_rap = @cf_rap, cf = @cf, pi = @pi, via = @via, cap = @cap, citta = @citta, provincia = @provincia, tel = @tel, cell = @cell, fax = @fax, email = @email, tipo_doc = @tipo_doc, nr_doc = @nr_doc, doc_del = @doc_del, doc_EnteRil = @doc_EnteRil, doc_ComuneRil = @doc_ComuneRil, data_n = @data_n, luogo_n = @luogo_n, prov_luogo_nascita = @prov_luogo_nascita, straniero = @straniero, sesso = @sesso  where cliente.id = " + idProp;
+                            update(update3, parametriCliente(new string[] { nomePA, cognomePA, rag_socPA, cf_rapPA, txt_cfPC.Text, piPA, viaPA, capPA, cittaPA, provinciaPA, telPA, cellPA, faxPA, emailPA, tipo_docPA, nr_docPA, doc_delPA, doc_EnteRilPA, doc_ComuneRilPA, data_nPA, luogo_nPA, prov_luogo_nPA, stranieroPA, sessoPA }));
                             sql5 = "select id from proprietario where id_cliente = " + idProp;
                             an.idProprietario = getUltimoId(sql5);
                             break;
