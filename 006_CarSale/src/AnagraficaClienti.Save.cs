@@ -467,8 +467,8 @@ namespace CarSale
                             {
                                 idProp = idProp3 != 0 ? idProp3 : idProp2;
                             }
-                            string update3 = "update cliente set nome = @nome, cognome = @cognome, rag_soc = @rag_soc, cf_rap = @cf_rap, cf = @cf, pi = @pi, via = @via, cap = @cap, citta = @citta, provincia = @provincia, tel = @tel, cell = @cell, fax = @fax, email = @email, tipo_doc = @tipo_doc, nr_doc = @nr_doc, doc_del = @doc_del, doc_EnteRil = @doc_EnteRil, doc_ComuneRil = @doc_ComuneRil, data_n = @data_n, luogo_n = @luogo_n, prov_luogo_nascita = @prov_luogo_nascita, straniero = @straniero, sesso = @sesso  where cliente.id = " + idProp;
-                            update(update3, parametriCliente(new string[] { nomePA, cognomePA, rag_socPA, cf_rapPA, txt_cfPC.Text, piPA, viaPA, capPA, cittaPA, provinciaPA, telPA, cellPA, faxPA, emailPA, tipo_docPA, nr_docPA, doc_delPA, doc_EnteRilPA, doc_ComuneRilPA, data_nPA, luogo_nPA, prov_luogo_nPA, stranieroPA, sessoPA }));
+                            string update3 = "update cliente set nome = @nome, cognome = @cognome, rag_soc = @rag_soc, cf_rap = @cf_rap, cf = @cf, pi = @pi, via = @via, cap = @cap, citta = @citta, provincia = @provincia, tel = @tel, cell = @cell, fax = @fax, email = @email, tipo_doc = @tipo_doc, nr_doc = @nr_doc, doc_del = @doc_del, doc_EnteRil = @doc_EnteRil, doc_ComuneRil = @doc_ComuneRil, data_n = @data_n, luogo_n = @luogo_n, prov_luogo_nascita = @prov_luogo_nascita, straniero = @straniero, sesso = @sesso  where cliente.id = @idPA";
+                            update(update3, parametriCliente(new string[] { nomePA, cognomePA, rag_socPA, cf_rapPA, txt_cfPC.Text, piPA, viaPA, capPA, cittaPA, provinciaPA, telPA, cellPA, faxPA, emailPA, tipo_docPA, nr_docPA, doc_delPA, doc_EnteRilPA, doc_ComuneRilPA, data_nPA, luogo_nPA, prov_luogo_nPA, stranieroPA, sessoPA }, new SqlParameter("@idPA", idProp)));
                             sql5 = "select id from proprietario where id_cliente = " + idProp;
                             an.idProprietario = getUltimoId(sql5);
                             break;
