@@ -558,6 +558,8 @@ namespace Tests
             var p = Apri<Cliente_potenziale1>("clientiPotenzialiBtn");
             int pot = NuovoPotenziale(p, "TCLIACQUISTO");
             Ui.Run(() => p.Close());
+            // saved with no sex: loaded into the customer form, its tax code is still worked out
+            Db.Execute("carsproject", "UPDATE cliente_potenziale SET sesso = '' WHERE id = @p0", pot);
             Db.Execute("carsproject", "INSERT INTO veicoli (id_modello, cilindrata, cavalli, alimentazione, colore, id_tipologia, n_porte, km_percorsi, prezzo_max, prezzo_min, stato, pubblico, id_ubicazione, id_sede, immatricolazione, c_vendita, prezzo_pattuito, data_acquisizione, data_sosp_bollo, portescorrevoli, targa, categoria, app, descrizione, veicolo_nuovo) VALUES ((SELECT max(id) FROM modelli), '1200', 70, 'Benzina', 'GRIGIO', 1, 5, 1000, '9500', '9000', '', 0, 0, 0, '01/2024', '0', '', '', '', 0, 'TC002BB', 'AV', '', 'YPSILON', 0)");
             Db.Execute("carsproject", "EXEC sposta_in_venduti @p0", Id("SELECT id FROM veicoli WHERE targa = 'TC002BB'"));
             int venduto = Id("SELECT max(id) FROM veicoli_venduti");
@@ -578,6 +580,7 @@ namespace Tests
             Ui.OnOpen = null;
             Assert.Equal("TCLIACQUISTO", Ui.Run(() => C<TextEdit>(c, "cognome_txt").Text));
             Ui.Run(() => C<TextEdit>(c, "cf_txt").Focus());
+            Assert.StartsWith("TCLLCU75L02H501", Ui.Run(() => C<TextEdit>(c, "cf_txt").Text));
             Ui.MessageBoxAnswer = DialogResult.Yes;
             Clic(c, "acquista");
             int cliente = Id("SELECT id FROM clienti WHERE cognome = 'TCLIACQUISTO'");

@@ -162,10 +162,9 @@ namespace carsproject
         private string carica_cf()
         {
             ArrayList errori = new ArrayList();
-            // Text[0] takes the first character of the chosen sex. An empty sesso_c throws
-            // IndexOutOfRangeException here, so a sex must be selected before the code can be
-            // worked out.
-            string cf = this.cls.CalcolaCF(this.nome_txt.Text, this.cognome_txt.Text, this.sesso_c.Text[0], this.data_nascita_txt.Text, this.luogo_n_txt.Text, this.pr_txt.Text, errori);
+            // The first character of the chosen sex is passed on. An empty sesso_c (a prospect
+            // loaded with no sex) passes a blank, which counts as male like the placeholder.
+            string cf = this.cls.CalcolaCF(this.nome_txt.Text, this.cognome_txt.Text, (this.sesso_c.Text + " ")[0], this.data_nascita_txt.Text, this.luogo_n_txt.Text, this.pr_txt.Text, errori);
             if (errori.Count > 0)
             {
                 string output = "";
