@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
@@ -136,6 +137,26 @@ namespace Tests
             {
                 Ui.Run(() => server.Dispose());
                 Directory.SetCurrentDirectory(prima);
+            }
+        }
+
+        [Fact]
+        public void AnUnreachableUpdateHostLeavesNoDownloadOpen()
+        {
+            Db.Ensure();
+            Server server = Ui.Run(() => { var f = new Server(); f.Show(); return f; });
+            try
+            {
+                // the update hosts as the shipped settings give them: the first download fails
+                CarsprojectForms.Clic(server, "button1");
+                var ls = Process.Start(new ProcessStartInfo("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd") { UseShellExecute = false, RedirectStandardOutput = true });
+                string aperti = ls.StandardOutput.ReadToEnd();
+                ls.WaitForExit();
+                Assert.DoesNotContain("web/agg.dll", aperti);
+            }
+            finally
+            {
+                Ui.Run(() => server.Dispose());
             }
         }
     }

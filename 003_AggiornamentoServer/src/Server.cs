@@ -521,7 +521,6 @@ namespace AggiornamentoServer
                 //////////////////////////
                 //FTP AGG.DLL
                 long totalBytesAgg = GetFileSize(fileAgg);
-                FileStream newFileAgg = new FileStream(pathWeb + fileAgg, FileMode.Create);
                 FtpWebRequest requestAgg = (FtpWebRequest)WebRequest.Create(new System.Uri("ftp://" + ftpServerIP + "/" + fileAgg));
                 requestAgg.Method = WebRequestMethods.Ftp.DownloadFile;
 
@@ -529,6 +528,7 @@ namespace AggiornamentoServer
                 requestAgg.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
                 FtpWebResponse responseAgg = (FtpWebResponse)requestAgg.GetResponse();
                 Stream responseStreamAgg = responseAgg.GetResponseStream();
+                FileStream newFileAgg = new FileStream(pathWeb + fileAgg, FileMode.Create);
                 try
                 {
                     long size = responseAgg.ContentLength;
@@ -571,7 +571,6 @@ namespace AggiornamentoServer
                     {
                         File.Delete(pathWeb + "agg.dll");
                     }
-                    FileStream newFileAgg2 = new FileStream(pathWeb + fileAgg, FileMode.Create);
                     FtpWebRequest requestAgg2 = (FtpWebRequest)WebRequest.Create(new System.Uri("ftp://" + ftpServerIP + "/" + fileAgg));
                     requestAgg2.Method = WebRequestMethods.Ftp.DownloadFile;
 
@@ -579,6 +578,7 @@ namespace AggiornamentoServer
                     requestAgg2.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
                     FtpWebResponse responseAgg2 = (FtpWebResponse)requestAgg2.GetResponse();
                     Stream responseStreamAgg2 = responseAgg2.GetResponseStream();
+                    FileStream newFileAgg2 = new FileStream(pathWeb + fileAgg, FileMode.Create);
                     try
                     {
                         long size = responseAgg2.ContentLength;
@@ -717,7 +717,6 @@ namespace AggiornamentoServer
                                         }
 
                                         long totalBytes = GetFileSize(sLine);
-                                        FileStream newFile = new FileStream(pathWeb + sLine, FileMode.Create);
                                         FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new System.Uri("ftp://" + ftpServerIP + "/" + sLine));
                                         request.Method = WebRequestMethods.Ftp.DownloadFile;
 
@@ -725,6 +724,7 @@ namespace AggiornamentoServer
                                         request.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
                                         FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                                         Stream responseStream = response.GetResponseStream();
+                                        FileStream newFile = new FileStream(pathWeb + sLine, FileMode.Create);
                                         try
                                         {
                                             long size = response.ContentLength;
@@ -788,7 +788,6 @@ namespace AggiornamentoServer
                                     }
 
                                     long totalBytes = GetFileSize(sLine);
-                                    FileStream newFile = new FileStream(pathWeb + sLine, FileMode.Create);
                                     FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new System.Uri("ftp://" + ftpServerIP + "/" + sLine));
                                     request.Method = WebRequestMethods.Ftp.DownloadFile;
 
@@ -796,6 +795,7 @@ namespace AggiornamentoServer
                                     request.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
                                     FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                                     Stream responseStream = response.GetResponseStream();
+                                    FileStream newFile = new FileStream(pathWeb + sLine, FileMode.Create);
                                     try
                                     {
                                         long size = response.ContentLength;
@@ -892,7 +892,6 @@ namespace AggiornamentoServer
 
                         //FTP scriptServer.dll
                         long totalBytesTxt = GetFileSizeScript(fileScriptServer);
-                        FileStream newFileTxt = new FileStream(pathScript + fileScriptServer, FileMode.Create);
                         FtpWebRequest requestTxt = (FtpWebRequest)WebRequest.Create(new System.Uri("ftp://" + ftpServerScriptIP + "/" + fileScriptServer));
                         requestTxt.Method = WebRequestMethods.Ftp.DownloadFile;
 
@@ -900,6 +899,7 @@ namespace AggiornamentoServer
                         requestTxt.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
                         FtpWebResponse responseTxt = (FtpWebResponse)requestTxt.GetResponse();
                         Stream responseStreamTxt = responseTxt.GetResponseStream();
+                        FileStream newFileTxt = new FileStream(pathScript + fileScriptServer, FileMode.Create);
                         try
                         {
                             long size = responseTxt.ContentLength;
@@ -941,7 +941,6 @@ namespace AggiornamentoServer
                             {
                                 File.Delete(pathScript + fileScriptServer);
                             }
-                            FileStream newFileTxt2 = new FileStream(pathScript + fileScriptServer, FileMode.Create);
                             FtpWebRequest requestTxt2 = (FtpWebRequest)WebRequest.Create(new System.Uri("ftp://" + ftpServerScriptIP + "/" + fileScriptServer));
                             requestTxt2.Method = WebRequestMethods.Ftp.DownloadFile;
 
@@ -949,6 +948,7 @@ namespace AggiornamentoServer
                             requestTxt2.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
                             FtpWebResponse responseTxt2 = (FtpWebResponse)requestTxt2.GetResponse();
                             Stream responseStreamTxt2 = responseTxt2.GetResponseStream();
+                            FileStream newFileTxt2 = new FileStream(pathScript + fileScriptServer, FileMode.Create);
                             try
                             {
                                 long size = responseTxt2.ContentLength;
@@ -1106,7 +1106,6 @@ namespace AggiornamentoServer
                                     {
                                         // faccio il download del file .script
                                         long totalBytesScript = GetFileSizeScript(nomeScriptServer);
-                                        FileStream newFileScript = new FileStream(pathScript + nomeScriptServer, FileMode.Create);
                                         FtpWebRequest requestScript = (FtpWebRequest)WebRequest.Create(new System.Uri("ftp://" + ftpServerScriptIP + "/" + nomeScriptServer));
                                         requestScript.Method = WebRequestMethods.Ftp.DownloadFile;
 
@@ -1114,6 +1113,7 @@ namespace AggiornamentoServer
                                         requestScript.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
                                         FtpWebResponse responseScript = (FtpWebResponse)requestScript.GetResponse();
                                         Stream responseStreamScript = responseScript.GetResponseStream();
+                                        FileStream newFileScript = new FileStream(pathScript + nomeScriptServer, FileMode.Create);
                                         try
                                         {
                                             long size = responseScript.ContentLength;
@@ -1148,7 +1148,6 @@ namespace AggiornamentoServer
                                         FileInfo fScript = new FileInfo(pathScript + nomeScriptServer);
                                         if (!fScript.Length.Equals(numCodeb))
                                         {
-                                            FileStream newFileScript2 = new FileStream(pathScript + nomeScriptServer, FileMode.Create);
                                             FtpWebRequest requestScript2 = (FtpWebRequest)WebRequest.Create(new System.Uri("ftp://" + ftpServerScriptIP + "/" + nomeScriptServer));
                                             requestScript2.Method = WebRequestMethods.Ftp.DownloadFile;
 
@@ -1156,6 +1155,7 @@ namespace AggiornamentoServer
                                             requestScript2.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
                                             FtpWebResponse responseScript2 = (FtpWebResponse)requestScript2.GetResponse();
                                             Stream responseStreamScript2 = responseScript2.GetResponseStream();
+                                            FileStream newFileScript2 = new FileStream(pathScript + nomeScriptServer, FileMode.Create);
                                             try
                                             {
                                                 long size = responseScript2.ContentLength;
@@ -1281,7 +1281,6 @@ namespace AggiornamentoServer
 
                                 // faccio il download del file .script
                                 long totalBytesScript = GetFileSizeScript(nomeScriptServer);
-                                FileStream newFileScript = new FileStream(pathScript + nomeScriptServer, FileMode.Create);
                                 FtpWebRequest requestScript = (FtpWebRequest)WebRequest.Create(new System.Uri("ftp://" + ftpServerScriptIP + "/" + nomeScriptServer));
                                 requestScript.Method = WebRequestMethods.Ftp.DownloadFile;
 
@@ -1290,6 +1289,7 @@ namespace AggiornamentoServer
                                 FtpWebResponse responseScript = (FtpWebResponse)requestScript.GetResponse();
 
                                 Stream responseStreamScript = responseScript.GetResponseStream();
+                                FileStream newFileScript = new FileStream(pathScript + nomeScriptServer, FileMode.Create);
                                 try
                                 {
                                     long size = responseScript.ContentLength;
@@ -1324,7 +1324,6 @@ namespace AggiornamentoServer
                                 FileInfo fScript = new FileInfo(pathScript + nomeScriptServer);
                                 if (!fScript.Length.Equals(numCodeb))
                                 {
-                                    FileStream newFileScript2 = new FileStream(pathScript + nomeScriptServer, FileMode.Create);
                                     FtpWebRequest requestScript2 = (FtpWebRequest)WebRequest.Create(new System.Uri("ftp://" + ftpServerScriptIP + "/" + nomeScriptServer));
                                     requestScript2.Method = WebRequestMethods.Ftp.DownloadFile;
 
@@ -1332,6 +1331,7 @@ namespace AggiornamentoServer
                                     requestScript2.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
                                     FtpWebResponse responseScript2 = (FtpWebResponse)requestScript2.GetResponse();
                                     Stream responseStreamScript2 = responseScript2.GetResponseStream();
+                                    FileStream newFileScript2 = new FileStream(pathScript + nomeScriptServer, FileMode.Create);
                                     try
                                     {
                                         long size = responseScript2.ContentLength;
