@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
@@ -30,6 +32,94 @@ namespace Tests
         static System.Collections.ArrayList Record(Server server)
         {
             return (System.Collections.ArrayList)typeof(Server).GetField("arrText", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(server);
+        }
+
+        /// <summary>
+        /// The update hosts' FTP server, on a free port of this machine: serves Files (name, content) to the code's
+        /// FtpWebRequest, sends a file named in Cut without its last byte (a transfer broken off) and counts the downloads.
+        /// </summary>
+        class Ftp : IDisposable
+        {
+            public readonly Dictionary<string, string> Files = new Dictionary<string, string>();
+            public readonly HashSet<string> Cut = new HashSet<string>();
+            public readonly Dictionary<string, int> Downloads = new Dictionary<string, int>();
+            readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+
+            public Ftp()
+            {
+                listener.Start();
+                new System.Threading.Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            TcpClient c = listener.AcceptTcpClient();
+                            new System.Threading.Thread(() => Serve(c)) { IsBackground = true }.Start();
+                        }
+                    }
+                    catch (Exception) { }
+                }) { IsBackground = true }.Start();
+            }
+
+            public string Host { get { return "127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+            void Serve(TcpClient c)
+            {
+                using (c)
+                {
+                    var r = new StreamReader(c.GetStream());
+                    var w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
+                    w.WriteLine("220 ftp");
+                    TcpListener data = null;
+                    string line, content;
+                    while ((line = r.ReadLine()) != null)
+                    {
+                        string cmd = line.Split(' ')[0], name = line.Substring(cmd.Length).Trim();
+                        Files.TryGetValue(name, out content);
+                        if (cmd == "USER") w.WriteLine("331 password");
+                        else if (cmd == "PASS") w.WriteLine("230 in");
+                        else if (cmd == "PWD") w.WriteLine("257 \"/\"");
+                        else if (cmd == "PASV")
+                        {
+                            data = new TcpListener(IPAddress.Loopback, 0);
+                            data.Start();
+                            int port = ((IPEndPoint)data.LocalEndpoint).Port;
+                            w.WriteLine("227 Entering Passive Mode (127,0,0,1," + port / 256 + "," + port % 256 + ")");
+                        }
+                        else if ((cmd == "SIZE" || cmd == "RETR") && content == null) w.WriteLine("550 no file");
+                        else if (cmd == "SIZE") w.WriteLine("213 " + content.Length);
+                        else if (cmd == "RETR")
+                        {
+                            lock (Downloads) Downloads[name] = (Downloads.ContainsKey(name) ? Downloads[name] : 0) + 1;
+                            w.WriteLine("150 sending");
+                            byte[] bytes = Encoding.ASCII.GetBytes(Cut.Contains(name) ? content.Substring(0, content.Length - 1) : content);
+                            using (TcpClient d = data.AcceptTcpClient())
+                                d.GetStream().Write(bytes, 0, bytes.Length);
+                            data.Stop();
+                            w.WriteLine("226 sent");
+                        }
+                        else if (cmd == "QUIT") { w.WriteLine("221 bye"); break; }
+                        else w.WriteLine("200 ok");
+                    }
+                }
+            }
+
+            public void Dispose() { listener.Stop(); }
+        }
+
+        /// <summary>The update window, shown, with its update hosts at the FTP server.</summary>
+        static Server Avvia(Ftp ftp)
+        {
+            Server server = Ui.Run(() => { var f = new Server(); f.Show(); return f; });
+            foreach (string campo in new[] { "ftpServerIP", "ftpServerScriptIP" })
+                typeof(Server).GetField(campo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(server, ftp.Host);
+            return server;
+        }
+
+        static int InAggiornamento()
+        {
+            return Convert.ToInt32(Db.Scalar("servizio", "select count(*) from aggiornamento"));
         }
 
         [Fact]
@@ -157,6 +247,58 @@ namespace Tests
             finally
             {
                 Ui.Run(() => server.Dispose());
+            }
+        }
+
+        [Fact]
+        public void AnUpdateWaitingForAClientRunsOnceOnTheWindowWhenTheClientLeaves()
+        {
+            Db.Ensure();
+            string cartella = Path.Combine(Application.StartupPath, "script");
+            Directory.CreateDirectory(cartella);
+            File.Delete(Path.Combine(cartella, "scriptClient.dll"));
+            string modulo = Path.Combine(Application.StartupPath, "nuovo_modulo.dat");
+            string rotto = "--rotto\r\nUSE [servizio]\r\nINSERT INTO tabella_che_non_esiste (x) VALUES (1)";
+            bool controllo = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            using (var ftp = new Ftp())
+            {
+                ftp.Files["agg.dll"] = "04/02/2026 1 2 nuovo_modulo.dat\r\n";
+                ftp.Files["nuovo_modulo.dat"] = "modulo";
+                ftp.Files["scriptServer.dll"] = "OK 04/02/2026 10:00:00 " + rotto.Length + " rotto.txt rotto\r\n";
+                ftp.Files["rotto.txt"] = rotto;
+                Server server = Avvia(ftp);
+                try
+                {
+                    using (var s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                    {
+                        for (int i = 0; !s.Connected; i++)
+                        {
+                            try { s.Connect("127.0.0.1", 8090); }
+                            catch (SocketException) { if (i > 50) throw; System.Threading.Thread.Sleep(100); }
+                        }
+                        s.ReceiveTimeout = 10000;
+                        Receive(s);
+                        // Aggiorna clicked twice while a client is connected: the client is asked to close and the update waits
+                        Ui.Run(() => server.eseguiDownloadFtp());
+                        Ui.Run(() => server.eseguiDownloadFtp());
+                        Assert.StartsWith("CHIUDI", Receive(s));
+                        Assert.Equal(1, InAggiornamento());
+                        Assert.False(File.Exists(modulo));
+                    }
+                    // the client has left: the timer runs the update once, on the window's thread
+                    for (int i = 0; i < 300 && InAggiornamento() != 0; i++)
+                        System.Threading.Thread.Sleep(100);
+                    Ui.Run(() => { });
+                    Assert.Equal("modulo", File.ReadAllText(modulo));
+                    Assert.Equal(3, ftp.Downloads["agg.dll"]);
+                }
+                finally
+                {
+                    Ui.Run(() => server.Dispose());
+                    Control.CheckForIllegalCrossThreadCalls = controllo;
+                    File.Delete(modulo);
+                }
             }
         }
     }

@@ -705,6 +705,7 @@ namespace AggiornamentoServer
 
                                             myTimer1.Start();
                                             // evento start
+                                            myTimer1.Elapsed -= new ElapsedEventHandler(myTimer1_Elapsed);
                                             myTimer1.Elapsed += new ElapsedEventHandler(myTimer1_Elapsed);
 
                                             break;
@@ -776,6 +777,7 @@ namespace AggiornamentoServer
 
                                         myTimer1.Start();
                                         // evento start
+                                        myTimer1.Elapsed -= new ElapsedEventHandler(myTimer1_Elapsed);
                                         myTimer1.Elapsed += new ElapsedEventHandler(myTimer1_Elapsed);
 
                                         break;
@@ -1457,7 +1459,7 @@ namespace AggiornamentoServer
                     // imposto il server su no aggiornamento
                     aggiornamentoTerminato();
                 }
-                else
+                else if (!ciSonoClientsConnessi)
                 {
                     chiudiBtn.Enabled = true;
                     generaAgg();
@@ -1536,7 +1538,7 @@ namespace AggiornamentoServer
                 myTimer1.Stop();
                 
                 if(!aggiornamentoEffettuato){
-            		eseguiDownloadFtp();
+            		this.Invoke(new MethodInvoker(eseguiDownloadFtp));
             	}
             }
         }
