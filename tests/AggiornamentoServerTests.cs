@@ -301,5 +301,44 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheScriptRecordKeepsAppliedScriptsAndABrokenDownloadEndsTheUpdate()
+        {
+            Db.Ensure();
+            string cartella = Path.Combine(Application.StartupPath, "script");
+            Directory.CreateDirectory(cartella);
+            string registro = Path.Combine(cartella, "scriptClient.dll");
+            File.WriteAllText(registro, "OK 01/02/2026 10:00:00 30 vecchio.txt //vecchio\r\n");
+            string nuovo = "--nuovo\r\nUSE [servizio]\r\nCREATE TABLE tabella_nuova (id int)";
+            using (var ftp = new Ftp())
+            {
+                ftp.Files["agg.dll"] = "01/01/2000 1 2 AggiornamentoServer.exe\r\n";
+                ftp.Files["scriptServer.dll"] = "OK 01/02/2026 10:00:00 30 vecchio.txt vecchio\r\nOK 03/02/2026 11:00:00 " + nuovo.Length + " nuovo.txt nuovo\r\n";
+                ftp.Files["nuovo.txt"] = nuovo;
+                Server server = Avvia(ftp);
+                try
+                {
+                    Ui.Run(() => server.eseguiDownloadFtp());
+                    Assert.Equal(new[] { "OK 01/02/2026 10:00:00 30 vecchio.txt //vecchio", "OK 03/02/2026 11:00:00 " + nuovo.Length + " nuovo.txt //--nuovo" }, File.ReadAllLines(registro));
+
+                    // the list of scripts breaks off twice, then agg.dll does: each time the update ends and the window can be closed
+                    CarsprojectForms.Clear();
+                    ftp.Cut.Add("scriptServer.dll");
+                    Ui.Run(() => server.eseguiDownloadFtp());
+                    Assert.Contains("Aggiornamento del Database non effettuato correttamente a causa di problemi di connessione con il server!", CarsprojectForms.Shown());
+                    Assert.Equal(0, InAggiornamento());
+                    Assert.True(Ui.Run(() => server.Controls["chiudiBtn"].Enabled && server.Controls["button2"].Enabled));
+                    ftp.Cut.Add("agg.dll");
+                    Ui.Run(() => server.eseguiDownloadFtp());
+                    Assert.True(Ui.Run(() => server.Controls["chiudiBtn"].Enabled && server.Controls["button2"].Enabled));
+                }
+                finally
+                {
+                    Ui.Run(() => server.Dispose());
+                    File.Delete(registro);
+                }
+            }
+        }
     }
 }

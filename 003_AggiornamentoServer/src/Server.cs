@@ -629,6 +629,8 @@ namespace AggiornamentoServer
                     
                     aggScaricatoCorrettamente = false;
                     aggiornamentoEffettuato = false;
+                    chiudiBtn.Enabled = true;
+                    button2.Enabled = true;
                     return;
                 }
                 else
@@ -987,6 +989,9 @@ namespace AggiornamentoServer
                             if (!fTxt2.Length.Equals(totalBytesTxt))
                             {
                                 MessageBox.Show("Aggiornamento del Database non effettuato correttamente a causa di problemi di connessione con il server!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                aggiornamentoTerminato();
+                                chiudiBtn.Enabled = true;
+                                button2.Enabled = true;
                                 return;
                             }
                         }
@@ -1193,6 +1198,9 @@ namespace AggiornamentoServer
                                             if (!fScript2.Length.Equals(numCode))
                                             {
                                                 MessageBox.Show("Aggiornamento del Database non effettuato correttamente a causa di problemi di connessione con il server!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                aggiornamentoTerminato();
+                                                chiudiBtn.Enabled = true;
+                                                button2.Enabled = true;
                                                 return;
                                             }
 
@@ -1240,6 +1248,11 @@ namespace AggiornamentoServer
                                             eseguiScript(mioComm, nomeScriptServer, mioData + " " + mioOrario, numCode.ToString());
 
                                         }
+                                    }
+                                    else
+                                    {
+                                        // script già eseguito: la sua riga resta in scriptClient.dll
+                                        arrText.Add(mioTipo1 + " " + mioData + " " + mioOrario + " " + numCode + " " + miocode + " " + commentoScript);
                                     }
 
                                 }
@@ -1369,6 +1382,9 @@ namespace AggiornamentoServer
                                     if (!fScript2.Length.Equals(numCodeb))
                                     {
                                         MessageBox.Show("Aggiornamento del Database non effettuato correttamente a causa di problemi di connessione con il server!", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        aggiornamentoTerminato();
+                                        chiudiBtn.Enabled = true;
+                                        button2.Enabled = true;
                                         return;
                                     }
 
