@@ -37,11 +37,11 @@ namespace Tests
             }
         }
 
-        /// <summary>Starts the program on the settings row (auto, minuti) and waits until timer2 has read it.</summary>
-        static Main Avvia(string auto, int minuti)
+        /// <summary>Starts the program on the settings row (auto, minuti) and the portal's connection string, and waits until timer2 has read them.</summary>
+        static Main Avvia(string auto, int minuti, string web = "Data Source=localhost\\GARNODEX;Initial Catalog=portale;User Id=sa;Password=test;")
         {
             Db.Ensure();
-            new elabora().setStringa("Data Source=localhost\\GARNODEX;Initial Catalog=portale;User Id=sa;Password=test;",
+            new elabora().setStringa(web,
                 Path.Combine(Application.StartupPath, "DevExpress.XtraGaugesx.v9.2.Win.dll"));
             if (Db.Execute("carsproject", "UPDATE sincronizzazione SET auto = @p0, minuti = @p1 WHERE id = 1", auto, minuti) == 0)
                 Db.Execute("carsproject", "INSERT INTO sincronizzazione (auto, minuti) VALUES (@p0, @p1)", auto, minuti);
@@ -338,6 +338,29 @@ namespace Tests
             Assert.Contains("ArgumentOutOfRangeException", Assert.Single(Ui.Messages));
             Assert.Equal(0, Db.Scalar("carsproject", "SELECT count(*) FROM cliente_potenziale WHERE email = @p0", leadMail));
             Assert.Equal("0", Db.Scalar("portale", "SELECT sincronizzato FROM clienti WHERE id = @p0", lead));
+        }
+
+        /// <summary>The portal cannot be reached: the pass and the SMS step show the error and the program closes (no exception escapes the timer).</summary>
+        [Fact]
+        public void PassWithThePortalUnreachableIsShownAndClosesTheProgram()
+        {
+            Main form = Avvia("0", 30, "Data Source=tcp:127.0.0.1,9;Initial Catalog=portale;User Id=sa;Password=test;Connect Timeout=3;");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Campo<ToolStripMenuItem>(form, "stopToolStripMenuItem").PerformClick();
+                    Campo<ToolStripMenuItem>(form, "avvioToolStripMenuItem").PerformClick();
+                });
+                Attendi(() => form.IsDisposed && Campo<System.Windows.Forms.Timer>(form, "timer1").Interval != 3000);
+            }
+            finally
+            {
+                Ui.Run(() => Campo<NotifyIcon>(form, "notifyIcon1").Visible = false);
+            }
+            // the pass and the SMS step
+            Assert.Equal(2, Ui.Messages.Count);
+            Assert.All(Ui.Messages, m => Assert.Contains("SqlException", m));
         }
     }
 }

@@ -354,6 +354,10 @@ namespace sincronizzazione
 
             //connessione web
             SqlConnection connDbweb = dt.ConnettiDBWeb();
+            // An unreachable web database fails here, inside the try, so the catch closes connDb
+            // and rolls its transaction back.
+            try
+            {
             connDbweb.Open();
 
             //transizione sequenziale web
@@ -364,8 +368,6 @@ namespace sincronizzazione
 
             #region "controllo su id concessionario inserimento pc"
 
-            try
-            {
                 // Reset on each pass, so a dealer missing on the web side looks up sedi with
                 // id_conc 0 instead of reusing the previous pass's id.
                 id_conc_web = 0;
@@ -1905,6 +1907,8 @@ namespace sincronizzazione
 
             //connessione web
             SqlConnection connDbweb = dt.ConnettiDBWeb();
+            try
+            {
             connDbweb.Open();
 
             //transizione sequenziale web
@@ -1912,8 +1916,6 @@ namespace sincronizzazione
 
             #endregion            
 
-            try
-            {
                     #region "controllo su id concessionario inserimento pc"
 
                     //dalla tabella concessionario(pc) prende l'id(pc) per il concessionario
