@@ -225,6 +225,10 @@ namespace Tests
             int viAuto = Id("portale", interesse, lead, sede, "auto", agenteMail);
             int viMoto = Id("portale", interesse, lead, sede, "moto", agenteMail);
             int appuntamento = Id("portale", "INSERT INTO appuntamenti (id_cliente, id_sede, data, ora, oggetto, email_agente) VALUES (@p0, @p1, '20/01/2027', '10:30', 'Prova su strada', @p2)", lead, sede, agenteMail);
+            // then interests and an appointment whose agent e-mail has no local user: they get no agent
+            Id("portale", interesse, lead, sede, "auto", "nessuno@esempio.it");
+            Id("portale", interesse, lead, sede, "moto", "nessuno@esempio.it");
+            Id("portale", "INSERT INTO appuntamenti (id_cliente, id_sede, data, ora, oggetto, email_agente) VALUES (@p0, @p1, '21/01/2027', '11:00', @p2, 'nessuno@esempio.it')", lead, sede, "Preventivo " + pi);
             Db.Execute("portale", "INSERT INTO notifiche (codice_concessionario, progressivo_sms, id_spedizione, telefono, notifica, inviato) VALUES (@p0, @p1, 'S1', '3331112222', 'consegnato', 'si')", pi.ToString(), notifica);
 
             Main form = Avvia("0", 30);
@@ -272,6 +276,10 @@ namespace Tests
             Assert.Equal("Honda", locale("SELECT marcatrade FROM motocicli_interesse WHERE id_cliente_pot = @p0 AND id_agente = @p1", new object[] { pot, agente }));
             Assert.Equal(2, web("SELECT count(*) FROM veicoli_interesse WHERE id IN (@p0, @p1) AND sincronizzato = '1'", new object[] { viAuto, viMoto }));
             Assert.Equal(1, locale("SELECT count(*) FROM app WHERE id_agente = @p0 AND oggetto = 'Il sig. Bianchi Anna: Prova su strada' AND datainizio = '2027-01-20 10:30:00'", new object[] { agente }));
+            foreach (string t in new[] { "veicoli_interesse", "motocicli_interesse" })
+                foreach (int id in new[] { 0, agente })
+                    Assert.Equal(1, locale("SELECT count(*) FROM " + t + " WHERE id_cliente_pot = @p0 AND id_agente = @p1", new object[] { pot, id }));
+            Assert.Equal(0, locale("SELECT id_agente FROM app WHERE oggetto = @p0", new object[] { "Il sig. Bianchi Anna: Preventivo " + pi }));
             Assert.Equal("1", web("SELECT sincronizzato FROM appuntamenti WHERE id = @p0", new object[] { appuntamento }));
             // SMS campaign out, delivery report in
             Assert.Equal("Saldi " + pi, web("SELECT messaggio FROM sms_server WHERE codice_concessionario = @p0 AND progressivo_sms = @p1", new object[] { pi.ToString(), campagna }));

@@ -727,6 +727,8 @@ namespace sincronizzazione
                             provenienza = rdd.GetInt32(14).ToString();
                             note = "";
 
+                            // An agent email with no local user gives 0, not the previous row's user.
+                            id_utente = 0;
                             SqlCommand cmd6d = new SqlCommand("select id from utenti where email = @email", connDb, transaction);
                             cmd6d.Parameters.AddWithValue("@email", dataesito);
                             SqlDataReader rd6d = cmd6d.ExecuteReader();
@@ -805,6 +807,7 @@ namespace sincronizzazione
                             provenienza_moto = rdmd.GetInt32(15).ToString();
                             note_moto = "";
 
+                            id_utente = 0;
                             SqlCommand cmd55 = new SqlCommand("select id from utenti where email=@email", connDb, transaction);
                             cmd55.Parameters.AddWithValue("@email", dataesito);
                             SqlDataReader rd55 = cmd55.ExecuteReader();
@@ -889,6 +892,7 @@ namespace sincronizzazione
                         cliente = "Il sig. " + cliente + ": " + soggetto_app;
 
                         //cerco l'id dell'utente conc
+                        id_utente = 0;
                         SqlCommand cmd55 = new SqlCommand("select id from utenti where email = @email", connDb, transaction);
                         cmd55.Parameters.AddWithValue("@email", email_agente);
                         SqlDataReader rd55 = cmd55.ExecuteReader();
