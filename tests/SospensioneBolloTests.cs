@@ -235,6 +235,8 @@ namespace Tests
                 });
                 string testo = string.Join("\n", anteprima.PageTexts);
                 Ui.Run(() => anteprima.Close());
+                // the list is read on the form's connection, which is closed again afterwards
+                Assert.Equal(ConnectionState.Closed, Campo<System.Data.SqlClient.SqlConnection>(Campo<object>(f, "connect"), "conn_DB").State);
 
                 Assert.Contains("Quietanza di versamento n° 123 del 05/05/2031", testo);
                 foreach (string targa in new[] { "SB001AA", "SB002AA", "SB003RR", "SB004VV", "SB006RR" })

@@ -308,6 +308,8 @@ namespace SospensioneBollo
                 adapter = new SqlDataAdapter(cmd);
                 DataSet ds = new DataSet();
                 adapter.Fill(ds);
+                // Fill leaves a connection it did not open itself open.
+                conn_DB.Close();
 
                 // null is returned both when there is no result set and when the first table is
                 // empty. Callers cannot tell either case from a SqlException.
