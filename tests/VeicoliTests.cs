@@ -464,6 +464,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AMotorbikeWithoutRegistrationLoadsAndIsSavedAgainNotAsANewOne()
+        {
+            Clear();
+            var m = Apri<motocicli>("motocicliBtn");
+            int id = NuovaMoto(m, "TM008HH");
+            Db.Execute("carsproject", "UPDATE motocicli SET immatricolazione = '' WHERE id = @p0", id);
+            Ui.Run(() => { m.id_moto = id; m.popola("select * from cerca_moto(" + id + ")"); });
+            // no month left from the bike saved before, no error
+            Assert.Equal(-1, Ui.Run(() => C<ComboBox>(m, "mesi_cb").SelectedIndex));
+            Assert.DoesNotContain("Exception", string.Join("|", Shown()));
+            Clic(m, "salva_btn");
+            Assert.Equal(1, Id("SELECT count(*) FROM motocicli WHERE targa = 'TM008HH'"));
+            Ui.Run(() => m.Close());
+        }
+
+        [Fact]
         public void ASoldMotorbikeMovesToTheSoldOnesWithItsOwnerAndTheCustomerFormOpens()
         {
             Clear();

@@ -457,12 +457,12 @@ namespace carsproject
                     if (!read.IsDBNull(10)) this.prezzomax_txt.Text = read.GetInt32(10).ToString();
                     if (!read.IsDBNull(11)) this.prezzomin_txt.Text = read.GetInt32(11).ToString();
                     if (!read.IsDBNull(12)) this.stato_txt.Text = read.GetString(12);
-                    string mese_attuale = "";
-                    if (!read.IsDBNull(13)) mese_attuale = read.GetString(13);
+                    string mese_attuale = "00/";
+                    if (!read.IsDBNull(13) && read.GetString(13) != "") mese_attuale = read.GetString(13);
                     // Column 13 must start with a two-digit month, one separator character and
                     // then the year; "03/2015" selects index 2 of mesi_cb and puts "2015" in
-                    // anno_txt. A null column leaves the string empty, Substring throws, and the
-                    // catch below marks the vehicle as not loaded.
+                    // anno_txt. A null or empty column reads as "00/", what a save with no month
+                    // and no year writes: no month selected and an empty year.
                     int t = Convert.ToInt32(mese_attuale.Substring(0, 2));
                     mesi_cb.SelectedIndex = t - 1;
                     this.anno_txt.Text = mese_attuale.Substring(3);
