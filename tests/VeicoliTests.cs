@@ -455,9 +455,8 @@ namespace Tests
             Db.Execute("carsproject", "INSERT INTO motocicli (id_modello, id_tipologia, cambio, immatricolazione, categoria, targa) VALUES ((SELECT max(id) FROM modelli_moto), (SELECT max(id) FROM tipologia_moto), 'Manuale', '03/2020', 'MC', 'TM007GG')");
             int id = Id("SELECT id FROM motocicli WHERE targa = 'TM007GG'");
             var m = Apri<motocicli>("motocicliBtn");
-            // as the motorbike search hands the chosen bike to the form; the rollback after the message
-            // still throws here, as the bike's reader is open, so only the release is checked
-            Record.Exception(() => Ui.Run(() => { m.id_moto = id; m.popola("select * from cerca_moto(" + id + ")"); }));
+            // as the motorbike search hands the chosen bike to the form: the error is shown, and the load rolls back without throwing
+            Ui.Run(() => { m.id_moto = id; m.popola("select * from cerca_moto(" + id + ")"); });
             Assert.Contains("FormatException", string.Join("|", Shown()));
             Assert.True(NessunaTransazioneAperta());
             Ui.Run(() => m.Close());

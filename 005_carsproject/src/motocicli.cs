@@ -413,9 +413,10 @@ namespace carsproject
             SqlConnection conn = dati.ConnettiDB();
             conn.Open();
             SqlTransaction trans = conn.BeginTransaction();
+            SqlDataReader read = null;
             try
             {
-                SqlDataReader read = new SqlCommand(q, conn, trans).ExecuteReader();
+                read = new SqlCommand(q, conn, trans).ExecuteReader();
                 if (read.Read())
                 {
                     if (!read.IsDBNull(1)) this.modello_txt.Text = read.GetString(1);
@@ -668,6 +669,9 @@ namespace carsproject
                 this.wordBtn.Enabled = false;
                 this.eliminaMotoBtn.Enabled = false;
                 MessageBox.Show(ex.ToString());
+                // A value of the bike's row that fails leaves its reader open, and the rollback
+                // throws while a reader is open on the connection.
+                if (read != null) read.Close();
                 trans.Rollback();
             }
             finally
