@@ -61,7 +61,11 @@ namespace Tests
                     f.Close();
                 }
                 else if (f.Modal && OnOpen != null && OnOpen(f))
+                {
                     seen.Add(f);
+                    // a file dialog shows the same form at each ShowDialog: once hidden, it is answered again
+                    f.VisibleChanged += (s, e) => { if (!f.Visible) seen.Remove(f); };
+                }
             }
         }
 

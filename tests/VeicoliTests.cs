@@ -478,6 +478,42 @@ namespace Tests
             Ui.Run(() => m.Close());
         }
 
+        /// <summary>Cancels the next file dialog, opened on FileRisposta's empty folder.</summary>
+        static void Annulla()
+        {
+            Ui.FileRisposta("");
+            Ui.OnOpen = f =>
+            {
+                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
+                if (dialog == null) return false;
+                ((Button)typeof(FileDialog).GetField("cancelButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                return true;
+            };
+        }
+
+        [Fact]
+        public void APhotoDialogCancelledLeavesTheNextSlotWithoutThePhotoPickedBefore()
+        {
+            Clear();
+            var m = Apri<motocicli>("motocicliBtn");
+            var v = Apri<Veicoli1>("automobiliBtn");
+            Pagina(m, "xtraTabPage4");
+            Pagina(v, "xtraTabPage4");
+            Ui.FileRisposta(Foto());
+            Clic(m, "button1");
+            Ui.FileRisposta(Foto());
+            Clic(v, "button1");
+            Annulla();
+            Clic(m, "button2");
+            Annulla();
+            Clic(v, "button2");
+            Ui.OnOpen = null;
+            // the second slot keeps the "no photo" picture, not the photo picked for the first
+            Assert.Same(C<byte[]>(m, "arrImageNull"), C<byte[]>(m, "arrImage1"));
+            Assert.Same(C<byte[]>(v, "arrImageNull"), C<byte[]>(v, "arrImage1"));
+            Ui.Run(() => { m.Close(); v.Close(); });
+        }
+
         [Fact]
         public void ASoldMotorbikeMovesToTheSoldOnesWithItsOwnerAndTheCustomerFormOpens()
         {

@@ -753,7 +753,7 @@ namespace carsproject
                 arrImage = tmpStream.GetBuffer();
             }
             openfoto.Filter = "Images Files (*.jpg)|*.jpg|Images Files (*.jpeg)|*.jpeg|Images Files (*.gif)|*.gif|Images Files (*.png)|*.png";
-            openfoto.ShowDialog();
+            if (openfoto.ShowDialog() != DialogResult.OK) return;
             // The chosen path is recorded even when it is empty.
             str_foto1 = openfoto.FileName;
             if (openfoto.FileName != "")
@@ -776,7 +776,7 @@ namespace carsproject
                 arrImage1 = tmpStream.GetBuffer();
             }
             openfoto.Filter = "Images Files (*.jpg)|*.jpg|Images Files (*.jpeg)|*.jpeg|Images Files (*.gif)|*.gif|Images Files (*.png)|*.png";
-            openfoto.ShowDialog();
+            if (openfoto.ShowDialog() != DialogResult.OK) return;
             str_foto2 = openfoto.FileName;
             if (openfoto.FileName != "")
             {
@@ -797,7 +797,7 @@ namespace carsproject
                 arrImage2 = tmpStream.GetBuffer();
             }
             openfoto.Filter = "Images Files (*.jpg)|*.jpg|Images Files (*.jpeg)|*.jpeg|Images Files (*.gif)|*.gif|Images Files (*.png)|*.png";
-            openfoto.ShowDialog();
+            if (openfoto.ShowDialog() != DialogResult.OK) return;
             str_foto3 = openfoto.FileName;
             if (openfoto.FileName != "")
             {
@@ -819,7 +819,7 @@ namespace carsproject
                 arrImage3 = tmpStream.GetBuffer();
             }
             openfoto.Filter = "Images Files (*.jpg)|*.jpg|Images Files (*.jpeg)|*.jpeg|Images Files (*.gif)|*.gif|Images Files (*.png)|*.png";
-            openfoto.ShowDialog();
+            if (openfoto.ShowDialog() != DialogResult.OK) return;
             str_foto4 = openfoto.FileName;
             if (openfoto.FileName != "")
             {
@@ -846,7 +846,7 @@ namespace carsproject
                 arrImage4 = tmpStream.GetBuffer();
             }
             openfoto.Filter = "Images Files (*.jpg)|*.jpg|Images Files (*.jpeg)|*.jpeg|Images Files (*.gif)|*.gif|Images Files (*.png)|*.png";
-            openfoto.ShowDialog();
+            if (openfoto.ShowDialog() != DialogResult.OK) return;
             if (openfoto.FileName != "")
             {
                 MemoryStream stream = VaryQualityLevel(openfoto.FileName);

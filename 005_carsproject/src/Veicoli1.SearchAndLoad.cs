@@ -948,7 +948,7 @@ namespace carsproject
             // Each extension is a separate filter entry, so the dialog starts by showing only .jpg
             // files.
             openfoto.Filter = "Images Files (*.jpg)|*.jpg|Images Files (*.jpeg)|*.jpeg|Images Files (*.gif)|*.gif|Images Files (*.png)|*.png";
-            openfoto.ShowDialog();
+            if (openfoto.ShowDialog() != DialogResult.OK) return;
             str_foto = openfoto.FileName;
             // An empty FileName means nothing was chosen, and the slot is left unchanged.
             if (openfoto.FileName != "")

@@ -777,13 +777,13 @@ namespace carsproject
         }
 
         /// <summary>
-        /// An empty FileName leaves photo 1 unchanged. Otherwise the file is resized and re-encoded
-        /// before it is shown and stored.
+        /// A cancelled dialog or an empty FileName leaves photo 1 unchanged. Otherwise the file is
+        /// resized and re-encoded before it is shown and stored.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
             this.openfoto.Filter = "Images Files (*.jpg)|*.jpg|Images Files (*.jpeg)|*.jpeg|Images Files (*.gif)|*.gif|Images Files (*.png)|*.png";
-            this.openfoto.ShowDialog();
+            if (this.openfoto.ShowDialog() != DialogResult.OK) return;
             str_foto = openfoto.FileName;
             if (openfoto.FileName != "")
             {
@@ -888,7 +888,7 @@ namespace carsproject
                 arrImage = stream.GetBuffer();
             }
             this.openfoto.Filter = "Images Files (*.jpg)|*.jpg|Images Files (*.jpeg)|*.jpeg|Images Files (*.gif)|*.gif|Images Files (*.png)|*.png";
-            this.openfoto.ShowDialog();
+            if (this.openfoto.ShowDialog() != DialogResult.OK) return;
             str_foto1 = openfoto.FileName;
             if (openfoto.FileName != "")
             {
@@ -914,7 +914,7 @@ namespace carsproject
                 arrImage1 = stream.GetBuffer();
             }
             this.openfoto.Filter = "Images Files (*.jpg)|*.jpg|Images Files (*.jpeg)|*.jpeg|Images Files (*.gif)|*.gif|Images Files (*.png)|*.png";
-            this.openfoto.ShowDialog();
+            if (this.openfoto.ShowDialog() != DialogResult.OK) return;
             str_foto2 = openfoto.FileName;
             if (openfoto.FileName != "")
             {
