@@ -13,6 +13,19 @@ namespace Tests
 {
     public class AggiornamentoServerTests
     {
+        /// <summary>A LAN client of the update server's listener on 8090, connected once the listener is up.</summary>
+        static Socket Collega()
+        {
+            var s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            for (int i = 0; !s.Connected; i++)
+            {
+                try { s.Connect("127.0.0.1", 8090); }
+                catch (SocketException) { if (i > 50) throw; System.Threading.Thread.Sleep(100); }
+            }
+            s.ReceiveTimeout = 10000;
+            return s;
+        }
+
         static string Receive(Socket s)
         {
             var buf = new byte[32767];
@@ -175,14 +188,8 @@ namespace Tests
             Server server = Ui.Run(() => { var f = new Server(); f.Show(); return f; });
             try
             {
-                using (var s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                using (Socket s = Collega())
                 {
-                    for (int i = 0; !s.Connected; i++)
-                    {
-                        try { s.Connect("127.0.0.1", 8090); }
-                        catch (SocketException) { if (i > 50) throw; System.Threading.Thread.Sleep(100); }
-                    }
-                    s.ReceiveTimeout = 10000;
                     string saluto = Receive(s);
                     Assert.StartsWith("SERVER ", saluto);
 
@@ -270,14 +277,8 @@ namespace Tests
                 Server server = Avvia(ftp);
                 try
                 {
-                    using (var s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                    using (Socket s = Collega())
                     {
-                        for (int i = 0; !s.Connected; i++)
-                        {
-                            try { s.Connect("127.0.0.1", 8090); }
-                            catch (SocketException) { if (i > 50) throw; System.Threading.Thread.Sleep(100); }
-                        }
-                        s.ReceiveTimeout = 10000;
                         Receive(s);
                         // Aggiorna clicked twice while a client is connected: the client is asked to close and the update waits
                         Ui.Run(() => server.eseguiDownloadFtp());

@@ -66,6 +66,25 @@ namespace Tests
             Assert.Empty(Ui.Messages);
         }
 
+        /// <summary>Stop then Start from the tray menu, for a pass that fails: waits until the program has closed
+        /// (timer1 re-armed from the settings), then hides its icon.</summary>
+        static void PassaEChiude(Main form)
+        {
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Campo<ToolStripMenuItem>(form, "stopToolStripMenuItem").PerformClick();
+                    Campo<ToolStripMenuItem>(form, "avvioToolStripMenuItem").PerformClick();
+                });
+                Attendi(() => form.IsDisposed && Campo<System.Windows.Forms.Timer>(form, "timer1").Interval != 3000);
+            }
+            finally
+            {
+                Ui.Run(() => Campo<NotifyIcon>(form, "notifyIcon1").Visible = false);
+            }
+        }
+
         /// <summary>The tray menu's exit. The icon is hidden first: Mono finalizes a disposed but visible NotifyIcon
         /// at process exit, after the X connection is gone, and that crashes the runner.</summary>
         static void Chiudi(Main form)
@@ -329,20 +348,7 @@ namespace Tests
             // notefatt must carry a 3-character prefix: a shorter one makes the pass fail
             Db.Execute("portale", "INSERT INTO veicoli_interesse (id_cliente, id_sede, tipo, notefatt) VALUES (@p0, @p1, 'auto', 'x')", lead, sede);
 
-            Main form = Avvia("0", 30);
-            try
-            {
-                Ui.Run(() =>
-                {
-                    Campo<ToolStripMenuItem>(form, "stopToolStripMenuItem").PerformClick();
-                    Campo<ToolStripMenuItem>(form, "avvioToolStripMenuItem").PerformClick();
-                });
-                Attendi(() => form.IsDisposed && Campo<System.Windows.Forms.Timer>(form, "timer1").Interval != 3000);
-            }
-            finally
-            {
-                Ui.Run(() => Campo<NotifyIcon>(form, "notifyIcon1").Visible = false);
-            }
+            PassaEChiude(Avvia("0", 30));
             Assert.Contains("ArgumentOutOfRangeException", Assert.Single(Ui.Messages));
             Assert.Equal(0, Db.Scalar("carsproject", "SELECT count(*) FROM cliente_potenziale WHERE email = @p0", leadMail));
             Assert.Equal("0", Db.Scalar("portale", "SELECT sincronizzato FROM clienti WHERE id = @p0", lead));
@@ -352,20 +358,7 @@ namespace Tests
         [Fact]
         public void PassWithThePortalUnreachableIsShownAndClosesTheProgram()
         {
-            Main form = Avvia("0", 30, "Data Source=tcp:127.0.0.1,9;Initial Catalog=portale;User Id=sa;Password=test;Connect Timeout=3;");
-            try
-            {
-                Ui.Run(() =>
-                {
-                    Campo<ToolStripMenuItem>(form, "stopToolStripMenuItem").PerformClick();
-                    Campo<ToolStripMenuItem>(form, "avvioToolStripMenuItem").PerformClick();
-                });
-                Attendi(() => form.IsDisposed && Campo<System.Windows.Forms.Timer>(form, "timer1").Interval != 3000);
-            }
-            finally
-            {
-                Ui.Run(() => Campo<NotifyIcon>(form, "notifyIcon1").Visible = false);
-            }
+            PassaEChiude(Avvia("0", 30, "Data Source=tcp:127.0.0.1,9;Initial Catalog=portale;User Id=sa;Password=test;Connect Timeout=3;"));
             // the pass and the SMS step
             Assert.Equal(2, Ui.Messages.Count);
             Assert.All(Ui.Messages, m => Assert.Contains("SqlException", m));
