@@ -76,7 +76,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Answers the next file dialog with the path. The dialog opens on an empty folder: Mono's dialog makes
+        /// Answers the next file dialog with the path, or cancels it when the path is null. The dialog opens on an empty folder: Mono's dialog makes
         /// thumbnails of the images of the folder it shows on another thread, and Open clicked meanwhile deadlocks.
         /// </summary>
         public static void FileRisposta(string path)
@@ -89,8 +89,13 @@ namespace Tests
                 var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
                 if (dialog == null) return false;
                 Func<string, object> campo = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                ((ComboBox)campo("fileNameComboBox")).Text = path;
-                ((Button)campo("openSaveButton")).PerformClick();
+                if (path == null)
+                    ((Button)campo("cancelButton")).PerformClick();
+                else
+                {
+                    ((ComboBox)campo("fileNameComboBox")).Text = path;
+                    ((Button)campo("openSaveButton")).PerformClick();
+                }
                 return true;
             };
         }

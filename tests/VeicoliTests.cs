@@ -478,19 +478,6 @@ namespace Tests
             Ui.Run(() => m.Close());
         }
 
-        /// <summary>Cancels the next file dialog, opened on FileRisposta's empty folder.</summary>
-        static void Annulla()
-        {
-            Ui.FileRisposta("");
-            Ui.OnOpen = f =>
-            {
-                var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
-                if (dialog == null) return false;
-                ((Button)typeof(FileDialog).GetField("cancelButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-                return true;
-            };
-        }
-
         [Fact]
         public void APhotoDialogCancelledLeavesTheNextSlotWithoutThePhotoPickedBefore()
         {
@@ -503,9 +490,9 @@ namespace Tests
             Clic(m, "button1");
             Ui.FileRisposta(Foto());
             Clic(v, "button1");
-            Annulla();
+            Ui.FileRisposta(null);
             Clic(m, "button2");
-            Annulla();
+            Ui.FileRisposta(null);
             Clic(v, "button2");
             Ui.OnOpen = null;
             // the second slot keeps the "no photo" picture, not the photo picked for the first
