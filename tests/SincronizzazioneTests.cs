@@ -148,7 +148,21 @@ namespace Tests
                 Chiudi(form);
             }
 
-            form = Avvia("1", 10);
+            // As for a user without administrative rights, the Run key can't be written: in Mono's registry a file
+            // stands where its folder goes. The program still reads its settings (timer2).
+            string run = Path.Combine(Path.GetDirectoryName(System.Runtime.InteropServices.RuntimeEnvironment.SystemConfigurationFile),
+                "..", "registry", "LocalMachine", "software", "microsoft", "windows", "currentversion", "run");
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", false);
+            Directory.CreateDirectory(Path.GetDirectoryName(run));
+            File.WriteAllText(run, "");
+            try
+            {
+                form = Avvia("1", 10);
+            }
+            finally
+            {
+                File.Delete(run);
+            }
             try
             {
                 Assert.Equal(600000, Ui.Run(() => Campo<System.Windows.Forms.Timer>(form, "timer1").Interval));

@@ -170,17 +170,22 @@ namespace sincronizzazione
                 s = leggireg();
 
                 // The Run value is rewritten only when it is missing or points elsewhere. Writing
-                // under HKEY_LOCAL_MACHINE needs administrative rights. Without them CreateSubKey
-                // throws, and the empty catch skips the rest of the block, including the hide and
-                // the timer2 start.
+                // under HKEY_LOCAL_MACHINE needs administrative rights. Without them the write
+                // fails, and its own empty catch lets the hide and the timer2 start still run.
                 if (s!=Application.StartupPath + "\\sincronizzazione.exe")
                 {
-                    //o se ne crea una nuova o la modifichiamo la chiave, solo in uso.
-                    RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
-                    //aggiungo la stringa
-                    rk.SetValue("Sincronizzazione_Garnodex", Application.StartupPath + "\\sincronizzazione.exe");
-                    //chiudo il registro in modo da aggiornare il registro
-                    rk.Close();
+                    try
+                    {
+                        //o se ne crea una nuova o la modifichiamo la chiave, solo in uso.
+                        RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
+                        //aggiungo la stringa
+                        rk.SetValue("Sincronizzazione_Garnodex", Application.StartupPath + "\\sincronizzazione.exe");
+                        //chiudo il registro in modo da aggiornare il registro
+                        rk.Close();
+                    }
+                    catch (Exception)
+                    {
+                    }
                 } 
 
                 if (this.WindowState == FormWindowState.Minimized)
