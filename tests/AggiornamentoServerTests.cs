@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using AggiornamentoServer;
@@ -13,14 +14,15 @@ namespace Tests
 {
     public class AggiornamentoServerTests
     {
-        /// <summary>A LAN client of the update server's listener on 8090, connected once the listener is up.</summary>
+        /// <summary>A LAN client of the update server's listener on 8090, connected once the listener is up (in a program
+        /// just started, that can take some seconds).</summary>
         static Socket Collega()
         {
             var s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             for (int i = 0; !s.Connected; i++)
             {
                 try { s.Connect("127.0.0.1", 8090); }
-                catch (SocketException) { if (i > 50) throw; System.Threading.Thread.Sleep(100); }
+                catch (SocketException) { if (i > 300) throw; System.Threading.Thread.Sleep(100); }
             }
             s.ReceiveTimeout = 10000;
             return s;
@@ -234,6 +236,83 @@ namespace Tests
             {
                 Ui.Run(() => server.Dispose());
                 Directory.SetCurrentDirectory(prima);
+            }
+        }
+
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr nome);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libX11")] static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11")] static extern int XQueryTree(IntPtr display, IntPtr finestra, out IntPtr radice, out IntPtr madre, out IntPtr figlie, out int quante);
+        [DllImport("libX11")] static extern int XFetchName(IntPtr display, IntPtr finestra, out IntPtr nome);
+        [DllImport("libX11")] static extern IntPtr XInternAtom(IntPtr display, string nome, bool soloSeEsiste);
+        [DllImport("libX11")] static extern int XSendEvent(IntPtr display, IntPtr finestra, bool propaga, IntPtr maschera, IntPtr evento);
+
+        /// <summary>Asks each top-level window of this display with the title to close, as a window manager's close box
+        /// does (a WM_DELETE_WINDOW client message); returns how many it asked.</summary>
+        static int ChiudiFinestre(string titolo)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero), radice, madre, figlie, nome, evento = Marshal.AllocHGlobal(192);
+            int quante, chiuse = 0;
+            try
+            {
+                XQueryTree(display, XDefaultRootWindow(display), out radice, out madre, out figlie, out quante);
+                for (int i = 0; i < quante; i++)
+                {
+                    IntPtr finestra = Marshal.ReadIntPtr(figlie, i * IntPtr.Size);
+                    if (XFetchName(display, finestra, out nome) == 0 || Marshal.PtrToStringAnsi(nome) != titolo)
+                        continue;
+                    for (int b = 0; b < 192; b++)
+                        Marshal.WriteByte(evento, b, 0);
+                    Marshal.WriteInt32(evento, 0, 33);   // XClientMessageEvent: type ClientMessage
+                    Marshal.WriteIntPtr(evento, 32, finestra);
+                    Marshal.WriteIntPtr(evento, 40, XInternAtom(display, "WM_PROTOCOLS", false));
+                    Marshal.WriteInt32(evento, 48, 32);
+                    Marshal.WriteIntPtr(evento, 56, XInternAtom(display, "WM_DELETE_WINDOW", false));
+                    XSendEvent(display, finestra, false, IntPtr.Zero, evento);
+                    chiuse++;
+                }
+            }
+            finally
+            {
+                XCloseDisplay(display);
+                Marshal.FreeHGlobal(evento);
+            }
+            return chiuse;
+        }
+
+        [Fact]
+        public void TheProgramEndsWhenItsWindowIsClosedWhileALanClientIsConnected()
+        {
+            var programma = Process.Start(new ProcessStartInfo("mono", "AggiornamentoServer.exe") { UseShellExecute = false, WorkingDirectory = Application.StartupPath });
+            Socket s = null;
+            try
+            {
+                s = Collega();
+                Assert.StartsWith("SERVER ", Receive(s));
+                for (int i = 0; ChiudiFinestre("Modulo Aggiornamento") == 0; i++)
+                {
+                    Assert.True(i < 600, "the window is not shown");
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.True(programma.WaitForExit(60000), "the program still runs");
+            }
+            finally
+            {
+                if (!programma.HasExited)
+                    programma.Kill();
+                // the sync program that the closed window starts again, once it runs
+                var sincronizzazione = typeof(Server).GetMethod("eSincronizzazione", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                Func<Process[]> avviati = () => Array.FindAll(Process.GetProcesses(), p => (bool)sincronizzazione.Invoke(null, new object[] { p }));
+                for (int i = 0; i < 100 && avviati().Length == 0; i++)
+                    System.Threading.Thread.Sleep(100);
+                foreach (Process p in avviati())
+                    p.Kill();
+                if (s != null)
+                {
+                    // closed by a reset, which leaves no connection of port 8090 waiting
+                    s.LingerState = new LingerOption(true, 0);
+                    s.Close();
+                }
             }
         }
 

@@ -204,6 +204,7 @@ namespace AggiornamentoServer
                     {
 	                    Interlocked.Increment(ref total_clients_connected);
 	                    Thread clientthread = new Thread(new ParameterizedThreadStart(listenclient));
+	                    clientthread.IsBackground = true;
 	                    clientthread.Start(clientsock);
 	                }
                 }
