@@ -197,6 +197,15 @@ namespace Tests
             Ui.OnOpen = null;
         }
 
+        /// <summary>Attaches a quote file (name, content) to the first vehicle of interest in the form's grid.</summary>
+        static void AllegaPreventivo(Form form, string nome, string contenuto)
+        {
+            Ui.Run(() => { var griglia = C<DataGridView>(form, "veicoliInteresseDatagrid"); griglia.CurrentCell = griglia.Rows[0].Cells[1]; griglia.Rows[0].Selected = true; });
+            Ui.FileRisposta(Testo(nome, contenuto));
+            Clic(form, "aggiungiPreventivoBtn");
+            Ui.OnOpen = null;
+        }
+
         static int NuovoCliente(Clienti1 c, string cognome)
         {
             Anagrafica(c, cognome);
@@ -316,10 +325,7 @@ namespace Tests
             int primo = NuovoCliente(c, "TCLIPRIMO");
             TrovaCliente(c, "TCLIPRIMO");
             VeicoloInteresse(c);
-            Ui.Run(() => { var griglia = C<DataGridView>(c, "veicoliInteresseDatagrid"); griglia.CurrentCell = griglia.Rows[0].Cells[1]; griglia.Rows[0].Selected = true; });
-            Ui.FileRisposta(Testo("tcli_preventivo_primo.txt", "preventivo TCLIPRIMO"));
-            Clic(c, "aggiungiPreventivoBtn");
-            Ui.OnOpen = null;
+            AllegaPreventivo(c, "tcli_preventivo_primo.txt", "preventivo TCLIPRIMO");
             Clic(c, "salva");
             Assert.Equal(1, Id("SELECT count(*) FROM documentiVeicoliInteresse WHERE id_cliente = @p0", primo));
 
@@ -532,10 +538,7 @@ namespace Tests
             Ui.Run(() => C<TextEdit>(p, "nome_txt").Focus());
             Clic(p, "cerca");
             VeicoloInteresse(p);
-            Ui.Run(() => { var griglia = C<DataGridView>(p, "veicoliInteresseDatagrid"); griglia.CurrentCell = griglia.Rows[0].Cells[1]; griglia.Rows[0].Selected = true; });
-            Ui.FileRisposta(Testo("tcli_preventivo_potprimo.txt", "preventivo TCLIPOTPRIMO"));
-            Clic(p, "aggiungiPreventivoBtn");
-            Ui.OnOpen = null;
+            AllegaPreventivo(p, "tcli_preventivo_potprimo.txt", "preventivo TCLIPOTPRIMO");
             Clic(p, "salva");
             Assert.Equal(1, Id("SELECT count(*) FROM documentiVeicoliInteresse WHERE id_cliente_pot = @p0", primo));
 
